@@ -1,0 +1,4 @@
+namespace EVEMEEPv2
+{
+    public delegate object DataTranformDelegate(string data);
+}

@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+
+namespace EVEMEEPv2
+{
+    /// <summary>
+    /// This class represents the collection of requiredAttributes objects.
+    /// You may treat it as a set of requiredAttributes.
+    /// Notice that this class inherits from ArrayList. It allows boxing, unboxing, and type cast. 
+    /// </summary>
+    [Serializable]
+    [System.ComponentModel.EditorBrowsableAttribute(System.ComponentModel.EditorBrowsableState.Advanced)]
+    public class requiredAttributesCollection : System.Collections.ArrayList
+    {
+        /// <summary>
+        /// Add an item into the collection.
+        /// </summary>
+        /// <param name="obj">
+        /// The item to be added. All items are of type requiredAttributes.
+        /// </param>
+        /// <returns>The item being added.</returns>
+        public requiredAttributes Add(requiredAttributes obj)
+        {
+            /// automatically implemented by the ArrayList Class.
+            base.Add(obj);
+            return obj;
+        }
+        /// <summary>
+        /// Add a new item into the collection.
+        /// </summary>
+        /// <returns>New item.</returns>
+        public requiredAttributes Add()
+        {
+            return Add(new requiredAttributes());
+        }
+        /// <summary>
+        /// Insert an item at a position in the collection.
+        /// </summary>
+        /// <param name="index">
+        /// The position of the new item.
+        /// </param>
+        /// <param name="obj">
+        /// The item to be inserted.
+        /// </param>
+        public void Insert(int index, requiredAttributes obj)
+        {
+            /// automatically implemented by the ArrayList Class.
+            base.Insert(index, obj);
+        }
+        /// <summary>
+        /// Remove an item from the collection.
+        /// </summary>
+        /// <param name="obj">
+        /// The item to be removed.
+        /// </param>
+        public void Remove(requiredAttributes obj)
+        {
+            /// automatically implemented by the ArrayList Class.
+            base.Remove(obj);
+        }
+        /// <summary>
+        /// Access item of the collection through index. 
+        /// </summary>
+        /// <param name="index">
+        /// The index of the item. 
+        /// </param>
+        public new requiredAttributes this[int index]
+        {
+            get
+            {
+                return (requiredAttributes)base[index];
+            }
+            set
+            {
+                base[index] = value;
+            }
+        }
+    }
+}
