@@ -10,12 +10,173 @@ using System.Runtime.Remoting.Messaging;
 using System.Xml;
 using System.Xml.Serialization;
 
-using EveAPI;
+using EVEMEEPv2.Types;
+using static EVEMEEPv2.EveAPI;
 using PluginInterface;
 
 
 namespace EVEMEEPv2
 {
+	/// <summary>
+	/// Log levels of the older parts of the program. Global.Log takes them as ints: 0 is an error.
+	/// </summary>
+	public static class LOGLEVEL
+	{
+		public const int ERROR = 0;
+		public const int DEBUG = 7;
+	}
+
+	public static class EVELogConstants
+	{
+		public const int Error = 0;
+	}
+
+	/// <summary>
+	/// What every part of the program shares: the paths, the log, the plug-ins and the change events.
+	/// </summary>
+	public static class Global
+	{
+		#region Log levels
+		public static class LOG_LEVEL
+		{
+			public const int ERROR = 0;
+			public const int NORMAL = 5;
+		}
+
+		public static class LogType
+		{
+			public const int Error = 0;
+			public const int Info = 5;
+		}
+
+		public static class LogTypes
+		{
+			public const int Error = 0;
+		}
+
+		public static class LogLevels
+		{
+			public const int Error = 0;
+		}
+
+		public static class LogSeverityNumbers
+		{
+			public const int Error = 0;
+		}
+		#endregion
+
+		public static Paths Paths = new Paths();
+		public static PluginServices Plugins = new PluginServices();
+
+		private static object m_logLock = new object();
+
+		/// <summary>
+		/// Writes a line to the log file in the log folder.
+		/// </summary>
+		/// <param name="level">0 for errors, higher numbers for less important messages</param>
+		public static void Log(int level, string source, string method, string message)
+		{
+			try
+			{
+				lock (m_logLock)
+				{
+					File.AppendAllText(Path.Combine(Paths.getLogPath(), "EVE-MEEP.log"),
+						String.Format("{0:u} [{1}] {2}.{3}: {4}{5}", DateTime.Now, level, source, method, message, Environment.NewLine));
+				}
+			}
+			catch
+			{
+			}
+		}
+
+		/// <summary>
+		/// Shows the picture of an item from the Icons folder of the resources; blank when there is none.
+		/// </summary>
+		public static void displayPicture(ItemInfo info, PictureBox box)
+		{
+			string file = Path.Combine(Path.Combine(Paths.getResourcePath(), "Icons"), (info == null ? "" : info.Icon) + ".png");
+			box.Image = File.Exists(file) ? System.Drawing.Image.FromFile(file) : null;
+		}
+
+		#region Events
+		public class InventoryEventArgs : EventArgs
+		{
+			public enum InventoryChangeType
+			{
+				AddItem,
+				Remove,
+				AddTransaction,
+				AddIndustryJob,
+				LoadFinished,
+				Changed
+			}
+
+			public int ID;
+			public Item Item;
+			public InventoryChangeType ChangeType;
+
+			public InventoryEventArgs(int id, Item item, InventoryChangeType changeType)
+			{
+				this.ID = id;
+				this.Item = item;
+				this.ChangeType = changeType;
+			}
+		}
+
+		public delegate void InventoryChangeEventHandler(object source, InventoryEventArgs e);
+
+		public static event InventoryChangeEventHandler InventoryChanged;
+		public static event EventHandler PricesChanged;
+		public static event EventHandler CharacterChanged;
+		public static event EventHandler TransactionsChanged;
+		public static event EventHandler JournalChanged;
+		public static event EventHandler OrdersChanged;
+		public static event EventHandler IndustryChanged;
+
+		public static void RaiseInventoryChanged(object source, int id, Item item, InventoryEventArgs.InventoryChangeType changeType)
+		{
+			if (InventoryChanged != null)
+				InventoryChanged(source, new InventoryEventArgs(id, item, changeType));
+		}
+
+		public static void RaisePricesChanged(object source)
+		{
+			if (PricesChanged != null)
+				PricesChanged(source, EventArgs.Empty);
+		}
+
+		public static void RaiseCharacterChanged(object source)
+		{
+			if (CharacterChanged != null)
+				CharacterChanged(source, EventArgs.Empty);
+		}
+
+		public static void RaiseTransactionsChanged(Character Char)
+		{
+			if (TransactionsChanged != null)
+				TransactionsChanged(Char, EventArgs.Empty);
+		}
+
+		public static void RaiseJournalChanged(Character Char)
+		{
+			if (JournalChanged != null)
+				JournalChanged(Char, EventArgs.Empty);
+		}
+
+		public static void RaiseOrdersChanged(Character Char)
+		{
+			if (OrdersChanged != null)
+				OrdersChanged(Char, EventArgs.Empty);
+		}
+
+		public static void RaiseIndustryChanged(Character Char)
+		{
+			if (IndustryChanged != null)
+				IndustryChanged(Char, EventArgs.Empty);
+		}
+		#endregion
+	}
+
 	[Serializable]
 	[XmlType(TypeName="Item")]
 	public class Item

@@ -6,7 +6,7 @@ using System.Xml;
 using System.Xml.Serialization;
 using System.Data;
 using System.Xml.Schema;
-using EveAPI;
+using static EVEMEEPv2.EveAPI;
 
 
 namespace EVEMEEPv2
@@ -80,31 +80,31 @@ namespace EVEMEEPv2
             }
         }
 
-        public static EveAPI.PlayerInfo ReadXmlCharFromSite(int charid)
+        public static PlayerInfo ReadXmlCharFromSite(int charid)
         {
-            string response = EveAPI.WebInterface.GetCharInfo(charid.ToString());
+            string response = WebInterface.GetCharInfo(charid.ToString());
 
             if (response == string.Empty)
                 return null;
 
-            XmlSerializer serializer = new XmlSerializer(typeof(EveAPI.PlayerInfo));
+            XmlSerializer serializer = new XmlSerializer(typeof(PlayerInfo));
 
             System.IO.StringReader sr = new System.IO.StringReader(response);
 
-            return (EveAPI.PlayerInfo)serializer.Deserialize(sr);
+            return (PlayerInfo)serializer.Deserialize(sr);
         }
 
-        public static EveAPI.Players ReadCharListFromSite()
+        public static Players ReadCharListFromSite()
         {
             string response = WebInterface.GetAccountChars();
             if (response == string.Empty)
                 return null;
 
-            XmlSerializer serializer = new XmlSerializer(typeof(EveAPI.Players));
+            XmlSerializer serializer = new XmlSerializer(typeof(Players));
 
             System.IO.StringReader sr = new System.IO.StringReader(response);
 
-            return (EveAPI.Players)serializer.Deserialize(sr);
+            return (Players)serializer.Deserialize(sr);
         }
 
         public static void SerializeClassToFile(object obj, string FullPath)

@@ -5,7 +5,6 @@ using System.Xml.Serialization;
 using System.Xml.Xsl;
 using System.Data;
 using System.Windows.Forms;
-using PluginInterfaceNS;
 
 namespace EVEMEEPv2
 {
@@ -303,9 +302,9 @@ namespace EVEMEEPv2
                         tregionname = tregion.RegionName;
 
                     if (tr.transactionType == "buy")
-                        MainForm.MainWindow.SetItemPrice(col.ID, tregionname, "SellLow", tr.price, tr.transactionDateTime);
+                        MainForm.MainWindow.SetItemPrice(col.ID, tregionname, "SellLow", (double)tr.price, tr.transactionDateTime);
                     else
-                        MainForm.MainWindow.SetItemPrice(col.ID, tregionname, "BuyHigh", tr.price, tr.transactionDateTime);
+                        MainForm.MainWindow.SetItemPrice(col.ID, tregionname, "BuyHigh", (double)tr.price, tr.transactionDateTime);
                     break;
 
                 default:

@@ -55,6 +55,15 @@ namespace EVEMEEPv2
             SaveToFiles(false);
         }
 
+        /// <summary>
+        /// Builds the data files from the data-dump CSV files of the resource folder when one of them is missing.
+        /// </summary>
+        public static void CreateMissingFiles()
+        {
+            if (!File.Exists(IfilePath) || !File.Exists(BPfilePath) || !File.Exists(ResfilePath))
+                MainLoader(DataVersion);
+        }
+
         public static void AddIconInfo()
         {
             string iconFile = Path.Combine(RDirectory, "dbo_eveGraphics.csv");
@@ -696,7 +705,8 @@ namespace EVEMEEPv2
             filesave.Close();
         }
 
-        private static string RDirectory = @"C:/Documents and Settings/Owner/My Documents/My Games";
+        private const string DataVersion = "1.0";
+        private static string RDirectory = Global.Paths.getResourcePath();
         private static string IfilePath = Path.Combine(RDirectory, @"Tcon.dat");
         private static string BPfilePath = Path.Combine(RDirectory, @"BDataF.dat");
         private static string ResfilePath = Path.Combine(RDirectory, @"RDataF.dat");

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using System.Xml;
 using System.Xml.Serialization;
-using PluginInterfaceNS;
 using System.Timers;
 
 namespace EVEMEEPv2

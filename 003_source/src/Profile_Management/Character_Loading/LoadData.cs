@@ -4,7 +4,6 @@ using System.Data;
 using System.IO;
 using System.Globalization;
 
-using EVEMonLib;
 
 namespace EVEMEEPv2
 {

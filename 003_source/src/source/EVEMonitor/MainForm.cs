@@ -1,3 +1,5 @@
+using System.Collections;
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace EVEMEEPv2 {
@@ -8,6 +10,33 @@ namespace EVEMEEPv2 {
 		public delegate void DelegateSetStatus(string s);
 		private delegate void LoadAssetsTreeViewDelegate();
 		private delegate void InventoryChangedDelegate(object source, Global.InventoryEventArgs e);
+
+		/// <summary>
+		/// The prices changed; the older name of Global.PricesChanged.
+		/// </summary>
+		public static event System.EventHandler PricesChanged
+		{
+			add { Global.PricesChanged += value; }
+			remove { Global.PricesChanged -= value; }
+		}
+		#endregion
+
+		#region data
+		public static MainForm MainWindow;
+		public static Hashtable Items = new Hashtable();
+		public static Hashtable Blueprints = new Hashtable();
+		public static SortedList<string, int> Tech1BlueprintNames = new SortedList<string, int>();
+		public static SortedList<string, int> Tech2BlueprintNames = new SortedList<string, int>();
+		public static SortedList<string, int> ItemNames = new SortedList<string, int>();
+		public static LocationInfo Locations = new LocationInfo();
+		public static Hashtable MarketGroups = new Hashtable();
+		public static Dictionary<int, AttributeData> AttributeList = new Dictionary<int, AttributeData>();
+		public static Hashtable Asteroids = new Hashtable();
+		public static SortedDictionary<int, string> RefTypesNames = new SortedDictionary<int, string>();
+		public static EveSkillInfo EveSkills;
+
+		public DelegateSetStatus SetStatusStrip;
+		public EveAPI eveAPI = new EveAPI();
 		#endregion
 	}
 	#endregion

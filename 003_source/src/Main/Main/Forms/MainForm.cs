@@ -9,6 +9,7 @@ using System.IO;
 using System.Runtime.Serialization;
 using System.Xml;
 using System.Xml.Serialization;
+using System.Collections;
 using System.Collections.Generic;
 using EVEMEEPv2.Types;
 using PluginInterface;
@@ -19,8 +20,106 @@ namespace EVEMEEPv2
     /// <summary>
     /// The Main form for the eve MEEP program.
     /// </summary>
-    public partial class MainForm : Form
+    public partial class MainForm : Form, IPluginHost
     {
+        private SortedList<DateTime, string> m_statusHistory;
+        private PlayerInfo m_pInfo;
+        public Dictionary<string, ListViewSettings> ListViewPersist;
+
+        /// <summary>
+        /// Opens the main window: loads the data, the prices, the view settings, the plug-ins and the default profile.
+        /// </summary>
+        public MainForm()
+        {
+            MainWindow = this;
+            SetStatusStrip = new DelegateSetStatus(SetStatus);
+            m_statusHistory = new SortedList<DateTime, string>();
+            InitializeComponent();
+
+            ItemLoader.Init();
+            LoadDatas.CreateMissingFiles();
+            Items = ItemLoader.LoadItems();
+            Blueprints = ItemLoader.LoadBPs();
+            ItemLoader.LoadNames(out Tech1BlueprintNames, out Tech2BlueprintNames, out ItemNames, out Locations, out MarketGroups, out AttributeList);
+            Asteroids = ItemLoader.LoadAsteroids();
+
+            RefTypesNames = XMLHandler.ReadRefTypes();
+            EveSkills = XMLHandler.ReadSkills();
+
+            eveAPI = new EveAPI();
+            XMLHandler.ReadPrices(Path.Combine(Global.Paths.getResourcePath(), "Prices.xml"), eveAPI.Prices);
+
+            string viewSettingsFile = Path.Combine(Global.Paths.getResourcePath(), "ViewSettings.dat");
+            ListViewPersist = new Dictionary<string, ListViewSettings>();
+            if (File.Exists(viewSettingsFile))
+            {
+                Stream viewSettingsStream = File.OpenRead(viewSettingsFile);
+                ListViewPersist = (Dictionary<string, ListViewSettings>)new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Deserialize(viewSettingsStream);
+                viewSettingsStream.Close();
+            }
+
+            Global.Plugins.FindPlugins(Global.Paths.getPluginPath());
+            foreach (AvailablePlugin plugin in Global.Plugins.AvailablePlugins)
+            {
+                plugin.Instance.Host = this;
+                plugin.Instance.Initialize();
+
+                TabPage page = new TabPage(plugin.Instance.Name);
+                plugin.Instance.MainInterface.Dock = DockStyle.Fill;
+                page.Controls.Add(plugin.Instance.MainInterface);
+                mainTabControl.TabPages.Add(page);
+
+                LVPlugins.Items.Add(plugin.Instance.Name);
+
+                ToolStripMenuItem about = new ToolStripMenuItem(plugin.Instance.Name);
+                about.Click += plugabout_Click;
+                pluginAboutToolStripMenuItem.DropDownItems.Add(about);
+            }
+
+            CharactersInitialize();
+        }
+
+        /// <summary>
+        /// The current character's inventory.
+        /// </summary>
+        public static Inventory Assets
+        {
+            get { return MainWindow.CharUserCtrl.GetCharacterInfo().Assets; }
+        }
+
+        /// <summary>
+        /// The price of an item in the default region, of the default sell price type.
+        /// </summary>
+        public double GetItemPrice(int ItemID)
+        {
+            return GetItemPrice(ItemID, Settings.Default.Region, Settings.Default.SellPriceType);
+        }
+
+        /// <summary>
+        /// The price of an item in the default region.
+        /// </summary>
+        public double GetItemPrice(int ItemID, string pricetype)
+        {
+            return GetItemPrice(ItemID, Settings.Default.Region, pricetype);
+        }
+
+        #region IPluginHost
+        Hashtable IPluginHost.Items { get { return Items; } }
+        Hashtable IPluginHost.Blueprints { get { return Blueprints; } }
+        Hashtable IPluginHost.Asteroids { get { return Asteroids; } }
+        SortedList<string, int> IPluginHost.Tech1BlueprintNames { get { return Tech1BlueprintNames; } }
+        SortedList<string, int> IPluginHost.Tech2BlueprintNames { get { return Tech2BlueprintNames; } }
+        SortedList<string, int> IPluginHost.ItemNames { get { return ItemNames; } }
+        object IPluginHost.Assets { get { return Assets; } }
+        object IPluginHost.PlayerInfo { get { return PInfo; } }
+        string IPluginHost.DefaultSellPrice { get { return Settings.Default.SellPriceType; } }
+
+        void IPluginHost.SendToBill(object blueprint, Dictionary<int, long> materials, int runs)
+        {
+            SendToBill((BluePrint)blueprint, materials, runs);
+        }
+        #endregion
+
         /// <summary>
         /// Looks for a price for an item in the manifest and returns that price, if it has previously been set or read.
         /// </summary>

@@ -1,0 +1,10 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace EVEMEEPv2
+{
+    public class Calculator : Form
+    {
+    }
+}

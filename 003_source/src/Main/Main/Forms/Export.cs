@@ -1,0 +1,13 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace EVEMEEPv2
+{
+    public static class Export
+    {
+        public static void ShowExport()
+        {
+        }
+    }
+}

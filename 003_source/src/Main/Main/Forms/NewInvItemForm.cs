@@ -1,0 +1,11 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace EVEMEEPv2
+{
+    public class NewInvItemForm : Form
+    {
+        public Item NewItem;
+    }
+}

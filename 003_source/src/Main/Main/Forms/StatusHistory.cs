@@ -1,0 +1,13 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace EVEMEEPv2
+{
+    public class StatusHistory : Form
+    {
+        public StatusHistory(IDictionary<DateTime, string> history)
+        {
+        }
+    }
+}
