@@ -1,6 +1,9 @@
 using System;
+using System.ComponentModel;
+using System.Configuration;
 using System.IO;
 using System.Text;
+using System.Windows.Forms;
 using EVEMEEPv2;
 using EVEMEEPv2.Properties;
 using Xunit;
@@ -27,7 +30,8 @@ namespace EVEMEEPv2.Tests
 
         /// <summary>
         /// Makes a new working folder with the shipped Resources (no .dat files, prices or profiles yet)
-        /// and the plug-ins, makes it the current folder and resets the settings.
+        /// and the plug-ins, makes it the current folder and sets the settings to their defaults (in memory: the
+        /// settings file is shared by every run).
         /// </summary>
         public static string NewWorkFolder()
         {
@@ -36,7 +40,8 @@ namespace EVEMEEPv2.Tests
             Copy(Path.Combine(HostFolder, "Plugins"), Path.Combine(folder, "Plugins"));
             Environment.CurrentDirectory = folder;
 
-            Settings.Default.Reset();
+            foreach (SettingsProperty setting in Settings.Default.Properties)
+                Settings.Default[setting.Name] = TypeDescriptor.GetConverter(setting.PropertyType).ConvertFromInvariantString((string)setting.DefaultValue);
             Settings.Default.LoadCharFromSite = false;
             return folder;
         }
@@ -56,8 +61,7 @@ namespace EVEMEEPv2.Tests
         public static MainForm OpenMainForm()
         {
             MainForm form = new MainForm();
-            form.CreateControl();
-            IntPtr handle = form.Handle;
+            form.Show();
             return form;
         }
 
@@ -75,6 +79,30 @@ namespace EVEMEEPv2.Tests
             File.WriteAllText(file, "<charactersheet><character timeInCache=\"1\" name=\"" + name + "\" characterID=\"90000001\" corporationName=\"Test Corp\" race=\"Caldari\" balance=\"1000000.50\">"
                 + "<attributes memory=\"7\" perception=\"8\" charisma=\"6\" intelligence=\"9\" willpower=\"7\" /><skills>" + skills + "</skills></character></charactersheet>");
             LoadData.LoadOldXmlCharFromFile(file);
+        }
+
+        /// <summary>
+        /// The menu item of that name anywhere in the main menu (mono's Find does not look into drop-downs).
+        /// </summary>
+        public static ToolStripMenuItem MenuItem(Form form, string name)
+        {
+            return Find(form.MainMenuStrip.Items, name);
+        }
+
+        private static ToolStripMenuItem Find(ToolStripItemCollection items, string name)
+        {
+            foreach (ToolStripItem item in items)
+            {
+                ToolStripMenuItem menu = item as ToolStripMenuItem;
+                if (menu == null)
+                    continue;
+                if (menu.Name == name)
+                    return menu;
+                ToolStripMenuItem found = Find(menu.DropDownItems, name);
+                if (found != null)
+                    return found;
+            }
+            return null;
         }
 
         private static void Copy(string from, string to)

@@ -202,6 +202,10 @@ namespace EVEMEEPv2
 		private static void CheckMarketOrders(PriceData pdata, DateTime time)
 		{
 			EveAPI.OrdersRow master = null;
+			if (MainForm.MainWindow.CharUserCtrl.Account == null)
+			{
+				return;			// no profile loaded: no orders to update
+			}
 			for (int z = 0; z < MainForm.MainWindow.CharUserCtrl.Account.Characters.Length; z++)
 			{
 				if (MainForm.MainWindow.CharUserCtrl.Account.Characters[z] != null)

@@ -179,6 +179,7 @@ namespace EVEMEEPv2
 
 	[Serializable]
 	[XmlType(TypeName="Item")]
+	[XmlInclude(typeof(BluePrint))]
 	public class Item
 	{
 		#region Object Definition

@@ -223,7 +223,7 @@ namespace EVEMEEPv2
         }
 
         [XmlIgnore()]
-        private bool m_outdated;
+        private bool m_outdated = true;
         [XmlIgnore()]
         private int m_id;
         [XmlIgnore()]
@@ -349,7 +349,7 @@ namespace EVEMEEPv2
                     m_typename = obj.TypeName;
 
                 if (obj.TotalCostToBuy == 0)
-                    obj.TotalCostToBuy = (decimal)obj.Amount * (decimal)MainForm.MainWindow.GetItemPrice(obj.ItemID);
+                    obj.TotalCostToBuy = (decimal)obj.Amount * (decimal)MainForm.MainWindow.GetItemPrice(obj.TypeID);
 
                 if (obj.LocationTypeID != 0 && obj.TypeID != 5)
                 {

@@ -6,8 +6,15 @@ namespace EVEMEEPv2
     static class Program
     {
         [STAThread]
-        static void Main()
+        static void Main(string[] args)
         {
+            // Settings given as Name=Value, e.g. ApiAddress=http://127.0.0.1:8099/
+            foreach (string arg in args)
+            {
+                string[] setting = arg.Split(new char[] { '=' }, 2);
+                Properties.Settings.Default[setting[0]] = setting[1];
+            }
+
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
             try

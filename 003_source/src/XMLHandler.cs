@@ -83,8 +83,9 @@ namespace EVEMEEPv2
         public static PlayerInfo ReadXmlCharFromSite(int charid)
         {
             string response = WebInterface.GetCharInfo(charid.ToString());
+            DateTime cacheTime = DateTime.Now;
 
-            if (response == string.Empty)
+            if (response == string.Empty || CheckForErrors(response, ref cacheTime))
                 return null;
 
             XmlSerializer serializer = new XmlSerializer(typeof(PlayerInfo));
@@ -97,7 +98,8 @@ namespace EVEMEEPv2
         public static Players ReadCharListFromSite()
         {
             string response = WebInterface.GetAccountChars();
-            if (response == string.Empty)
+            DateTime cacheTime = DateTime.Now;
+            if (response == string.Empty || CheckForErrors(response, ref cacheTime))
                 return null;
 
             XmlSerializer serializer = new XmlSerializer(typeof(Players));
@@ -142,7 +144,9 @@ namespace EVEMEEPv2
             {
                 if (File.Exists(filePath))
                 {
-                    dtable.ReadXml(filePath);
+                    PricesDataTable read = new EveAPI().Prices;
+                    read.ReadXml(filePath);
+                    dtable.Merge(read);
                     dtable.AcceptChanges();
                 }
                 else

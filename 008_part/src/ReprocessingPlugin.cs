@@ -85,6 +85,7 @@ namespace Reprocessing
 
         public void DispAbout()
         {
+            MessageBox.Show(m_Name + " " + m_Version + "\nby " + m_Author + "\n\n" + m_Description, "About " + m_Name);
         }
     }
 }

@@ -80,6 +80,7 @@ namespace BatchReprocessing
 		}
 		public void DispAbout()
 		{
+			MessageBox.Show(m_Name + " " + m_Version + "\nby " + m_Author + "\n\n" + m_Description, "About " + m_Name);
 		}
 	}
 }

@@ -39,6 +39,9 @@ namespace EVEMEEPv2
         /// </summary>
         public void ChangeProfile(Profile prof)
         {
+            if (m_account != null)
+                m_account.SaveAllData();
+
             m_account = prof;
             Settings.Default.UserID = prof.UserID;
             Settings.Default.APIKey = prof.LimitedApiKey;
@@ -96,7 +99,7 @@ namespace EVEMEEPv2
                 characterList.SelectedIndex = index;
 
             Character character = m_characters[index];
-            if (m_account != null && Array.IndexOf(m_account.Characters, character) >= 0)
+            if (m_account != null && m_account.Characters != null && Array.IndexOf(m_account.Characters, character) >= 0)
                 m_account.DefaultCharIndex = Array.IndexOf(m_account.Characters, character);
 
             PlayerInfo pinfo = character.PInfo;

@@ -15,6 +15,19 @@ namespace EVEMEEPv2.Properties
             }
         }
 
+        /// <summary>
+        /// Saves every setting. Each is set to its own value first: mono's settings provider writes a
+        /// setting that was not changed in this run as empty.
+        /// </summary>
+        public override void Save()
+        {
+            foreach (global::System.Configuration.SettingsProperty setting in this.Properties)
+            {
+                this[setting.Name] = this[setting.Name];
+            }
+            base.Save();
+        }
+
         [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("")]
         public string UserID
@@ -642,6 +655,132 @@ namespace EVEMEEPv2.Properties
             set
             {
                 this["CoolantPrice"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("https://api.eve-online.com/")]
+        public string ApiAddress
+        {
+            get
+            {
+                return ((string)(this["ApiAddress"]));
+            }
+            set
+            {
+                this["ApiAddress"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Silver")]
+        public global::System.Drawing.Color TritaniumBGC
+        {
+            get
+            {
+                return ((global::System.Drawing.Color)(this["TritaniumBGC"]));
+            }
+            set
+            {
+                this["TritaniumBGC"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Orange")]
+        public global::System.Drawing.Color PyeriteBGC
+        {
+            get
+            {
+                return ((global::System.Drawing.Color)(this["PyeriteBGC"]));
+            }
+            set
+            {
+                this["PyeriteBGC"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("LightSteelBlue")]
+        public global::System.Drawing.Color MexallonBGC
+        {
+            get
+            {
+                return ((global::System.Drawing.Color)(this["MexallonBGC"]));
+            }
+            set
+            {
+                this["MexallonBGC"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("LightSkyBlue")]
+        public global::System.Drawing.Color IsogenBGC
+        {
+            get
+            {
+                return ((global::System.Drawing.Color)(this["IsogenBGC"]));
+            }
+            set
+            {
+                this["IsogenBGC"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Pink")]
+        public global::System.Drawing.Color NocxiumBGC
+        {
+            get
+            {
+                return ((global::System.Drawing.Color)(this["NocxiumBGC"]));
+            }
+            set
+            {
+                this["NocxiumBGC"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Khaki")]
+        public global::System.Drawing.Color ZydrineBGC
+        {
+            get
+            {
+                return ((global::System.Drawing.Color)(this["ZydrineBGC"]));
+            }
+            set
+            {
+                this["ZydrineBGC"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("Salmon")]
+        public global::System.Drawing.Color MegacyteBGC
+        {
+            get
+            {
+                return ((global::System.Drawing.Color)(this["MegacyteBGC"]));
+            }
+            set
+            {
+                this["MegacyteBGC"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("LightGreen")]
+        public global::System.Drawing.Color MorphiteBGC
+        {
+            get
+            {
+                return ((global::System.Drawing.Color)(this["MorphiteBGC"]));
+            }
+            set
+            {
+                this["MorphiteBGC"] = value;
             }
         }
     }

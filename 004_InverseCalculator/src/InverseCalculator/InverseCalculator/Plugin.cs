@@ -89,7 +89,7 @@ namespace InverseCalculator
 
         public void DispAbout()
         {
-
+            MessageBox.Show(m_Name + " " + m_Version + "\nby " + m_Author + "\n\n" + m_Description, "About " + m_Name);
         }
         #endregion
     }

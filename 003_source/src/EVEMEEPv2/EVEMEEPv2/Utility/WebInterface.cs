@@ -21,7 +21,7 @@ namespace EVEMEEPv2
         public static string GetSkillInfo()
         {
 
-            StringBuilder strURI = new StringBuilder("https://api.eve-online.com/eve/skilltree.xml.aspx");
+            StringBuilder strURI = new StringBuilder(Properties.Settings.Default.ApiAddress + "eve/skilltree.xml.aspx");
 
             StreamReader sr = WebInterface.HttpPost(strURI.ToString(), String.Empty);
 
@@ -33,7 +33,7 @@ namespace EVEMEEPv2
 
         public static string GetRefTypesInfo()
         {
-            StringBuilder strURI = new StringBuilder("https://api.eve-online.com/eve/RefTypes.xml.aspx");
+            StringBuilder strURI = new StringBuilder(Properties.Settings.Default.ApiAddress + "eve/RefTypes.xml.aspx");
             StreamReader sr = WebInterface.HttpPost(strURI.ToString(), String.Empty);
             if (sr != null)
                 return sr.ReadToEnd();
@@ -42,7 +42,7 @@ namespace EVEMEEPv2
 
         public static string GetOutposts()
         {
-            string strURI = "https://api.eve-online.com/eve/ConquerableStationList.xml.aspx";
+            string strURI = Properties.Settings.Default.ApiAddress + "eve/ConquerableStationList.xml.aspx";
 
             StreamReader sr = WebInterface.HttpPost(strURI, String.Empty);
 
@@ -63,7 +63,7 @@ namespace EVEMEEPv2
                 return string.Empty;
 
             string strParam = string.Format("userID={0}&apikey={1}&characterID={2}", UserID, APIKey, charid);
-            string strURI = "https://api.eve-online.com/char/CharacterSheet.xml.aspx";
+            string strURI = Properties.Settings.Default.ApiAddress + "char/CharacterSheet.xml.aspx";
 
             StreamReader sr = WebInterface.HttpPost(strURI.ToString(), strParam);
 
@@ -84,7 +84,7 @@ namespace EVEMEEPv2
                 return string.Empty;
 
             string strParam = string.Format("userid={0}&apikey={1}", UserID, APIKey);
-            string strURI = "https://api.eve-online.com/account/Characters.xml.aspx";
+            string strURI = Properties.Settings.Default.ApiAddress + "account/Characters.xml.aspx";
 
             StreamReader sr = WebInterface.HttpPost(strURI.ToString(), strParam);
 
@@ -114,7 +114,7 @@ namespace EVEMEEPv2
 
             strParam = string.Format("userid={0}&apikey={1}&characterID={2}&accountKey={3}&beforeTransID={4}", UserID, APIKey, CharID, accountkey, BeforeTransID);
 
-            StringBuilder strURI = new StringBuilder("https://api.eve-online.com/");
+            StringBuilder strURI = new StringBuilder(Properties.Settings.Default.ApiAddress);
 
             if (corp)
                 strURI.Append("corp/WalletTransactions.xml.aspx");
@@ -150,7 +150,7 @@ namespace EVEMEEPv2
             else
                 strParam = string.Format("userid={0}&apikey={1}&characterID={2}&accountKey={3}", UserID, APIKey, CharID, accountkey);
 
-            StringBuilder strURI = new StringBuilder("https://api.eve-online.com/");
+            StringBuilder strURI = new StringBuilder(Properties.Settings.Default.ApiAddress);
 
             if (corp)
                 strURI.Append("corp/WalletJournal.xml.aspx");
@@ -182,7 +182,7 @@ namespace EVEMEEPv2
 
             strParam = string.Format("version=2&userid={0}&apikey={1}&characterID={2}", UserID, APIKey, CharID);
 
-            StringBuilder strURI = new StringBuilder("https://api.eve-online.com/");
+            StringBuilder strURI = new StringBuilder(Properties.Settings.Default.ApiAddress);
 
             if (corp)
                 strURI.Append("corp/IndustryJobs.xml.aspx");
@@ -214,7 +214,7 @@ namespace EVEMEEPv2
 
             strParam = string.Format("version=2&userid={0}&apikey={1}&characterID={2}", UserID, APIKey, CharID);
 
-            StringBuilder strURI = new StringBuilder("https://api.eve-online.com/");
+            StringBuilder strURI = new StringBuilder(Properties.Settings.Default.ApiAddress);
 
             if (corp)
                 strURI.Append("corp/AssetList.xml.aspx");
@@ -246,7 +246,7 @@ namespace EVEMEEPv2
 
             strParam = string.Format("version=2&userid={0}&apikey={1}&characterID={2}", UserID, APIKey, CharID);
 
-            StringBuilder strURI = new StringBuilder("https://api.eve-online.com/");
+            StringBuilder strURI = new StringBuilder(Properties.Settings.Default.ApiAddress);
 
             if (corp)
                 strURI.Append("corp/MarketOrders.xml.aspx");
@@ -338,7 +338,11 @@ namespace EVEMEEPv2
 
                 if (resp == null)
                     return null;
-                return new StreamReader(GetResponseStream(resp));
+
+                // Read it all and close the response, which frees the connection for the next call.
+                string data = new StreamReader(GetResponseStream(resp)).ReadToEnd();
+                resp.Close();
+                return new StreamReader(new MemoryStream(Encoding.UTF8.GetBytes(data)));
             }
             catch (Exception e)
             {

@@ -891,7 +891,17 @@ namespace EVEMEEPv2
         /// <param name="e">Arguments passed to the form.</param>
         private void saveAsToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            SaveFileDialog saveProfile = new SaveFileDialog();
+            saveProfile.Title = "Save Profile As";
+            saveProfile.InitialDirectory = Global.Paths.getCharPath();
+            saveProfile.Filter = "XML files (*.xml)|*.xml";
 
+            if (CharUserCtrl.Account != null && saveProfile.ShowDialog() == DialogResult.OK)
+            {
+                Settings.Default.CharPath = saveProfile.FileName;
+                Settings.Default.Save();
+                saveToolStripMenuItem_Click(sender, e);
+            }
         }
 
         /// <summary>
@@ -901,7 +911,10 @@ namespace EVEMEEPv2
         /// <param name="e">Arguments passed to the form.</param>
         private void saveToolStripMenuItem_Click(object sender, EventArgs e)
         {
-
+            if (CharUserCtrl.Account != null)
+            {
+                CharUserCtrl.Account.SaveAllData();
+            }
         }
 
         /// <summary>
@@ -911,7 +924,8 @@ namespace EVEMEEPv2
         /// <param name="e">Arguments passed to the form.</param>
         private void SaveAllToolStripMenuItem_Click(object sender, EventArgs e)
         {
-
+            saveToolStripMenuItem_Click(sender, e);
+            XMLHandler.WritePrices(eveAPI.Prices);
         }
 
 
@@ -1148,7 +1162,7 @@ namespace EVEMEEPv2
                 return;
 
             //Added a check to see if the name is Error, eliminates the sentence being sometime re-added to the list.
-            if (PInfo.Details.Name == null || PInfo.Details.Name.Equals("Load a Character") || PInfo.Details.Name.Equals("Error"))
+            if (PInfo.Details.Name == null || PInfo.Details.Name.Equals("Load a Character") || PInfo.Details.Name.Equals("Error!"))
                 return;
 
             label1.Text = "Loaded Character: " + PInfo.Details.Name;
@@ -1230,7 +1244,7 @@ namespace EVEMEEPv2
             if (prof == null)
                 return;
             // find the main load menu option item
-            ToolStripItem[] why = menuStrip1.Items.Find("LoadCharToolStripMenuItem", true);
+            ToolStripItem[] why = fileToolStripMenuItem.DropDownItems.Find("LoadCharToolStripMenuItem", true);
 
             //If we can't find it don't try to add recent chars
             if (why.Length == 0) return;
