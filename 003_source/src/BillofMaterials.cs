@@ -94,8 +94,8 @@ namespace EVEMEEPv2
                 proitem.Tag = resources;
                 ListViewItem item = (ListViewItem)proitem;
                 item.SubItems[2].Text = runs.ToString();
-                item.Checked = true;
                 this.BillBlueprintListView.Items.Add(item);
+                item.Checked = true;
                 this.BillBlueprintListView.EndUpdate();
             }
             catch (Exception ex)

@@ -23,7 +23,7 @@ namespace EVEMEEPv2
         private static bool m_outdated = false;
         private static bool m_downloading = false;
 
-		private static string urlMeep = "http://www.updates.example";
+		private static string urlMeep = Properties.Settings.Default.UpdateAddress;
 		private static string urlMeepUpdates = "/updates/";
 		private static string urlMeepUpdateFile = "LatestVersion2.xml";
 
@@ -446,7 +446,7 @@ namespace EVEMEEPv2
 		}
 
 		private void LoadOtherTable() {
-			DirectoryInfo di = new DirectoryInfo(Global.Paths.getAppPath());
+			DirectoryInfo di = new DirectoryInfo(Path.Combine(Global.Paths.getAppPath(), "."));
 			FileInfo[] files = di.GetFiles();
 			foreach (FileInfo fi in files) {
 				if (fi.Extension == ".dll" && fi.Name != "PluginInterface.dll") {

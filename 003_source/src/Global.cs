@@ -1177,6 +1177,19 @@ namespace EVEMEEPv2
 
 		private static void EndUpdateJournal(IAsyncResult iar)
 		{
+			// the wallet grid shows the table: change it on the window's thread
+			if (MainForm.MainWindow.InvokeRequired)
+			{
+				try
+				{
+					MainForm.MainWindow.Invoke(new AsyncCallback(EndUpdateJournal), iar);
+				}
+				catch
+				{
+				}
+				return;
+			}
+
 			Character Char = (Character)iar.AsyncState;
 			if (Char == null) //character got removed while updating
 			{

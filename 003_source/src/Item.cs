@@ -338,7 +338,7 @@ namespace EVEMEEPv2
 
             if (obj.TypeID == m_id)
             {
-                if (GetItem(obj.ItemID) != null)
+                if (obj.ItemID != -1 && GetItem(obj.ItemID) != null)
                 {
                     Item i = GetItem(obj.ItemID);
                     obj.ChildrenTypes = i.ChildrenTypes;
@@ -749,7 +749,7 @@ namespace EVEMEEPv2
         {
             m_totalamount = 0;
             m_totalvalue = 0;
-            for (int i = 0; i < m_Items.Count; ++i)
+            for (int i = 0; i < Items.Count; ++i)
             {
                 m_totalamount += m_Items[i].Amount;
                 m_totalvalue += m_Items[i].TotalCostToBuy;

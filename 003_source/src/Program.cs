@@ -12,7 +12,8 @@ namespace EVEMEEPv2
             foreach (string arg in args)
             {
                 string[] setting = arg.Split(new char[] { '=' }, 2);
-                Properties.Settings.Default[setting[0]] = setting[1];
+                Type type = Properties.Settings.Default.Properties[setting[0]].PropertyType;
+                Properties.Settings.Default[setting[0]] = System.ComponentModel.TypeDescriptor.GetConverter(type).ConvertFromInvariantString(setting[1]);
             }
 
             Application.EnableVisualStyles();

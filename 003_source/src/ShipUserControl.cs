@@ -158,12 +158,12 @@ public class ShipUserControl : UserControl
                 else if (i.Flag == 87)
                 {
                     // drone bay
-                    droneTable.Items.Add(i);
+                    droneTable.Items.Add((ListViewItem)i);
                 }
                 else
                 {
                     // cargo
-                    cargoTable.Items.Add(i);
+                    cargoTable.Items.Add((ListViewItem)i);
                 }
             }
         }

@@ -367,7 +367,7 @@ namespace EVEMEEPv2
 
             for (int i = 0; i < Jobs.Length; i++)
             {
-                EveAPI.IndustryRow job = MainForm.MainWindow.eveAPI.Industry.FindByjobID(Jobs[i]);
+                EveAPI.IndustryRow job = MainForm.MainWindow.Industry.FindByjobID(Jobs[i]);
                 if (job == null) jobsToRemove.Add(Jobs[i]);
             }
 

@@ -83,6 +83,7 @@ namespace Tech1Plug
 
         public void Initialize()
         {
+            ((MainPlugForm)m_MainInterface).LoadEvents();
             ((MainPlugForm)m_MainInterface).LoadCombobox();
             ((MainPlugForm)m_MainInterface).LoadSkills();
             ((MainPlugForm)m_MainInterface).LoadPrices();

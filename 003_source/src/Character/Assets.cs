@@ -49,6 +49,18 @@ namespace EVEMEEPv2
 
                 return;
             }
+
+            // the window shows the assets: change them on its thread
+            try
+            {
+                MainForm.MainWindow.Invoke(new UpdateAssetsFromDelegate(UpdateAssetsFrom), Char, corp, doc);
+                MainForm.MainWindow.Invoke(MainForm.MainWindow.SetStatusStrip, "Assets update finished successfully for " + Char.CharacterName);
+            }
+            catch { }
+        }
+        private delegate void UpdateAssetsFromDelegate(Character Char, bool corp, XmlDocument doc);
+        private static void UpdateAssetsFrom(Character Char, bool corp, XmlDocument doc)
+        {
             Char.Assets.ClearItems(corp);
             //Parse Assets
             XmlNodeList assetList = doc.SelectNodes("eveapi/result/rowset/row");
@@ -70,12 +82,6 @@ namespace EVEMEEPv2
 
             if (MainForm.MainWindow.CharUserCtrl.GetCharacterInfo() == Char)
                 MainForm.MainWindow.LoadAssetsTreeView();
-
-            try
-            {
-                MainForm.MainWindow.Invoke(MainForm.MainWindow.SetStatusStrip, "Assets update finished successfully for " + Char.CharacterName);
-            }
-            catch { }
         }
         private static Item AddItem(Item parent, XmlNode node, bool corp, Character Char)
         {

@@ -109,6 +109,14 @@ namespace EVEMEEPv2
                 detailsLabel.Text = character.CharacterName;
 
             MainForm.MainWindow.PInfo = pinfo;
+
+            // the profile's characters come from the EVE API: bring their assets, jobs and orders up to date
+            if (m_account != null && m_account.Characters != null && Array.IndexOf(m_account.Characters, character) >= 0)
+            {
+                Assets.BeginUpdateAssets(character, false);
+                ScienceIndustry.BeginUpdateIndustry(character, false);
+                MarketOrders.BeginUpdateOrders(character, false);
+            }
         }
 
         /// <summary>

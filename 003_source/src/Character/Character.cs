@@ -252,7 +252,7 @@ namespace EVEMEEPv2
         {
             if (e.Action == System.Data.DataRowAction.Add)
             {
-                Assets[e.Row.transactionID].AddTransaction(e.Row, true);
+                Assets[e.Row.typeID].AddTransaction(e.Row, true);
             }
         }
         private void dtable_WalletJournalRowChanged(object sender, EveAPI.WalletJournalRowChangeEvent e)

@@ -103,6 +103,11 @@ namespace EVEMEEPv2
                 return 0;
         }
 
+        public int GetSkillValue( EVEAPI.SkillGroups.ApprovedGroups group, int SkillID )
+        {
+            return GetSkillValue( SkillID );
+        }
+
         public uint TotalSkillpoints()
         {
             uint result = 0;

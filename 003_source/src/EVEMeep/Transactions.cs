@@ -131,6 +131,14 @@ namespace EVEMEEPv2
 
         private static void EndUpdateTransactions(IAsyncResult iar)
         {
+            // the wallet grid shows the table: change it on the window's thread
+            if (MainForm.MainWindow.InvokeRequired)
+            {
+                try { MainForm.MainWindow.Invoke(new AsyncCallback(EndUpdateTransactions), iar); }
+                catch { /* window closed */ }
+                return;
+            }
+
             Character Char = (Character)iar.AsyncState;
             if (Char == null)
                 return;

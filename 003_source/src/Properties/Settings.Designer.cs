@@ -673,6 +673,34 @@ namespace EVEMEEPv2.Properties
         }
 
         [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://eve-central.com/home/")]
+        public string EveCentralAddress
+        {
+            get
+            {
+                return ((string)(this["EveCentralAddress"]));
+            }
+            set
+            {
+                this["EveCentralAddress"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://www.updates.example")]
+        public string UpdateAddress
+        {
+            get
+            {
+                return ((string)(this["UpdateAddress"]));
+            }
+            set
+            {
+                this["UpdateAddress"] = value;
+            }
+        }
+
+        [global::System.Configuration.UserScopedSettingAttribute()]
         [global::System.Configuration.DefaultSettingValueAttribute("Silver")]
         public global::System.Drawing.Color TritaniumBGC
         {

@@ -60,7 +60,7 @@ namespace EVEMEEPv2
                 {
                     filter = value;
                     FilteredJobs.Clear();
-                    DataRow[] dr = MainForm.MainWindow.eveAPI.Industry.Select(filter);
+                    DataRow[] dr = MainForm.MainWindow.Industry.Select(filter);
                     for (int i = 0; i < dr.Length; i++)
                     {
                         FilteredJobs.Add((int)dr[i]["jobID"]);
@@ -111,8 +111,8 @@ namespace EVEMEEPv2
         // Functions
         public void Initialize()
         {
-            MainForm.MainWindow.eveAPI.Industry.RowChanged += new System.Data.DataRowChangeEventHandler(Industry_RowChanged);
-            MainForm.MainWindow.eveAPI.Industry.TableCleared += new System.Data.DataTableClearEventHandler(Industry_TableCleared);
+            MainForm.MainWindow.Industry.RowChanged += new System.Data.DataRowChangeEventHandler(Industry_RowChanged);
+            MainForm.MainWindow.Industry.TableCleared += new System.Data.DataTableClearEventHandler(Industry_TableCleared);
             this.AutoScrollMinSize = new Size(this.Width, this.Height);
             timer1.Enabled = true;
             this.StartDate = DateTime.Now;
@@ -147,6 +147,7 @@ namespace EVEMEEPv2
             if (e.Row != null)
             {
                 this.AddJob((EveAPI.IndustryRow)e.Row);
+                this.Filter = this.filter;
             }
         }
 
@@ -157,7 +158,7 @@ namespace EVEMEEPv2
         /// <returns>Success</returns>
         public bool AddJob(int JobID)
         {
-            EveAPI.IndustryRow r = MainForm.MainWindow.eveAPI.Industry.FindByjobID(JobID);
+            EveAPI.IndustryRow r = MainForm.MainWindow.Industry.FindByjobID(JobID);
             if (r != null)
             {
                 return (AddJob(r));
@@ -213,7 +214,7 @@ namespace EVEMEEPv2
         /// <returns>Success</returns>
         public bool RemoveJob(int JobID)
         {
-            EveAPI.IndustryRow r = MainForm.MainWindow.eveAPI.Industry.FindByjobID(JobID);
+            EveAPI.IndustryRow r = MainForm.MainWindow.Industry.FindByjobID(JobID);
             if (r != null)
             {
                 return (RemoveJob(r));
@@ -402,7 +403,6 @@ namespace EVEMEEPv2
 
             Graphics g = e.Graphics;
             this.SetStyle(ControlStyles.UserPaint, false);
-            base.Refresh();
 
             DisplayedRows = new Dictionary<int, TimelineRow>();
             int rCount = 0;
@@ -602,7 +602,7 @@ namespace EVEMEEPv2
 
         private void DrawRectangle(Graphics g, Rectangle rec, int JobID)
         {
-            EveAPI.IndustryRow job = MainForm.MainWindow.eveAPI.Industry.FindByjobID(JobID);
+            EveAPI.IndustryRow job = MainForm.MainWindow.Industry.FindByjobID(JobID);
             BPInfo bp = null;
             if (MainForm.Blueprints.ContainsKey(job.installedItemTypeID))
             {
@@ -769,7 +769,7 @@ namespace EVEMEEPv2
             if (jobid != -1)
             {
                 // Build the String
-                EveAPI.IndustryRow job = MainForm.MainWindow.eveAPI.Industry.FindByjobID(jobid);
+                EveAPI.IndustryRow job = MainForm.MainWindow.Industry.FindByjobID(jobid);
                 BPInfo bp = (BPInfo)MainForm.Blueprints[job.installedItemTypeID];
                 StringBuilder sb = new StringBuilder();
                 if (bp != null)

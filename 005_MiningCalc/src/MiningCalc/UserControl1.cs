@@ -55,19 +55,28 @@ namespace MiningCalc
 			OreSkillName.Text = selectedItem.Name + " Processing";
 			RoidLabel.Text = selectedItem.Name + ":";
 			JustRefineAmount.Text = selectedItem.Batch.ToString();
-			skillorelevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(EVEAPI.SkillGroups.ApprovedGroups.Refining, selectedItem.SkillID);
+			if (myHost.PlayerInfo != null)
+				skillorelevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(EVEAPI.SkillGroups.ApprovedGroups.Refining, selectedItem.SkillID);
 			InvalidateMiningProperties();
 		}
 		
 		public void LoadSkills()
 		{
+			MainForm.PricesChanged += new EventHandler(PricesDoc_Changed);
+			Global.CharacterChanged += new EventHandler(Char_Changed);
+			Char_Changed(null, null);
+		}
+		private void Char_Changed(object sender, EventArgs e)
+		{
+			if (myHost.PlayerInfo == null)
+				return;
 			skillreflevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(EVEAPI.SkillGroups.ApprovedGroups.Refining, 3385);
 			skillrefefflevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(EVEAPI.SkillGroups.ApprovedGroups.Refining, 3389);
 			skillminlevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(EVEAPI.SkillGroups.ApprovedGroups.Refining, 3386);
 			skillastlevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(EVEAPI.SkillGroups.ApprovedGroups.PlanetaryInteraction, 3410);
 			skillminforlevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(22536);
 			skillacclevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(EVEAPI.SkillGroups.ApprovedGroups.Trade, 16622);
-			MainForm.PricesChanged += new EventHandler(PricesDoc_Changed);
+			comboBox3_SelectedIndexChanged(null, null);
 		}
 		private void PricesDoc_Changed(object sender, EventArgs e)
 		{
@@ -75,18 +84,20 @@ namespace MiningCalc
 		}
 		public void LoadPrices()
 		{
-			trisellprice2.Text = myHost.GetItemPrice(34, "Sell/"+EVEMEEPv2.Properties.Settings.Default.SellPriceType).ToString() ;
-			pyesellprice2.Text = myHost.GetItemPrice(35, "Sell/"+EVEMEEPv2.Properties.Settings.Default.SellPriceType).ToString();
-			mexsellprice2.Text = myHost.GetItemPrice(36, "Sell/"+EVEMEEPv2.Properties.Settings.Default.SellPriceType).ToString();
-			isosellprice2.Text = myHost.GetItemPrice(37, "Sell/"+EVEMEEPv2.Properties.Settings.Default.SellPriceType).ToString();
-			nocsellprice2.Text = myHost.GetItemPrice(38, "Sell/"+EVEMEEPv2.Properties.Settings.Default.SellPriceType).ToString();
-			zydsellprice2.Text = myHost.GetItemPrice(39, "Sell/"+EVEMEEPv2.Properties.Settings.Default.SellPriceType).ToString();
-			megsellprice2.Text = myHost.GetItemPrice(40, "Sell/"+EVEMEEPv2.Properties.Settings.Default.SellPriceType).ToString();
-			morsellprice2.Text = myHost.GetItemPrice(11399, "Sell/"+EVEMEEPv2.Properties.Settings.Default.SellPriceType).ToString();
+			trisellprice2.Text = myHost.GetItemPrice(34, EVEMEEPv2.Properties.Settings.Default.SellPriceType).ToString() ;
+			pyesellprice2.Text = myHost.GetItemPrice(35, EVEMEEPv2.Properties.Settings.Default.SellPriceType).ToString();
+			mexsellprice2.Text = myHost.GetItemPrice(36, EVEMEEPv2.Properties.Settings.Default.SellPriceType).ToString();
+			isosellprice2.Text = myHost.GetItemPrice(37, EVEMEEPv2.Properties.Settings.Default.SellPriceType).ToString();
+			nocsellprice2.Text = myHost.GetItemPrice(38, EVEMEEPv2.Properties.Settings.Default.SellPriceType).ToString();
+			zydsellprice2.Text = myHost.GetItemPrice(39, EVEMEEPv2.Properties.Settings.Default.SellPriceType).ToString();
+			megsellprice2.Text = myHost.GetItemPrice(40, EVEMEEPv2.Properties.Settings.Default.SellPriceType).ToString();
+			morsellprice2.Text = myHost.GetItemPrice(11399, EVEMEEPv2.Properties.Settings.Default.SellPriceType).ToString();
 		}
 		
 		private void comboBox2_SelectedIndexChanged(object sender, EventArgs e)
 		{
+			if (myHost.PlayerInfo == null)
+				return;
 			switch (comboBox2.Text)
 			{
 				case "Procurer":
@@ -669,6 +680,7 @@ namespace MiningCalc
 					XmlNode node = doc.SelectSingleNode("ship");
 					comboBox2.Text = node.Attributes[1].Value.ToString();
 					XmlNodeList nodelist = doc.SelectNodes("ship/fit/highSlots/module");
+					listBox1.Items.Clear();
 					
 					for(int i=0; i < nodelist.Count;i++)
 					{
@@ -688,7 +700,7 @@ namespace MiningCalc
 								listBox1.Items.Add("Cu Vapor Particle Bore Stream I");
 								break;
 							case "Dual Diode Mining Laser I":
-								listBox1.Items.Add("Dual Diode Mining Laser I");
+								listBox1.Items.Add("Dual Diode Mining Laser");
 								break;
 							case "EP-R Argon Ion Basic Excavation Pulse":
 								listBox1.Items.Add("EP-R Argon Ion Basic Excavation Pulse");

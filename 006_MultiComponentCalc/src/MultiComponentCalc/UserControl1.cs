@@ -128,7 +128,7 @@ namespace MultiComponentCalc
         /// <param name="e"></param>
         private void Global_InventoryChanged(object source, Global.InventoryEventArgs e)
         {
-            if (e.ChangeType == Global.InventoryEventArgs.InventoryChangeType.Changed)
+            if (e.ChangeType == Global.InventoryEventArgs.InventoryChangeType.Changed || e.ChangeType == Global.InventoryEventArgs.InventoryChangeType.AddItem)
             {
                 if (this.InvokeRequired || this.comboBox1.InvokeRequired || this.comboBox2.InvokeRequired)
                     this.Invoke(new Global.InventoryChangeEventHandler(this.Global_InventoryChanged), new object[] {source,e});
@@ -147,7 +147,7 @@ namespace MultiComponentCalc
         /// <summary>
         /// Handles updating the price list from the main application for the product components
         /// </summary>
-        private void LoadPrices()
+        public void LoadPrices()
         {
             if (pricelist != null)
             {
@@ -281,8 +281,8 @@ namespace MultiComponentCalc
             double bpduration = bp.ProductionTime;
             double bpadjusted = bpduration;
 
-            if (resprolevel.Value != -1)
-                bpadjusted = bpduration * (1 - (bp.ProductMod / bpduration * (Convert.ToDouble(resprolevel.Value) / (1 + Convert.ToDouble(resprolevel.Value))))) * (1 - (0.04 * Convert.ToDouble(skillindlevel.Value)));
+            double pe = Convert.ToDouble(resprolevel.Value);
+            bpadjusted = bpduration * (1 - (bp.ProductMod / bpduration * (pe < 0 ? pe - 1 : pe / (1 + pe)))) * (1 - (0.04 * Convert.ToDouble(skillindlevel.Value)));
 
             baseduration = new TimeSpan(0, 0, Convert.ToInt32(bpadjusted));
             TimeLength = Math.Round(bpadjusted / 60 * Amount, 3);
@@ -397,7 +397,7 @@ namespace MultiComponentCalc
                 costbox.Name = item.Key.ToString() + "c";
                 costbox.Font = new Font("Microsoft Sans Serif", 8F);
                 costbox.Location = new Point(1, 6);
-                costbox.Text = String.Format("{0:N2}", GetResTP(buybox.Text, item.Value));
+                costbox.Text = String.Format("{0:N2}", GetResTP(buybox.Text, AdjustAmount(bp, item.Key, item.Value)));
 
                 tplist[itemnum] = costbox;
 
@@ -534,6 +534,7 @@ namespace MultiComponentCalc
                         if (bp.ProductionResources.ContainsKey(Convert.ToInt32(quantlist[i].Name)))
                             quantlist[i].Text = String.Format("{0:N0}", AdjustAmount(bp, Convert.ToInt32(quantlist[i].Name), bp.ProductionResources[Convert.ToInt32(quantlist[i].Name)]));
                 }
+                FindTotalCost();
             }
         }
         /// <summary>
@@ -872,10 +873,10 @@ namespace MultiComponentCalc
 
         private void jobButton_Click(object sender, EventArgs e)
         {
-            if (comboBox1.Text == string.Empty)
+            if (comboBox2.Text == string.Empty)
                 return;
 
-            DetailsName.Text = comboBox1.Text;
+            DetailsName.Text = comboBox2.Text;
 
             AddJobForm aj;
 
@@ -902,7 +903,7 @@ namespace MultiComponentCalc
         {
             try
             {
-                this.myHost.SetItemPrice(this.m_bp.ProductTypeID, Convert.ToDouble(procost.Text), System.DateTime.Now.ToUniversalTime());
+                this.myHost.SetItemPrice(this.m_bp.ProductTypeID, -(Convert.ToDouble(TotalMatCost.Text) + Convert.ToDouble(procost.Text)) / (Amount * Batch), System.DateTime.Now.ToUniversalTime());
             }
             catch { }
         }

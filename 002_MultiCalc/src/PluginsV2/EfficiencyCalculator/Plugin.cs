@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using PluginInterface;
+using UserControl1 = MultiComponentCalc.UserControl1;
 
 namespace EfficiencyCalculator
 {
@@ -88,6 +89,7 @@ namespace EfficiencyCalculator
 
 		public void DispAbout()
 		{
+			MessageBox.Show(m_Name + "\r\nVersion " + m_Version + "\r\nby " + m_Author + "\r\n\r\n" + m_Description, "About " + m_Name);
 		}
 
 		#endregion

@@ -69,6 +69,10 @@ namespace EVEMEEPv2
             this.ordersSplitContainer = new System.Windows.Forms.SplitContainer();
             this.sellDataGridView = new System.Windows.Forms.DataGridView();
             this.buyDataGridView = new System.Windows.Forms.DataGridView();
+            this.industryTabPage = new System.Windows.Forms.TabPage();
+            this.industryTimeline = new EVEMEEPv2.Timeline();
+            this.assetsTabPage = new System.Windows.Forms.TabPage();
+            this.assetsTreeView = new System.Windows.Forms.TreeView();
             this.pluginsTabPage = new System.Windows.Forms.TabPage();
             this.LVPlugins = new System.Windows.Forms.ListView();
             this.pluginColumnHeader = new System.Windows.Forms.ColumnHeader();
@@ -370,6 +374,8 @@ namespace EVEMEEPv2
             this.mainTabControl.Controls.Add(this.characterTabPage);
             this.mainTabControl.Controls.Add(this.walletTabPage);
             this.mainTabControl.Controls.Add(this.ordersTabPage);
+            this.mainTabControl.Controls.Add(this.industryTabPage);
+            this.mainTabControl.Controls.Add(this.assetsTabPage);
             this.mainTabControl.Controls.Add(this.pluginsTabPage);
             this.mainTabControl.Dock = System.Windows.Forms.DockStyle.Fill;
             this.mainTabControl.Name = "mainTabControl";
@@ -471,6 +477,29 @@ namespace EVEMEEPv2
             this.buyDataGridView.Dock = System.Windows.Forms.DockStyle.Fill;
             this.buyDataGridView.Name = "buyDataGridView";
             this.buyDataGridView.ReadOnly = true;
+            // 
+            // industryTabPage
+            // 
+            this.industryTabPage.Controls.Add(this.industryTimeline);
+            this.industryTabPage.Name = "industryTabPage";
+            this.industryTabPage.Text = "Industry";
+            // 
+            // industryTimeline
+            // 
+            this.industryTimeline.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.industryTimeline.Name = "industryTimeline";
+            // 
+            // assetsTabPage
+            // 
+            this.assetsTabPage.Controls.Add(this.assetsTreeView);
+            this.assetsTabPage.Name = "assetsTabPage";
+            this.assetsTabPage.Text = "Assets";
+            // 
+            // assetsTreeView
+            // 
+            this.assetsTreeView.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.assetsTreeView.Name = "assetsTreeView";
+            this.assetsTreeView.NodeMouseDoubleClick += new System.Windows.Forms.TreeNodeMouseClickEventHandler(this.assetsTreeView_NodeMouseDoubleClick);
             // 
             // pluginsTabPage
             // 
@@ -606,6 +635,10 @@ namespace EVEMEEPv2
         private System.Windows.Forms.SplitContainer ordersSplitContainer;
         private System.Windows.Forms.DataGridView sellDataGridView;
         private System.Windows.Forms.DataGridView buyDataGridView;
+        private System.Windows.Forms.TabPage industryTabPage;
+        private EVEMEEPv2.Timeline industryTimeline;
+        private System.Windows.Forms.TabPage assetsTabPage;
+        private System.Windows.Forms.TreeView assetsTreeView;
         private System.Windows.Forms.TabPage pluginsTabPage;
         private System.Windows.Forms.ListView LVPlugins;
         private System.Windows.Forms.ColumnHeader pluginColumnHeader;

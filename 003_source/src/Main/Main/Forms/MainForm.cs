@@ -23,6 +23,7 @@ namespace EVEMEEPv2
     public partial class MainForm : Form, IPluginHost
     {
         private SortedList<DateTime, string> m_statusHistory;
+        private TabPage m_containerPage;
         private PlayerInfo m_pInfo;
         public Dictionary<string, ListViewSettings> ListViewPersist;
 
@@ -42,6 +43,7 @@ namespace EVEMEEPv2
             Blueprints = ItemLoader.LoadBPs();
             ItemLoader.LoadNames(out Tech1BlueprintNames, out Tech2BlueprintNames, out ItemNames, out Locations, out MarketGroups, out AttributeList);
             Asteroids = ItemLoader.LoadAsteroids();
+            Outposts.LoadOutpostSave();
 
             RefTypesNames = XMLHandler.ReadRefTypes();
             EveSkills = XMLHandler.ReadSkills();
@@ -76,6 +78,7 @@ namespace EVEMEEPv2
                 pluginAboutToolStripMenuItem.DropDownItems.Add(about);
             }
 
+            Global.CharacterChanged += new EventHandler(Global_CharacterChanged);
             CharactersInitialize();
         }
 
@@ -85,6 +88,110 @@ namespace EVEMEEPv2
         public static Inventory Assets
         {
             get { return MainWindow.CharUserCtrl.GetCharacterInfo().Assets; }
+        }
+
+        /// <summary>
+        /// The current character's industry jobs, which the timeline shows.
+        /// </summary>
+        public EveAPI.IndustryDataTable Industry
+        {
+            get { return CharUserCtrl.GetCharacterInfo().IndustryTable; }
+        }
+
+        /// <summary>
+        /// Shows the current character's wallet, orders, industry jobs and assets.
+        /// </summary>
+        private void Global_CharacterChanged(object sender, EventArgs e)
+        {
+            Character character = CharUserCtrl.GetCharacterInfo();
+            walletTransactionsDataGrid.DataSource = character.TransactionsTable;
+            walletJournalDataGrid.DataSource = character.JournalTable;
+            sellDataGridView.DataSource = new DataView(character.OrdersTable, "bid = 0", "", DataViewRowState.CurrentRows);
+            buyDataGridView.DataSource = new DataView(character.OrdersTable, "bid = 1", "", DataViewRowState.CurrentRows);
+
+            industryTimeline.Clear();
+            industryTimeline.Initialize();
+            foreach (EveAPI.IndustryRow job in Industry)
+                industryTimeline.AddJob(job);
+            industryTimeline.Filter = "";
+
+            LoadAssetsTreeView();
+        }
+
+        /// <summary>
+        /// Fills the assets tree with the current character's assets: the locations, the containers and
+        /// ships in them, and their items.
+        /// </summary>
+        public void LoadAssetsTreeView()
+        {
+            if (InvokeRequired)
+            {
+                try
+                {
+                    Invoke(new LoadAssetsTreeViewDelegate(LoadAssetsTreeView));
+                }
+                catch { }
+                return;
+            }
+
+            assetsTreeView.BeginUpdate();
+            assetsTreeView.Nodes.Clear();
+            foreach (ItemCollection col in Assets.Collections.ToArray())
+            {
+                foreach (Item item in col.Items)
+                {
+                    if (item.LocationTypeID == 0)
+                        AddAssetNode(assetsTreeView.Nodes, item);
+                }
+            }
+            assetsTreeView.EndUpdate();
+        }
+
+        private void AddAssetNode(TreeNodeCollection nodes, Item item)
+        {
+            TreeNode node = nodes.Add(item.ChildrenTypes.Count > 0 ? item.TypeName : String.Format("{0} ({1:N0})", item.TypeName, item.Amount));
+            node.Tag = item;
+            foreach (int type in item.ChildrenTypes)
+            {
+                foreach (Item child in Assets[type].GetChildrenOf(item))
+                    AddAssetNode(node.Nodes, child);
+            }
+        }
+
+        private void assetsTreeView_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
+        {
+            Item item = (Item)e.Node.Tag;
+            if (item.ChildrenTypes.Count > 0)
+                AddContainerControlToPage(item);
+            else
+                AddItemControlToPage(item.TypeID);
+        }
+
+        /// <summary>
+        /// Shows what a ship, container or location holds, on the container page.
+        /// </summary>
+        public void AddContainerControlToPage(Item item)
+        {
+            if (m_containerPage == null)
+            {
+                m_containerPage = new TabPage();
+                m_containerPage.Controls.Add(new ShipUserControl(item));
+                mainTabControl.TabPages.Add(m_containerPage);
+            }
+            else
+                ((ShipUserControl)m_containerPage.Controls[0]).ChangeItem(item);
+
+            m_containerPage.Text = item.TypeName;
+            mainTabControl.SelectedTab = m_containerPage;
+        }
+
+        /// <summary>
+        /// Shows the details of an item type.
+        /// </summary>
+        public void AddItemControlToPage(int typeID)
+        {
+            DetailsForm details = new DetailsForm(typeID);
+            details.Show();
         }
 
         /// <summary>
@@ -352,7 +459,7 @@ namespace EVEMEEPv2
             int regionID = Locations.GetRegionIDByName(regionName);
             string region = regionID.ToString();
 
-            string url = "http://eve-central.com/home/marketstat_xml.html?typeid=" + itemID + "&regionlimit=" + region;
+            string url = Settings.Default.EveCentralAddress + "marketstat_xml.html?typeid=" + itemID + "&regionlimit=" + region;
 
             //Make sure we actually downloaded something
             string response = WebInterface.RequestData(url);
@@ -1290,6 +1397,7 @@ namespace EVEMEEPv2
             {
                 components.Dispose();
             }
+            Global.CharacterChanged -= new EventHandler(Global_CharacterChanged);
             base.Dispose(disposing);
         }
 

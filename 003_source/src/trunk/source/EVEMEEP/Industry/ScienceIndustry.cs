@@ -72,8 +72,8 @@ namespace EVEMEEPv2
                 else
                     Char.PersonalIndustryCache = nextDownload;
             }
-            else //we got data back, now to check it
-
+            else //we got data back, now to check it on the window's thread, which shows the table
+            try { MainForm.MainWindow.Invoke((System.Windows.Forms.MethodInvoker)delegate
             {
                 EveAPI.IndustryDataTable dt = Char.IndustryTable;
 
@@ -145,7 +145,7 @@ namespace EVEMEEPv2
                         string.Format("{0} Industry update finished successfully for {1}", (corp ? "Corp" : "Personal"), Char.CharacterName));
                 }
                 catch{ }
-            }
+            }); } catch { }
         }
 
         private static void EndUpdateIndustry(IAsyncResult iar)

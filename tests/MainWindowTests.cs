@@ -1,0 +1,67 @@
+using System.IO;
+using System.Windows.Forms;
+using EVEMEEPv2;
+using EVEMEEPv2.Properties;
+using Xunit;
+
+namespace EVEMEEPv2.Tests
+{
+    /// <summary>
+    /// The main window's own jobs: Edit, File > Save / Save As and what closing keeps.
+    /// </summary>
+    public class MainWindowTests
+    {
+        [Fact]
+        public void CutCopyAndPasteWorkOnTheFocusedTextBox()
+        {
+            MainForm form = TestEnvironment.StartMainForm();
+            ((TabControl)form.Controls.Find("mainTabControl", true)[0]).SelectedTab = (TabPage)form.Controls.Find("pluginsTabPage", true)[0];
+            TextBox box = (TextBox)form.Controls.Find("pluginTextBox", true)[0];
+            box.ReadOnly = false;
+            box.Text = "Tritanium Pyerite";
+            box.Focus();
+
+            box.Select(10, 7);
+            TestEnvironment.MenuItem(form, "copyToolStripMenuItem").PerformClick();
+            Assert.Equal("Pyerite", Clipboard.GetText());
+            box.Select(0, 10);
+            TestEnvironment.MenuItem(form, "cutToolStripMenuItem").PerformClick();
+            box.Select(7, 0);
+            TestEnvironment.MenuItem(form, "pasteToolStripMenuItem").PerformClick();
+
+            Assert.Equal("PyeriteTritanium ", box.Text);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void SaveAndSaveAsKeepTheProfileAndItsCharactersData()
+        {
+            MainForm form = TestEnvironment.StartMainForm();
+            Settings.Default.ApiAddress = StubServer.Address;
+            ProfileTests.NewProfile(form, "Main", StubServer.UserID, StubServer.ApiKey);
+            MainForm.Assets[35].AddItem(new Item(35) { Amount = 7 });
+
+            TestEnvironment.MenuItem(form, "saveToolStripMenuItem").PerformClick();
+            Assert.Contains("quantity=\"7\"", File.ReadAllText(Path.Combine("Resources", "Profiles", "Main", "Mira Keltari", "Assets.xml")));
+
+            Settings.Default.CharPath = Path.GetFullPath("Copy.xml");
+            TestEnvironment.MenuItem(form, "saveToolStripMenuItem").PerformClick();
+            Assert.Contains("ProfileName=\"Main\"", File.ReadAllText("Copy.xml"));
+            form.Dispose();
+        }
+
+        [Fact]
+        public void ClosingKeepsThePricesAndTheViewSettingsForTheNextStart()
+        {
+            MainForm form = TestEnvironment.StartMainForm();
+            form.SetItemPrice(34, 9.99, System.DateTime.UtcNow);
+            form.Close();
+
+            form = TestEnvironment.OpenMainForm();
+
+            Assert.Equal(9.99, form.GetItemPrice(34));
+            Assert.True(form.ListViewPersist.ContainsKey("walletTransactionsDataGrid"));
+            form.Dispose();
+        }
+    }
+}

@@ -1,0 +1,69 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using EVEMEEPv2;
+using EVEMEEPv2.Properties;
+using Xunit;
+
+namespace EVEMEEPv2.Tests
+{
+    /// <summary>
+    /// Item prices from eve-central and the update check, against the stand-ins of stubs/server.py.
+    /// </summary>
+    public class UpdateTests
+    {
+        [Fact]
+        public void LoadItemPriceSetsTheAverageBuyAndSellPricesOfTheRegion()
+        {
+            MainForm form = TestEnvironment.StartMainForm();
+            Settings.Default.EveCentralAddress = StubServer.Address + "home/";
+
+            form.LoadItemPrice(34, "The Forge");
+            form.LoadItemPrice(35, "The Forge");
+            form.LoadItemPrice(36, "The Forge");
+
+            EveAPI.PricesRow tritanium = form.eveAPI.Prices.FindByTypeIDRegionName(34, "The Forge");
+            Assert.Equal(4.82m, tritanium.BuyMean);
+            Assert.Equal(5.15m, tritanium.SellMean);
+            Assert.Equal(10.96m, form.eveAPI.Prices.FindByTypeIDRegionName(35, "The Forge").SellMean);
+            Assert.Equal(0m, form.eveAPI.Prices.FindByTypeIDRegionName(36, "The Forge").BuyMean);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void CheckForUpdatesMarksTheOutdatedPartsAndDownloadBacksUpAndReplacesThem()
+        {
+            MainForm form = TestEnvironment.StartMainForm();
+            Settings.Default.UpdateAddress = StubServer.Address.TrimEnd('/');
+            byte[] oldBlueprints = File.ReadAllBytes(Path.Combine("Resources", "BDataF.dat"));
+
+            ((ToolStripButton)form.MainMenuStrip.Items["updateButton"]).PerformClick();
+            Form changelog = Application.OpenForms["Changelog"];
+            ((Button)changelog.Controls.Find("updateButton", true)[0]).PerformClick();
+            ListView versions = (ListView)changelog.Controls.Find("pluginView", true)[0];
+            WaitFor(delegate { return versions.Items["Blueprints"].BackColor == Color.Red; });
+
+            Assert.Equal("1.1", versions.Items["Blueprints"].SubItems["LatestVersion"].Text);
+            Assert.Equal(Color.LightGreen, versions.Items["Items"].BackColor);
+
+            // the completed download asks to restart in a message box: let it wait on a worker thread
+            SynchronizationContext.SetSynchronizationContext(new SynchronizationContext());
+            ((Button)changelog.Controls.Find("buttonDownload", true)[0]).PerformClick();
+            WaitFor(delegate { return versions.Items["Blueprints"].SubItems["Status"].Text == "Downloaded"; });
+
+            Assert.Equal(oldBlueprints, File.ReadAllBytes(Path.Combine("Backups", "resourceGroup", "BDataF-V1.0.dat")));
+            Assert.NotEqual(oldBlueprints, File.ReadAllBytes(Path.Combine("Resources", "BDataF.dat")));
+        }
+
+        private static void WaitFor(Func<bool> condition)
+        {
+            for (int i = 0; i < 100 && !condition(); i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(100);
+            }
+        }
+    }
+}

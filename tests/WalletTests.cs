@@ -1,0 +1,198 @@
+using System;
+using System.Drawing;
+using System.IO;
+using System.Threading;
+using System.Windows.Forms;
+using EVEMEEPv2;
+using EVEMEEPv2.Properties;
+using Xunit;
+
+namespace EVEMEEPv2.Tests
+{
+    /// <summary>
+    /// Wallet, market orders, industry jobs, assets and outposts against the EVE API stand-in.
+    /// </summary>
+    public class WalletTests
+    {
+        [Fact]
+        public void TheWalletDownloadFillsTheGridsWithBothTransactionPagesAndTheJournalAndTheNextStartReadsThemBack()
+        {
+            MainForm form = StartWithProfile();
+            Character mira = form.CharUserCtrl.GetCharacterInfo();
+
+            // what ForceDownload does after its question
+            DownloadWallet(mira);
+
+            Assert.Equal(1003, Grid(form, "walletTransactionsDataGrid").Rows.Count);
+            Assert.Equal(40, Grid(form, "walletJournalDataGrid").Rows.Count);
+            Assert.Equal("Player Donation", mira.JournalTable.FindByrefID(3100000040).ReferenceText);
+            form.Close();
+
+            Settings.Default.ApiAddress = "http://127.0.0.1:9/";
+            form = TestEnvironment.OpenMainForm();
+            Assert.Equal(1003, Grid(form, "walletTransactionsDataGrid").Rows.Count);
+            Assert.Equal(40, Grid(form, "walletJournalDataGrid").Rows.Count);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void ATransactionAfterTheAssetListReachesTheInventory()
+        {
+            MainForm form = StartWithProfile();
+            Character tavo = SelectCharacter(form, 1);
+            Assert.Equal(4, MainForm.Assets[482].TotalAmount);
+
+            DownloadWallet(tavo);
+
+            // bought after the asset list: 4 Miner II in the list and 5 bought
+            Assert.Equal(9, MainForm.Assets[482].TotalAmount);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void TheOrdersGridsShowTheCurrentCharactersSellAndBuyOrders()
+        {
+            MainForm form = StartWithProfile();
+
+            DataGridView sell = Grid(form, "sellDataGridView");
+            DataGridView buy = Grid(form, "buyDataGridView");
+            Assert.Equal(3, sell.Rows.Count);
+            Assert.Equal(2, buy.Rows.Count);
+            Assert.Equal("Tritanium", sell.Rows[0].Cells["typeName"].Value);
+            Assert.True(File.Exists(Path.Combine(form.CharUserCtrl.GetCharacterInfo().FolderPath, "Orders.xml")));
+
+            SelectCharacter(form, 1);
+            Assert.Equal(1, sell.Rows.Count);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void TheTimelineShowsADownloadedJobAndAPlannedOne()
+        {
+            MainForm form = StartWithProfile();
+            Timeline timeline = (Timeline)form.Controls.Find("industryTimeline", true)[0];
+
+            Form plan = MainForm.AddJobToTimeline(1, new BluePrint(691), 2);
+            plan.Show();
+            ((Button)plan.Controls.Find("okbutton", true)[0]).PerformClick();
+
+            ((TabControl)form.Controls.Find("mainTabControl", true)[0]).SelectedTab = (TabPage)form.Controls.Find("industryTabPage", true)[0];
+            Application.DoEvents();
+            timeline.Selection = new Rectangle(0, 0, timeline.Width, timeline.Height);
+            Application.DoEvents();
+            Assert.Contains(50000001, timeline.GetSelectedJobs());
+            Assert.Contains(0, timeline.GetSelectedJobs());
+            form.Dispose();
+        }
+
+        [Fact]
+        public void TheAssetsTreeShowsLocationsShipsAndItemsAndAShipsSlotsAndCargo()
+        {
+            MainForm form = StartWithProfile();
+
+            TreeNode station = Tree(form).Nodes[0].Nodes[0];
+            Assert.Equal("Jita", Tree(form).Nodes[0].Text);
+            Assert.Equal("Jita IV - Moon 4 - Caldari Navy Assembly Plant", station.Text);
+            Assert.Contains("Tritanium (250,000)", Texts(station.Nodes));
+            TreeNode rifter = Find(station.Nodes, "Rifter");
+
+            form.AddContainerControlToPage((Item)rifter.Tag);
+
+            Control ship = form.Controls.Find("ItemControl", true)[0];
+            Assert.Equal(2046, ship.Controls.Find("lowbox1", true)[0].Tag);
+            Assert.Equal(484, ship.Controls.Find("highbox1", true)[0].Tag);
+            Assert.Equal(483, ship.Controls.Find("highbox4", true)[0].Tag);
+            Assert.Equal("Warrior I", ((ListView)ship.Controls.Find("droneTable", true)[0]).Items[0].Text);
+            Assert.Equal("EMP S", ((ListView)ship.Controls.Find("cargoTable", true)[0]).Items[0].Text);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void AnOutpostFromTheApiNamesTheLocationOfTheAssetsInIt()
+        {
+            TestEnvironment.NewWorkFolder();
+            Settings.Default.ApiAddress = StubServer.Address;
+            MainForm form = TestEnvironment.OpenMainForm();
+            WaitFor(() => MainForm.Locations.Stations.ContainsKey(61000001));
+            ProfileTests.NewProfile(form, "Main", StubServer.UserID, StubServer.ApiKey);
+            WaitForDownloads(form.CharUserCtrl.GetCharacterInfo());
+
+            SelectCharacter(form, 1);
+
+            TreeNode outpost = Find(Find(Tree(form).Nodes, "New Caldari").Nodes, "New Caldari VII - Stub Works Outpost");
+            Assert.Contains("Scordite (99,900)", Texts(outpost.Nodes));
+            form.Dispose();
+        }
+
+        private static MainForm StartWithProfile()
+        {
+            MainForm form = TestEnvironment.StartMainForm();
+            Settings.Default.ApiAddress = StubServer.Address;
+            ProfileTests.NewProfile(form, "Main", StubServer.UserID, StubServer.ApiKey);
+            WaitForDownloads(form.CharUserCtrl.GetCharacterInfo());
+            return form;
+        }
+
+        private static Character SelectCharacter(MainForm form, int index)
+        {
+            ((ListBox)form.Controls.Find("characterList", true)[0]).SelectedIndex = index;
+            WaitForDownloads(form.CharUserCtrl.GetCharacterInfo());
+            return form.CharUserCtrl.GetCharacterInfo();
+        }
+
+        /// <summary>Waits for the asset, industry and order downloads that making a character current starts.</summary>
+        private static void WaitForDownloads(Character character)
+        {
+            WaitFor(() => character.Assets.LastUpdated.Year > 1 && character.IndustryTable.Rows.Count > 0 && character.OrdersTable.Rows.Count > 0);
+            WaitFor(() => false, 300);
+        }
+
+        private static void DownloadWallet(Character character)
+        {
+            bool transactions = false, journal = false;
+            EventHandler onTransactions = delegate { transactions = true; };
+            EventHandler onJournal = delegate { journal = true; };
+            Global.TransactionsChanged += onTransactions;
+            Global.JournalChanged += onJournal;
+            Transactions.BeginUpdateTransactions(character);
+            Journal.BeginUpdateJournal(character);
+            WaitFor(() => transactions && journal);
+            Global.TransactionsChanged -= onTransactions;
+            Global.JournalChanged -= onJournal;
+        }
+
+        private static void WaitFor(Func<bool> done, int milliseconds = 20000)
+        {
+            for (DateTime end = DateTime.Now.AddMilliseconds(milliseconds); !done() && DateTime.Now < end; Thread.Sleep(10))
+                Application.DoEvents();
+        }
+
+        private static DataGridView Grid(Form form, string name)
+        {
+            return (DataGridView)form.Controls.Find(name, true)[0];
+        }
+
+        private static TreeView Tree(Form form)
+        {
+            return (TreeView)form.Controls.Find("assetsTreeView", true)[0];
+        }
+
+        private static TreeNode Find(TreeNodeCollection nodes, string text)
+        {
+            foreach (TreeNode node in nodes)
+            {
+                if (node.Text == text)
+                    return node;
+            }
+            throw new Xunit.Sdk.XunitException("No node " + text + " in " + string.Join(", ", Texts(nodes)));
+        }
+
+        private static string[] Texts(TreeNodeCollection nodes)
+        {
+            string[] texts = new string[nodes.Count];
+            for (int i = 0; i < nodes.Count; i++)
+                texts[i] = nodes[i].Text;
+            return texts;
+        }
+    }
+}
