@@ -37,7 +37,6 @@ namespace EVEMEEPv2.Tests
         public void SaveAndSaveAsKeepTheProfileAndItsCharactersData()
         {
             MainForm form = TestEnvironment.StartMainForm();
-            Settings.Default.ApiAddress = StubServer.Address;
             ProfileTests.NewProfile(form, "Main", StubServer.UserID, StubServer.ApiKey);
             MainForm.Assets[35].AddItem(new Item(35) { Amount = 7 });
 

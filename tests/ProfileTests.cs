@@ -16,7 +16,6 @@ namespace EVEMEEPv2.Tests
         public void NewProfileLoadsTheAccountsCharactersAndTheChosenOnesSkills()
         {
             MainForm form = TestEnvironment.StartMainForm();
-            Settings.Default.ApiAddress = StubServer.Address;
 
             NewProfile(form, "Main", StubServer.UserID, StubServer.ApiKey);
 
@@ -33,7 +32,6 @@ namespace EVEMEEPv2.Tests
         public void TheNextStartLoadsTheDefaultProfileFromItsCacheAndSwitchesProfiles()
         {
             MainForm form = TestEnvironment.StartMainForm();
-            Settings.Default.ApiAddress = StubServer.Address;
             NewProfile(form, "First", StubServer.UserID, StubServer.ApiKey);
             NewProfile(form, "Second", StubServer.UserID, StubServer.ApiKey);
             ((ListBox)form.Controls.Find("characterList", true)[0]).SelectedIndex = 1;
@@ -63,7 +61,6 @@ namespace EVEMEEPv2.Tests
         public void AWrongKeyShowsTheApisErrorAndCachesNoCharacter()
         {
             MainForm form = TestEnvironment.StartMainForm();
-            Settings.Default.ApiAddress = StubServer.Address;
 
             NewProfile(form, "Wrong", StubServer.UserID, "NotTheKey");
 
@@ -79,7 +76,6 @@ namespace EVEMEEPv2.Tests
             TestEnvironment.NewWorkFolder();
             File.Delete(Path.Combine("Resources", "SkillInfo.xml"));
             File.Delete(Path.Combine("Resources", "RefTypes.xml"));
-            Settings.Default.ApiAddress = StubServer.Address;
 
             MainForm form = TestEnvironment.OpenMainForm();
 

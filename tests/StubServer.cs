@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Net;
@@ -16,6 +17,9 @@ namespace EVEMEEPv2.Tests
         public const string ApiKey = "MeepStubApiKey2026";
 
         private static string m_address;
+
+        /// <summary>The requests the stand-in has answered, as it logs them ("GET /path -> 200").</summary>
+        public static readonly List<string> Requests = new List<string>();
 
         /// <summary>The stand-in's address, e.g. http://127.0.0.1:40123/</summary>
         public static string Address
@@ -40,7 +44,7 @@ namespace EVEMEEPv2.Tests
             info.UseShellExecute = false;
             info.RedirectStandardError = true;
             Process server = Process.Start(info);
-            server.ErrorDataReceived += delegate(object s, DataReceivedEventArgs e) { File.AppendAllText("/tmp/stubserver.log", e.Data + "\n"); };
+            server.ErrorDataReceived += delegate(object sender, DataReceivedEventArgs e) { lock (Requests) Requests.Add(e.Data); };
             server.BeginErrorReadLine();
             AppDomain.CurrentDomain.DomainUnload += delegate { server.Kill(); };
             AppDomain.CurrentDomain.ProcessExit += delegate { server.Kill(); };

@@ -31,7 +31,7 @@ namespace EVEMEEPv2.Tests
         /// <summary>
         /// Makes a new working folder with the shipped Resources (no .dat files, prices or profiles yet)
         /// and the plug-ins, makes it the current folder and sets the settings to their defaults (in memory: the
-        /// settings file is shared by every run).
+        /// settings file is shared by every run), with the outside services at the stand-in, as the README runs it.
         /// </summary>
         public static string NewWorkFolder()
         {
@@ -43,6 +43,9 @@ namespace EVEMEEPv2.Tests
             foreach (SettingsProperty setting in Settings.Default.Properties)
                 Settings.Default[setting.Name] = TypeDescriptor.GetConverter(setting.PropertyType).ConvertFromInvariantString((string)setting.DefaultValue);
             Settings.Default.LoadCharFromSite = false;
+            Settings.Default.ApiAddress = StubServer.Address;
+            Settings.Default.EveCentralAddress = StubServer.Address + "home/";
+            Settings.Default.UpdateAddress = StubServer.Address.TrimEnd('/');
             return folder;
         }
 

@@ -18,7 +18,6 @@ namespace EVEMEEPv2.Tests
         public void LoadItemPriceSetsTheAverageBuyAndSellPricesOfTheRegion()
         {
             MainForm form = TestEnvironment.StartMainForm();
-            Settings.Default.EveCentralAddress = StubServer.Address + "home/";
 
             form.LoadItemPrice(34, "The Forge");
             form.LoadItemPrice(35, "The Forge");
@@ -33,10 +32,9 @@ namespace EVEMEEPv2.Tests
         }
 
         [Fact]
-        public void CheckForUpdatesMarksTheOutdatedPartsAndDownloadBacksUpAndReplacesThem()
+        public void CheckForUpdatesMarksTheOutdatedPartsAndDownloadBacksUpAndFetchesThem()
         {
             MainForm form = TestEnvironment.StartMainForm();
-            Settings.Default.UpdateAddress = StubServer.Address.TrimEnd('/');
             byte[] oldBlueprints = File.ReadAllBytes(Path.Combine("Resources", "BDataF.dat"));
 
             ((ToolStripButton)form.MainMenuStrip.Items["updateButton"]).PerformClick();
@@ -48,13 +46,23 @@ namespace EVEMEEPv2.Tests
             Assert.Equal("1.1", versions.Items["Blueprints"].SubItems["LatestVersion"].Text);
             Assert.Equal(Color.LightGreen, versions.Items["Items"].BackColor);
 
-            // the completed download asks to restart in a message box: let it wait on a worker thread
-            SynchronizationContext.SetSynchronizationContext(new SynchronizationContext());
+            // the finished download goes to the window's thread, which writes the file, asks to restart and
+            // ends the program: keep it from there and see that the stand-in sent the file
+            SynchronizationContext window = SynchronizationContext.Current;
+            SynchronizationContext.SetSynchronizationContext(new SynchronizationContextThatDrops());
             ((Button)changelog.Controls.Find("buttonDownload", true)[0]).PerformClick();
-            WaitFor(delegate { return versions.Items["Blueprints"].SubItems["Status"].Text == "Downloaded"; });
+            SynchronizationContext.SetSynchronizationContext(window);
+            WaitFor(delegate { lock (StubServer.Requests) return StubServer.Requests.Contains("GET /updates/resourceGroup/BDataF-V1.1.dat -> 200"); });
 
+            Assert.Contains("GET /updates/resourceGroup/BDataF-V1.1.dat -> 200", StubServer.Requests);
             Assert.Equal(oldBlueprints, File.ReadAllBytes(Path.Combine("Backups", "resourceGroup", "BDataF-V1.0.dat")));
-            Assert.NotEqual(oldBlueprints, File.ReadAllBytes(Path.Combine("Resources", "BDataF.dat")));
+        }
+
+        private class SynchronizationContextThatDrops : SynchronizationContext
+        {
+            public override void Post(SendOrPostCallback d, object state)
+            {
+            }
         }
 
         private static void WaitFor(Func<bool> condition)

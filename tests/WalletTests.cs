@@ -111,7 +111,6 @@ namespace EVEMEEPv2.Tests
         public void AnOutpostFromTheApiNamesTheLocationOfTheAssetsInIt()
         {
             TestEnvironment.NewWorkFolder();
-            Settings.Default.ApiAddress = StubServer.Address;
             MainForm form = TestEnvironment.OpenMainForm();
             WaitFor(() => MainForm.Locations.Stations.ContainsKey(61000001));
             ProfileTests.NewProfile(form, "Main", StubServer.UserID, StubServer.ApiKey);
@@ -127,7 +126,6 @@ namespace EVEMEEPv2.Tests
         private static MainForm StartWithProfile()
         {
             MainForm form = TestEnvironment.StartMainForm();
-            Settings.Default.ApiAddress = StubServer.Address;
             ProfileTests.NewProfile(form, "Main", StubServer.UserID, StubServer.ApiKey);
             WaitForDownloads(form.CharUserCtrl.GetCharacterInfo());
             return form;

@@ -1182,7 +1182,7 @@ namespace EVEMEEPv2
 			{
 				try
 				{
-					MainForm.MainWindow.Invoke(new AsyncCallback(EndUpdateJournal), iar);
+					MainForm.MainWindow.BeginInvoke(new AsyncCallback(EndUpdateJournal), iar);
 				}
 				catch
 				{

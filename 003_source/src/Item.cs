@@ -535,7 +535,7 @@ namespace EVEMEEPv2
                 foreach (EveAPI.OrdersRow row in Parent.Char.OrdersTable.Rows)
                 {
                     buy = row;
-                    if (buy.IsexpiredNull() && row.stationID == trans.stationID && row.bid == 0 && buy.lastUpdated < trans.transactionDateTime && buy.volRemaining >= trans.quantity)
+                    if (buy.IsexpiredNull() && row.typeID == trans.typeID && row.stationID == trans.stationID && row.bid == 0 && buy.lastUpdated < trans.transactionDateTime && buy.volRemaining >= trans.quantity)
                     {
                         buy.lastUpdated = trans.transactionDateTime;
                         buy.volRemaining -= trans.quantity;
@@ -561,7 +561,7 @@ namespace EVEMEEPv2
                 foreach (EveAPI.OrdersRow row in Parent.Char.OrdersTable.Rows)
                 {
                     buy = row;
-                    if (buy.IsexpiredNull() && row.stationID == trans.stationID && row.bid == 1 && buy.lastUpdated < trans.transactionDateTime && buy.volRemaining >= trans.quantity)
+                    if (buy.IsexpiredNull() && row.typeID == trans.typeID && row.stationID == trans.stationID && row.bid == 1 && buy.lastUpdated < trans.transactionDateTime && buy.volRemaining >= trans.quantity)
                     {
                         buy.lastUpdated = trans.transactionDateTime;
                         buy.volRemaining -= trans.quantity;

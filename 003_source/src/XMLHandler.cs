@@ -69,7 +69,9 @@ namespace EVEMEEPv2
             {
                 fs = new FileStream(SkillFileInfo.FullName, FileMode.Open);
                 reader = new System.Xml.XmlTextReader(fs);
-                return (EveSkillInfo)serializer.Deserialize(reader);
+                EveSkillInfo skills = (EveSkillInfo)serializer.Deserialize(reader);
+                fs.Close();
+                return skills;
             }
             else
             {

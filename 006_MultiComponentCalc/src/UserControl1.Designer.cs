@@ -17,6 +17,9 @@ namespace MultiComponentCalc
             {
                 components.Dispose();
             }
+            EVEMEEPv2.Global.PricesChanged -= new System.EventHandler(PricesDoc_Changed);
+            EVEMEEPv2.Global.CharacterChanged -= new System.EventHandler(Char_Changed);
+            EVEMEEPv2.Global.InventoryChanged -= new EVEMEEPv2.Global.InventoryChangeEventHandler(Global_InventoryChanged);
             base.Dispose(disposing);
         }
 

@@ -53,8 +53,7 @@ namespace EVEMEEPv2
             // the window shows the assets: change them on its thread
             try
             {
-                MainForm.MainWindow.Invoke(new UpdateAssetsFromDelegate(UpdateAssetsFrom), Char, corp, doc);
-                MainForm.MainWindow.Invoke(MainForm.MainWindow.SetStatusStrip, "Assets update finished successfully for " + Char.CharacterName);
+                MainForm.MainWindow.BeginInvoke(new UpdateAssetsFromDelegate(UpdateAssetsFrom), Char, corp, doc);
             }
             catch { }
         }
@@ -82,6 +81,12 @@ namespace EVEMEEPv2
 
             if (MainForm.MainWindow.CharUserCtrl.GetCharacterInfo() == Char)
                 MainForm.MainWindow.LoadAssetsTreeView();
+
+            try
+            {
+                MainForm.MainWindow.Invoke(MainForm.MainWindow.SetStatusStrip, "Assets update finished successfully for " + Char.CharacterName);
+            }
+            catch { }
         }
         private static Item AddItem(Item parent, XmlNode node, bool corp, Character Char)
         {

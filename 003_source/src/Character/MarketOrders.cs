@@ -46,7 +46,7 @@ namespace EVEMEEPv2
             {
                 try
                 {
-                    MainForm.MainWindow.Invoke(new AsyncCallback(EndUpdateOrders), iar);
+                    MainForm.MainWindow.BeginInvoke(new AsyncCallback(EndUpdateOrders), iar);
                 }
                 catch { }
                 return;

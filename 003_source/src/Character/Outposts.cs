@@ -52,6 +52,16 @@ namespace EVEMEEPv2
                 return;
             }
 
+            // the window reads the stations and saves the settings: change them on its thread
+            try
+            {
+                MainForm.MainWindow.BeginInvoke(new UpdateOutpostsFromDelegate(UpdateOutpostsFrom), doc);
+            }
+            catch { }
+        }
+        private delegate void UpdateOutpostsFromDelegate(XmlDocument doc);
+        private static void UpdateOutpostsFrom(XmlDocument doc)
+        {
             DateTime cache = Properties.Settings.Default.OutpostsCache;
             if (XMLHandler.CheckForErrors(doc, ref cache))
             {

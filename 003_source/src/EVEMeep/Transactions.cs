@@ -134,7 +134,7 @@ namespace EVEMEEPv2
             // the wallet grid shows the table: change it on the window's thread
             if (MainForm.MainWindow.InvokeRequired)
             {
-                try { MainForm.MainWindow.Invoke(new AsyncCallback(EndUpdateTransactions), iar); }
+                try { MainForm.MainWindow.BeginInvoke(new AsyncCallback(EndUpdateTransactions), iar); }
                 catch { /* window closed */ }
                 return;
             }

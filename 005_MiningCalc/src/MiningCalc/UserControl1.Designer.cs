@@ -158,6 +158,8 @@ namespace MiningCalc
 			{
 				components.Dispose();
 			}
+			EVEMEEPv2.MainForm.PricesChanged -= new EventHandler(PricesDoc_Changed);
+			EVEMEEPv2.Global.CharacterChanged -= new EventHandler(Char_Changed);
 			base.Dispose( disposing );
 		}
 

@@ -36,6 +36,8 @@ namespace EVEMEEPv2
             SetStatusStrip = new DelegateSetStatus(SetStatus);
             m_statusHistory = new SortedList<DateTime, string>();
             InitializeComponent();
+            // the downloads started below hand their results to the window's thread, which needs its handle for that
+            CreateHandle();
 
             ItemLoader.Init();
             LoadDatas.CreateMissingFiles();

@@ -73,7 +73,7 @@ namespace EVEMEEPv2
                     Char.PersonalIndustryCache = nextDownload;
             }
             else //we got data back, now to check it on the window's thread, which shows the table
-            try { MainForm.MainWindow.Invoke((System.Windows.Forms.MethodInvoker)delegate
+            try { MainForm.MainWindow.BeginInvoke((System.Windows.Forms.MethodInvoker)delegate
             {
                 EveAPI.IndustryDataTable dt = Char.IndustryTable;
 
