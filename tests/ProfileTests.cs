@@ -23,6 +23,7 @@ namespace EVEMEEPv2.Tests
             Assert.Equal(new object[] { "Mira Keltari", "Tavo Sarn" }, new ArrayList(characters.Items).ToArray());
             Assert.Equal("Loaded Character: Mira Keltari", form.Controls.Find("label1", true)[0].Text);
             characters.SelectedIndex = 1;
+            TestEnvironment.WaitForDownloads(form.CharUserCtrl.GetCharacterInfo());
             Assert.Equal("Loaded Character: Tavo Sarn", form.Controls.Find("label1", true)[0].Text);
             Assert.NotEmpty(((TreeView)form.Controls.Find("skilltree", true)[0]).Nodes);
             form.Dispose();
@@ -35,6 +36,7 @@ namespace EVEMEEPv2.Tests
             NewProfile(form, "First", StubServer.UserID, StubServer.ApiKey);
             NewProfile(form, "Second", StubServer.UserID, StubServer.ApiKey);
             ((ListBox)form.Controls.Find("characterList", true)[0]).SelectedIndex = 1;
+            TestEnvironment.WaitForDownloads(form.CharUserCtrl.GetCharacterInfo());
             MainForm.Assets[34].AddItem(new Item(34) { Amount = 500 });
             form.Close();
 
@@ -106,6 +108,8 @@ namespace EVEMEEPv2.Tests
             profileForm.Controls.Find("userIDBox", true)[0].Text = userID;
             profileForm.Controls.Find("apiKeyBox", true)[0].Text = apiKey;
             ((Button)profileForm.Controls.Find("okButton", true)[0]).PerformClick();
+            if (form.CharUserCtrl.GetCharacterInfo().CharacterID != 0)
+                TestEnvironment.WaitForDownloads(form.CharUserCtrl.GetCharacterInfo());
         }
     }
 }

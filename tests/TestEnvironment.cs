@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Configuration;
 using System.IO;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using EVEMEEPv2;
 using EVEMEEPv2.Properties;
@@ -63,6 +64,8 @@ namespace EVEMEEPv2.Tests
         /// </summary>
         public static MainForm OpenMainForm()
         {
+            // the downloads an earlier window started answer to MainForm.MainWindow: let them end first
+            WaitFor(() => false, 300);
             MainForm form = new MainForm();
             form.Show();
             return form;
@@ -82,6 +85,24 @@ namespace EVEMEEPv2.Tests
             File.WriteAllText(file, "<charactersheet><character timeInCache=\"1\" name=\"" + name + "\" characterID=\"90000001\" corporationName=\"Test Corp\" race=\"Caldari\" balance=\"1000000.50\">"
                 + "<attributes memory=\"7\" perception=\"8\" charisma=\"6\" intelligence=\"9\" willpower=\"7\" /><skills>" + skills + "</skills></character></charactersheet>");
             LoadData.LoadOldXmlCharFromFile(file);
+        }
+
+        /// <summary>
+        /// Waits for the asset, industry and order downloads that making a character current starts.
+        /// </summary>
+        public static void WaitForDownloads(Character character)
+        {
+            WaitFor(() => character.Assets.LastUpdated.Year > 1 && character.IndustryTable.Rows.Count > 0 && character.OrdersTable.Rows.Count > 0);
+            WaitFor(() => false, 300);
+        }
+
+        /// <summary>
+        /// Lets the window work until the condition holds or the time is up.
+        /// </summary>
+        public static void WaitFor(Func<bool> done, int milliseconds = 20000)
+        {
+            for (DateTime end = DateTime.Now.AddMilliseconds(milliseconds); !done() && DateTime.Now < end; Thread.Sleep(10))
+                Application.DoEvents();
         }
 
         /// <summary>

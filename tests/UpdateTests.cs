@@ -41,7 +41,7 @@ namespace EVEMEEPv2.Tests
             Form changelog = Application.OpenForms["Changelog"];
             ((Button)changelog.Controls.Find("updateButton", true)[0]).PerformClick();
             ListView versions = (ListView)changelog.Controls.Find("pluginView", true)[0];
-            WaitFor(delegate { return versions.Items["Blueprints"].BackColor == Color.Red; });
+            TestEnvironment.WaitFor(delegate { return versions.Items["Blueprints"].BackColor == Color.Red; });
 
             Assert.Equal("1.1", versions.Items["Blueprints"].SubItems["LatestVersion"].Text);
             Assert.Equal(Color.LightGreen, versions.Items["Items"].BackColor);
@@ -52,7 +52,7 @@ namespace EVEMEEPv2.Tests
             SynchronizationContext.SetSynchronizationContext(new SynchronizationContextThatDrops());
             ((Button)changelog.Controls.Find("buttonDownload", true)[0]).PerformClick();
             SynchronizationContext.SetSynchronizationContext(window);
-            WaitFor(delegate { lock (StubServer.Requests) return StubServer.Requests.Contains("GET /updates/resourceGroup/BDataF-V1.1.dat -> 200"); });
+            TestEnvironment.WaitFor(delegate { lock (StubServer.Requests) return StubServer.Requests.Contains("GET /updates/resourceGroup/BDataF-V1.1.dat -> 200"); });
 
             Assert.Contains("GET /updates/resourceGroup/BDataF-V1.1.dat -> 200", StubServer.Requests);
             Assert.Equal(oldBlueprints, File.ReadAllBytes(Path.Combine("Backups", "resourceGroup", "BDataF-V1.0.dat")));
@@ -62,15 +62,6 @@ namespace EVEMEEPv2.Tests
         {
             public override void Post(SendOrPostCallback d, object state)
             {
-            }
-        }
-
-        private static void WaitFor(Func<bool> condition)
-        {
-            for (int i = 0; i < 100 && !condition(); i++)
-            {
-                Application.DoEvents();
-                Thread.Sleep(100);
             }
         }
     }

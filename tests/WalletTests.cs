@@ -112,9 +112,9 @@ namespace EVEMEEPv2.Tests
         {
             TestEnvironment.NewWorkFolder();
             MainForm form = TestEnvironment.OpenMainForm();
-            WaitFor(() => MainForm.Locations.Stations.ContainsKey(61000001));
+            TestEnvironment.WaitFor(() => MainForm.Locations.Stations.ContainsKey(61000001));
             ProfileTests.NewProfile(form, "Main", StubServer.UserID, StubServer.ApiKey);
-            WaitForDownloads(form.CharUserCtrl.GetCharacterInfo());
+            TestEnvironment.WaitForDownloads(form.CharUserCtrl.GetCharacterInfo());
 
             SelectCharacter(form, 1);
 
@@ -127,22 +127,15 @@ namespace EVEMEEPv2.Tests
         {
             MainForm form = TestEnvironment.StartMainForm();
             ProfileTests.NewProfile(form, "Main", StubServer.UserID, StubServer.ApiKey);
-            WaitForDownloads(form.CharUserCtrl.GetCharacterInfo());
+            TestEnvironment.WaitForDownloads(form.CharUserCtrl.GetCharacterInfo());
             return form;
         }
 
         private static Character SelectCharacter(MainForm form, int index)
         {
             ((ListBox)form.Controls.Find("characterList", true)[0]).SelectedIndex = index;
-            WaitForDownloads(form.CharUserCtrl.GetCharacterInfo());
+            TestEnvironment.WaitForDownloads(form.CharUserCtrl.GetCharacterInfo());
             return form.CharUserCtrl.GetCharacterInfo();
-        }
-
-        /// <summary>Waits for the asset, industry and order downloads that making a character current starts.</summary>
-        private static void WaitForDownloads(Character character)
-        {
-            WaitFor(() => character.Assets.LastUpdated.Year > 1 && character.IndustryTable.Rows.Count > 0 && character.OrdersTable.Rows.Count > 0);
-            WaitFor(() => false, 300);
         }
 
         private static void DownloadWallet(Character character)
@@ -154,15 +147,9 @@ namespace EVEMEEPv2.Tests
             Global.JournalChanged += onJournal;
             Transactions.BeginUpdateTransactions(character);
             Journal.BeginUpdateJournal(character);
-            WaitFor(() => transactions && journal);
+            TestEnvironment.WaitFor(() => transactions && journal);
             Global.TransactionsChanged -= onTransactions;
             Global.JournalChanged -= onJournal;
-        }
-
-        private static void WaitFor(Func<bool> done, int milliseconds = 20000)
-        {
-            for (DateTime end = DateTime.Now.AddMilliseconds(milliseconds); !done() && DateTime.Now < end; Thread.Sleep(10))
-                Application.DoEvents();
         }
 
         private static DataGridView Grid(Form form, string name)
