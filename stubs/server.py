@@ -15,7 +15,8 @@ EVE API (POST with form fields in the body, or GET with a query; field names are
   The eve/ calls need no key. The others need the userID and apiKey of eveapi/account.txt, or they get the
   API's error 203 (with HTTP 200); char/ and corp/ also need one of the account's characterIDs (else error 105).
   WalletTransactions and WalletJournal answer at most 1000 rows, highest transactionID/refID first, and only
-  those below beforeTransID/beforeRefID when that field is given.
+  those below beforeTransID/beforeRefID when that field is given. A sample rowset with repeatTo="N" stands for
+  N rows: its rows in turn, with ids counting down from its highest (so that the paging has two pages).
 eve-central: GET /home/marketstat_xml.html?typeid=T&regionlimit=R answers the volume-weighted average buy and
   sell prices of the matching rows of market_orders.csv; a side with no matching order answers 0.00, and
   without regionlimit every region counts.
@@ -63,12 +64,17 @@ def page(path, id_attr, before):
     """At most PAGE_SIZE rows of the file, highest id first, only ids below `before` when given."""
     root = ET.parse(path).getroot()
     rowset = root.find("result/rowset")
-    rows = list(rowset)
+    rows = sorted(rowset, key=lambda row: int(row.get(id_attr)), reverse=True)
     for row in rows:
         rowset.remove(row)
+    repeat = int(rowset.attrib.pop("repeatTo", 0))
+    if repeat:
+        top = int(rows[0].get(id_attr))
+        rows = [ET.Element("row", dict(rows[k % len(rows)].attrib)) for k in range(repeat)]
+        for k, row in enumerate(rows):
+            row.set(id_attr, str(top - k))
     if before:
         rows = [row for row in rows if int(row.get(id_attr)) < before]
-    rows.sort(key=lambda row: int(row.get(id_attr)), reverse=True)
     rows = rows[:PAGE_SIZE]
     for row in rows:
         row.tail = "\n      "

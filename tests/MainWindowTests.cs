@@ -1,4 +1,6 @@
 using System.IO;
+using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using EVEMEEPv2;
 using EVEMEEPv2.Properties;
@@ -43,9 +45,17 @@ namespace EVEMEEPv2.Tests
             TestEnvironment.MenuItem(form, "saveToolStripMenuItem").PerformClick();
             Assert.Contains("quantity=\"7\"", File.ReadAllText(Path.Combine("Resources", "Profiles", "Main", "Mira Keltari", "Assets.xml")));
 
-            Settings.Default.CharPath = Path.GetFullPath("Copy.xml");
-            TestEnvironment.MenuItem(form, "saveToolStripMenuItem").PerformClick();
-            Assert.Contains("ProfileName=\"Main\"", File.ReadAllText("Copy.xml"));
+            // Save As, with the file chosen in its dialog; then a restart, with the EVE API out of reach
+            typeof(MainForm).GetMethod("SaveProfileAs", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { Path.GetFullPath("Copy.xml") });
+            form.Close();
+            Settings.Default.ApiAddress = "http://127.0.0.1:9/";
+            form = TestEnvironment.OpenMainForm();
+
+            Assert.Equal("Copy", form.CharUserCtrl.Account.Name);
+            Assert.Equal("Loaded Character: Mira Keltari", form.Controls.Find("label1", true)[0].Text);
+            Assert.Equal(100007, MainForm.Assets[35].TotalAmount);
+            ToolStripMenuItem recent = TestEnvironment.MenuItem(form, "LoadCharToolStripMenuItem");
+            Assert.Equal(new[] { "Copy", "Main" }, new[] { recent.DropDownItems[0].Text, recent.DropDownItems[1].Text }.OrderBy(n => n));
             form.Dispose();
         }
 
@@ -58,7 +68,7 @@ namespace EVEMEEPv2.Tests
 
             form = TestEnvironment.OpenMainForm();
 
-            Assert.Equal(9.99, form.GetItemPrice(34));
+            Assert.Equal(9.99, form.GetItemPrice(34, Settings.Default.SellPriceType));
             Assert.True(form.ListViewPersist.ContainsKey("walletTransactionsDataGrid"));
             form.Dispose();
         }

@@ -1,4 +1,6 @@
 using System;
+using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -60,9 +62,9 @@ namespace EVEMEEPv2.Tests
             Set(calc, "resmatlevel", 5);
             Set(calc, "AmountBox", 2);
 
-            // 28000 + 10% / 6 + 5% (Production Efficiency 4), rounded up, x 2 runs
+            // 28000 + 10% / 6 + 5% (Production Efficiency 4), rounded up, x 2 runs, at the buy price
             Assert.Equal("59,734", Text(calc, "34"));
-            Assert.Equal("161,281.80", Text(calc, "34c"));
+            Assert.Equal("149,335.00", Text(calc, "34c"));
             Assert.Equal("160 Minutes", Text(calc, "productiontime"));
             Assert.Equal("-1,888.00", Text(calc, "procost"));
         }
@@ -77,6 +79,36 @@ namespace EVEMEEPv2.Tests
             Assert.Equal("32,200", Get<ListView>(bill, "BillRequiredListView").Items["34"].SubItems[1].Text);
             Click(bill, "button1");
             Assert.Equal(-32200, MainForm.Assets[34].TotalAmount);
+        }
+
+        [Fact]
+        public void TheBillValuesASharedMaterialAtTheBuyPriceSavesItAsTextAndRemoveBlueprintTakesItsMaterialsOut()
+        {
+            Control calc = Calculator("Efficiency", "Miner I Blueprint");
+            Click(calc, "billButton");
+            long miner = long.Parse(Text(calc, "34"), NumberStyles.Number);
+            Get<ComboBox>(calc, "comboBox2").SelectedItem = "125mm Gatling AutoCannon I Blueprint";
+            Click(calc, "billButton");
+            long cannon = long.Parse(Text(calc, "34"), NumberStyles.Number);
+            Form bill = Application.OpenForms["BillofMaterials"];
+            ListView materials = Get<ListView>(bill, "BillRequiredListView");
+
+            // Tritanium of both at the buy price (2.50)
+            Assert.Equal(String.Format("{0:n}", (miner + cannon) * 2.5m), materials.Items["34"].SubItems[2].Text);
+            Click(bill, "saveButton");
+            decimal total = 0;
+            foreach (ListViewItem material in materials.Items)
+                total += decimal.Parse(material.SubItems[2].Text);
+            string text = File.ReadAllText(Path.Combine("Resources", "Bill.txt"));
+            Assert.Contains("Tritanium: " + materials.Items["34"].SubItems[1].Text + " @ 2.50 = " + materials.Items["34"].SubItems[2].Text, text);
+            Assert.Contains("Total Price: " + String.Format("{0:n}", total), text);
+
+            ListView blueprints = Get<ListView>(bill, "BillBlueprintListView");
+            blueprints.FindItemWithText("Miner I Blueprint").Selected = true;
+            Call(bill, "RemoveBlueprint", null, EventArgs.Empty);
+            Assert.Equal(String.Format("{0:n}", cannon * 2.5m), materials.Items["34"].SubItems[2].Text);
+            Click(bill, "button1");
+            Assert.Equal(-cannon, MainForm.Assets[34].TotalAmount);
         }
 
         [Fact]
@@ -101,21 +133,37 @@ namespace EVEMEEPv2.Tests
 
             Click(calc, "saveButton");
 
-            // (496,924 materials + 1,888 production) / 2
-            Assert.Equal(249406, MainForm.MainWindow.GetItemPrice(587, "SellMean"), 2);
+            // (458,148 materials + 1,888 production) / 2
+            Assert.Equal(230018, MainForm.MainWindow.GetItemPrice(587, "SellMean"), 2);
         }
 
         [Fact]
-        public void GraphListsTheRunCostPerMELevel()
+        public void GraphDrawsTheRunCostPerMELevelFallingFromLeftToRight()
         {
             Control calc = Calculator("Efficiency", "Rifter Blueprint");
 
             Click(calc, "GraphButton");
-            ListView costs = Get<ListView>(Application.OpenForms["Graph"], "costList");
-
-            Assert.Equal(11, costs.Items.Count);
+            Form graph = Application.OpenForms["Graph"];
+            double[] costs = (double[])graph.GetType().GetField("costs", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(graph);
             Set(calc, "resmatlevel", 5);
-            Assert.Equal(Text(calc, "TotalMatCost"), "-" + costs.Items[5].SubItems[1].Text);
+            Assert.Equal(Text(calc, "TotalMatCost"), "-" + String.Format("{0:N2}", costs[5]));
+
+            // the line's highest point (ME 0) is on the left, its lowest (ME 10) on the right
+            Bitmap picture = new Bitmap(graph.ClientSize.Width, graph.ClientSize.Height);
+            using (Graphics g = Graphics.FromImage(picture))
+                Call(graph, "OnPaint", new PaintEventArgs(g, graph.ClientRectangle));
+            Point top = new Point(0, picture.Height), bottom = new Point(0, -1);
+            for (int x = 0; x < picture.Width; x++)
+                for (int y = 0; y < picture.Height; y++)
+                {
+                    Color c = picture.GetPixel(x, y);
+                    if (c.B > 200 && c.R < 100)
+                    {
+                        if (y < top.Y) top = new Point(x, y);
+                        if (y > bottom.Y) bottom = new Point(x, y);
+                    }
+                }
+            Assert.True(top.X < picture.Width / 3 && bottom.X > picture.Width * 2 / 3, top + " " + bottom);
         }
 
         [Fact]

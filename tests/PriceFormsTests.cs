@@ -109,6 +109,27 @@ namespace EVEMEEPv2.Tests
         }
 
         [Fact]
+        public void CompilePricesChangesThePricesOnTheWindowsThreadAndThePosTabShowsThem()
+        {
+            MainForm form = TestEnvironment.StartMainForm();
+            Control pos = Global.Plugins.AvailablePlugins.Find("POS Fuel Calculator").Instance.MainInterface;
+            ((TabControl)pos.Parent.Parent).SelectedTab = (TabPage)pos.Parent;
+            pos.Controls.Find("towerComboBox", true)[0].Text = "Caldari Control Tower";
+            bool offThread = false;
+            EventHandler listener = delegate { offThread |= form.InvokeRequired; };
+            Global.PricesChanged += listener;
+
+            Export("The Forge-Tritanium-2008.05.01 120000.txt", 34, "2.5,600.0", "2.0,300.0,True");
+            Compile(Export("The Forge-Nitrogen Isotopes-2008.05.01 120000.txt", 17888, "450.0,1000.0", "400.0,1000.0,True"), null);
+            Global.PricesChanged -= listener;
+
+            Assert.False(offThread);
+            ListViewItem fuel = ((ListView)pos.Controls.Find("resultListView", true)[0]).FindItemWithText("Nitrogen Isotopes");
+            Assert.Equal(String.Format("{0:n2}", 400.0), fuel.SubItems[3].Text);
+            form.Dispose();
+        }
+
+        [Fact]
         public void CompilePricesVolumeFiltersLeaveOutOrdersOutsideTheLimits()
         {
             MainForm form = TestEnvironment.StartMainForm();

@@ -23,7 +23,7 @@ namespace EVEMEEPv2.Tests
             // 56000 Tritanium at 0.5 + 0.375 * 1.1 * 1.2 = 99.5 %, less 5 % tax
             ListViewItem row = Row(ctrl, "resultListView", "Tritanium");
             Assert.Equal(String.Format("{0:n0}", 52934), row.SubItems[1].Text);
-            Assert.Equal(String.Format("{0:n2}", 52934 * form.GetItemPrice(34)), row.SubItems[3].Text);
+            Assert.Equal(String.Format("{0:n2}", 52934 * form.GetItemPrice(34, EVEMEEPv2.Properties.Settings.Default.SellPriceType)), row.SubItems[3].Text);
             Assert.Contains(String.Format("Items: {0:n2} m³", 2 * 27289.0), Find(ctrl, "totalLabel").Text);
             form.Dispose();
         }

@@ -139,7 +139,7 @@ namespace EVEMEEPv2
                                     existingItemTag.IncreaseQuantity(itemtomanage.Value);
 
                                     existingitem.SubItems[1].Text = String.Format("{0:n}", existingItemTag.Amount);
-                                    existingitem.SubItems[3].Text = String.Format("{0:n}", existingItemTag.TotalCostToBuy);
+                                    existingitem.SubItems[2].Text = String.Format("{0:n}", existingItemTag.TotalCostToBuy);
                                     existingitem.Tag = existingItemTag;
                                     Int64 totalOnHand = CheckInventorySupply(existingitem);
                                     existingitem.SubItems[5].Text = String.Format("{0:n}", totalOnHand - existingItemTag.Amount);
@@ -293,32 +293,11 @@ namespace EVEMEEPv2
             {
                 for (int i = this.BillBlueprintListView.SelectedItems.Count - 1; i >= 0; i--)
                 {
-                    ListViewItem selectedItem = this.BillBlueprintListView.SelectedItems[i];
-                    Dictionary<int, Int64> materialsNeeded = (Dictionary<int, Int64>)((BluePrint)selectedItem.Tag).Tag;
-
-                    if (selectedItem.Checked && materialsNeeded != null)
-                    {
-                        foreach (KeyValuePair<int, Int64> materialNeeded in materialsNeeded)
-                        {
-                            ListViewItem materialItem = this.BillRequiredListView.Items[materialNeeded.Key.ToString()];
-                            if (materialItem == null)
-                            {
-                                continue;
-                            }
-                            Int64 amount = (Int64)Convert.ToDecimal(materialItem.SubItems[1].Text) - materialNeeded.Value;
-                            if (amount < 1)
-                            {
-                                materialItem.Remove();
-                            }
-                            else
-                            {
-                                materialItem.SubItems[1].Text = String.Format("{0:n}", amount);
-                            }
-                        }
-                    }
-
-                    selectedItem.Remove();
+                    this.BillBlueprintListView.SelectedItems[i].Remove();
                 }
+
+                // the materials of the blueprints still checked
+                ProductListView_ItemChecked(sender, null);
             }
         }
 
@@ -376,10 +355,10 @@ namespace EVEMEEPv2
                 ListViewItem lvi = this.BillRequiredListView.Items[i];
                 if (lvi.SubItems.Count > 3)
                 {
-                    sw.WriteLine(lvi.Text + ": " + lvi.SubItems[1].Text + " @ " + lvi.SubItems[2].Text + " = " + lvi.SubItems[3].Text);
+                    sw.WriteLine(lvi.Text + ": " + lvi.SubItems[1].Text + " @ " + lvi.SubItems[4].Text + " = " + lvi.SubItems[2].Text);
                     try
                     {
-                        totprice += Convert.ToDecimal(lvi.SubItems[3].Text);
+                        totprice += Convert.ToDecimal(lvi.SubItems[2].Text);
                     }
                     catch
                     {

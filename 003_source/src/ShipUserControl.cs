@@ -170,6 +170,7 @@ public class ShipUserControl : UserControl
 
         droneTable.EndUpdate();
         cargoTable.EndUpdate();
+        ComputeTotals();
     }
 
     private void ComputeTotals()

@@ -126,7 +126,7 @@ namespace Reprocessing
                 foreach (KeyValuePair<int, long> mat in materials)
                 {
                     ItemInfo matInfo = (ItemInfo)myHost.Items[mat.Key];
-                    double price = myHost.GetItemPrice(mat.Key);
+                    double price = myHost.GetItemPrice(mat.Key, myHost.DefaultSellPrice);
                     value += price * mat.Value;
                     volume += matInfo.Volume * mat.Value;
                     resultListView.Items.Add(new ListViewItem(new string[] { matInfo.TypeName, String.Format("{0:n0}", mat.Value),

@@ -1951,6 +1951,7 @@ namespace MiningCalc
 			this.specabilitybonus.Size = new System.Drawing.Size(34, 23);
 			this.specabilitybonus.TabIndex = 15;
 			this.specabilitybonus.Text = "0";
+			this.specabilitybonus.TextChanged += new System.EventHandler(this.specabilitybonus_TextChanged);
 			// 
 			// label35
 			// 

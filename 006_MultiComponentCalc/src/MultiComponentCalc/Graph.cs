@@ -1,16 +1,18 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Windows.Forms;
 using EVEMEEPv2;
 
 namespace MultiComponentCalc
 {
     /// <summary>
-    /// The material cost of one run of a blueprint at each ME level, with the waste rule of UserControl1.
+    /// The material cost of one run of a blueprint at each ME level, with the waste rule of UserControl1,
+    /// drawn as a line.
     /// </summary>
     public class Graph : System.Windows.Forms.Form
     {
-        private System.Windows.Forms.ListView costList;
+        private double[] costs = new double[11];
 
         public Graph(BPInfo bp, int proskill)
         {
@@ -25,10 +27,37 @@ namespace MultiComponentCalc
                         continue;
                     cost += MainForm.MainWindow.GetItemPrice(item.Key) * AdjustAmount(bp, item.Key, item.Value, me, proskill);
                 }
-                ListViewItem row = new ListViewItem(me.ToString());
-                row.SubItems.Add(String.Format("{0:N2}", cost));
-                costList.Items.Add(row);
+                costs[me] = cost;
             }
+        }
+
+        /// <summary>
+        /// Draws the costs over the ME levels, with the levels under the line and the lowest and highest
+        /// cost beside it.
+        /// </summary>
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            base.OnPaint(e);
+            double low = costs[0], high = costs[0];
+            foreach (double cost in costs)
+            {
+                low = Math.Min(low, cost);
+                high = Math.Max(high, cost);
+            }
+
+            Rectangle plot = new Rectangle(90, 20, ClientSize.Width - 110, ClientSize.Height - 50);
+            PointF[] points = new PointF[costs.Length];
+            for (int me = 0; me < costs.Length; me++)
+            {
+                float y = high > low ? (float)((high - costs[me]) / (high - low)) * plot.Height : plot.Height / 2f;
+                points[me] = new PointF(plot.Left + me * plot.Width / 10f, plot.Top + y);
+                e.Graphics.DrawString(me.ToString(), Font, Brushes.Black, points[me].X - 5, plot.Bottom + 5);
+            }
+            e.Graphics.DrawLine(Pens.Black, plot.Left, plot.Top, plot.Left, plot.Bottom);
+            e.Graphics.DrawLine(Pens.Black, plot.Left, plot.Bottom, plot.Right, plot.Bottom);
+            e.Graphics.DrawString(String.Format("{0:N2}", high), Font, Brushes.Black, 2, plot.Top - 7);
+            e.Graphics.DrawString(String.Format("{0:N2}", low), Font, Brushes.Black, 2, plot.Bottom - 7);
+            e.Graphics.DrawLines(Pens.Blue, points);
         }
 
         /// <summary>
@@ -61,22 +90,14 @@ namespace MultiComponentCalc
 
         private void InitializeComponent()
         {
-            this.costList = new System.Windows.Forms.ListView();
             this.SuspendLayout();
-            // 
-            // costList
-            // 
-            this.costList.Columns.Add("ME", 50);
-            this.costList.Columns.Add("Material Cost", 130);
-            this.costList.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.costList.Name = "costList";
-            this.costList.View = System.Windows.Forms.View.Details;
             // 
             // Graph
             // 
-            this.ClientSize = new System.Drawing.Size(200, 230);
-            this.Controls.Add(this.costList);
+            this.BackColor = System.Drawing.Color.White;
+            this.ClientSize = new System.Drawing.Size(420, 260);
             this.Name = "Graph";
+            this.ResizeRedraw = true;
             this.Text = "Graph";
             this.ResumeLayout(false);
         }

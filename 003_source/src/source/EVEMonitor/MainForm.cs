@@ -10,6 +10,7 @@ namespace EVEMEEPv2 {
 		public delegate void DelegateSetStatus(string s);
 		private delegate void LoadAssetsTreeViewDelegate();
 		private delegate void InventoryChangedDelegate(object source, Global.InventoryEventArgs e);
+		private delegate void SetItemPriceDelegate(int ItemID, string region, string pricetype, double price, System.DateTime time);
 
 		/// <summary>
 		/// The prices changed; the older name of Global.PricesChanged.

@@ -197,11 +197,11 @@ namespace EVEMEEPv2
         }
 
         /// <summary>
-        /// The price of an item in the default region, of the default sell price type.
+        /// The price of an item in the default region, of the default buy price type.
         /// </summary>
         public double GetItemPrice(int ItemID)
         {
-            return GetItemPrice(ItemID, Settings.Default.Region, Settings.Default.SellPriceType);
+            return GetItemPrice(ItemID, Settings.Default.Region, Settings.Default.BuyPriceType);
         }
 
         /// <summary>
@@ -366,6 +366,17 @@ namespace EVEMEEPv2
         /// <param name="price">The price of the item</param>
         public void SetItemPrice(int ItemID, string region, string pricetype, double price, DateTime time)
         {
+            // the plug-ins redraw on the price change: make it on the window's thread
+            if (InvokeRequired)
+            {
+                try
+                {
+                    Invoke(new SetItemPriceDelegate(SetItemPrice), ItemID, region, pricetype, price, time);
+                }
+                catch { }
+                return;
+            }
+
             try
             {
                 bool isNew = false;
@@ -1007,10 +1018,38 @@ namespace EVEMEEPv2
 
             if (CharUserCtrl.Account != null && saveProfile.ShowDialog() == DialogResult.OK)
             {
-                Settings.Default.CharPath = saveProfile.FileName;
-                Settings.Default.Save();
-                saveToolStripMenuItem_Click(sender, e);
+                SaveProfileAs(saveProfile.FileName);
             }
+        }
+
+        /// <summary>
+        /// Saves the current profile, with its characters' files, under the file's name in the profile folder,
+        /// lists it under that name and makes it the profile loaded at the next start.
+        /// </summary>
+        /// <param name="fileName">The file chosen in the Save As dialog.</param>
+        private void SaveProfileAs(string fileName)
+        {
+            // the profile as last saved stays listed under its old name
+            ToolStripItem listed = LoadCharToolStripMenuItem.DropDownItems[CharUserCtrl.Account.Name];
+            if (listed != null && File.Exists(Settings.Default.CharPath))
+                listed.Tag = XMLHandler.DeserializeFileToClass(typeof(Profile), Settings.Default.CharPath);
+
+            // the copy starts with the profile's folder: the characters' cached files
+            string folder = Global.Paths.buildPath(Global.Paths.getCharPath(), CharUserCtrl.Account.Name);
+            CharUserCtrl.Account.Name = Path.GetFileNameWithoutExtension(fileName);
+            string copyFolder = Global.Paths.buildPath(Global.Paths.getCharPath(), CharUserCtrl.Account.Name);
+            foreach (string file in Directory.GetFiles(folder, "*", SearchOption.AllDirectories))
+            {
+                string copy = Path.Combine(copyFolder, file.Substring(folder.Length + 1));
+                Directory.CreateDirectory(Path.GetDirectoryName(copy));
+                if (copy != file)
+                    File.Copy(file, copy, true);
+            }
+
+            Settings.Default.CharPath = Path.Combine(Global.Paths.getCharPath(), CharUserCtrl.Account.Name + ".xml");
+            Settings.Default.Save();
+            saveToolStripMenuItem_Click(this, EventArgs.Empty);
+            AddRecentChars(CharUserCtrl.Account);
         }
 
         /// <summary>
@@ -1369,6 +1408,7 @@ namespace EVEMEEPv2
             //Make menu itm
             ToolStripMenuItem menu = new ToolStripMenuItem();
             menu.Text = name;
+            menu.Name = name;
             menu.Tag = prof;
             menu.Click += recentChar_Click;
 
