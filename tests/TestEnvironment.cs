@@ -37,7 +37,7 @@ namespace EVEMEEPv2.Tests
         public static string NewWorkFolder()
         {
             string folder = Path.Combine(Path.GetTempPath(), "evemeep-tests", Guid.NewGuid().ToString("N"));
-            Copy(Path.Combine(HostFolder, "Resources"), Path.Combine(folder, "Resources"));
+            Copy(Path.Combine(HostFolder, "..", "..", "..", "Resources"), Path.Combine(folder, "Resources"));   // as shipped, not as a run left them
             Copy(Path.Combine(HostFolder, "Plugins"), Path.Combine(folder, "Plugins"));
             Environment.CurrentDirectory = folder;
 
