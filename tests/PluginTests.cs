@@ -67,6 +67,11 @@ namespace EVEMEEPv2.Tests
             Assert.Equal("149,335.00", Text(calc, "34c"));
             Assert.Equal("160 Minutes", Text(calc, "productiontime"));
             Assert.Equal("-1,888.00", Text(calc, "procost"));
+
+            // sales 2 x 250,000 against materials 425,271.00 + production 1,888.00 + taxes 3,500.00 (0.7%):
+            // 500,000 / 430,659 x 100 - 100
+            Get<TextBox>(calc, "estsellprice").Text = "250000";
+            Assert.Equal("16.10", Text(calc, "totalProfPercLabel"));
         }
 
         [Fact]

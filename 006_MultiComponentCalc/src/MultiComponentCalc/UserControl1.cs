@@ -671,7 +671,8 @@ namespace MultiComponentCalc
 
                 double production = Math.Round((double)((decimal)TotalCost + Convert.ToDecimal(EstTotalSales.Text) + Convert.ToDecimal(procost.Text)), 2);
 
-                decimal percentage = (Convert.ToDecimal(estsellprice.Text) / (Convert.ToDecimal(this.TotalMatCost.Text) + Convert.ToDecimal(this.procost.Text) + Convert.ToDecimal(this.Taxes.Text)) / 100 - 100);
+                decimal percentage = (Convert.ToDecimal(EstTotalSales.Text) / -(Convert.ToDecimal(this.TotalMatCost.Text) + Convert.ToDecimal(this.procost.Text) + Convert.ToDecimal(this.Taxes.Text)) * 100 - 100);
+                this.totalProfPercLabel.Text = String.Format("{0:N2}", percentage);
 
                 this.profit.Text = String.Format("{0:n}", production);
             }
