@@ -99,12 +99,15 @@ namespace EVEMEEPv2.Tests
         {
             MainForm form = TestEnvironment.StartMainForm();
             // sell 2.5 (600 + 400), 3.0 (100), 4.0 (100); buy 1.0 (100), 1.5 (100), 2.0 (300)
-            Compile(Export("The Forge-Tritanium-2008.05.01 120000.txt", 34,
-                "2.5,600.0", "2.5,400.0", "3.0,100.0", "4.0,100.0", "1.0,100.0,True", "1.5,100.0,True", "2.0,300.0,True"), null);
+            Export("The Forge-Tritanium-2008.05.01 120000.txt", 34,
+                "2.5,600.0", "2.5,400.0", "3.0,100.0", "4.0,100.0", "1.0,100.0,True", "1.5,100.0,True", "2.0,300.0,True");
+            // the same volume at the lowest and the highest price
+            Compile(Export("The Forge-Pyerite-2008.05.01 120000.txt", 35, "5.0,100.0", "6.0,50.0", "9.0,100.0"), null);
 
             EveAPI.PricesRow row = form.eveAPI.Prices.FindByTypeIDRegionName(34, Forge);
             Assert.Equal(new decimal[] { 4m, 2.5m, 3.17m, 2.5m }, new[] { row.SellHigh, row.SellLow, row.SellMean, row.SellMedian });
             Assert.Equal(new decimal[] { 2m, 1m, 1.5m, 2m }, new[] { row.BuyHigh, row.BuyLow, row.BuyMean, row.BuyMedian });
+            Assert.Equal(6m, form.eveAPI.Prices.FindByTypeIDRegionName(35, Forge).SellMedian);
             form.Dispose();
         }
 
@@ -172,6 +175,11 @@ namespace EVEMEEPv2.Tests
 
             Assert.Equal(70.5m, form.eveAPI.Prices.FindByTypeIDRegionName(37, Forge).SellHigh);
             Assert.Equal(count, form.eveAPI.Prices.Count);
+
+            File.WriteAllText("broken.xml", "<NewDataSet><Prices><TypeID>37</TypeID>");   // cut off
+            XMLHandler.ReadPrices("broken.xml", form.eveAPI.Prices);
+            Assert.Equal(70.5m, form.eveAPI.Prices.FindByTypeIDRegionName(37, Forge).SellHigh);
+            Assert.Contains("ReadPrices", File.ReadAllText(Path.Combine(Global.Paths.getLogPath(), "EVE-MEEP.log")));
             form.Dispose();
         }
 

@@ -32,8 +32,8 @@ namespace EVEMEEPv2
 			{
 				if (LoadFileDetails(str))
 				{
-					prog += 90 / files.Length;
-					Prog.Invoke(Prog.UpdateProgress, prog);
+					prog++;
+					Prog.Invoke(Prog.UpdateProgress, 90 * prog / files.Length);
 				}
 			}
 
@@ -72,13 +72,14 @@ namespace EVEMEEPv2
 					return false;
 				}
 
+				StreamReader file = null;
 				try
 				{
 
 					Prog.Invoke(Prog.SetString, info.Name);
 					DateTime time = info.CreationTime;
 
-					StreamReader file = File.OpenText(fileName);
+					file = File.OpenText(fileName);
 
 					string line;
 					int typeid = 0;
@@ -188,6 +189,10 @@ namespace EVEMEEPv2
 				}//all precautions
 				catch (Exception ex)
 				{
+					if (file != null)
+					{
+						file.Close();
+					}
 					Global.Log(7, "CompilePrices", "LoadFileDetails", ex.ToString());
 					Global.Log(7, "CompilePrices", "LoadFileDetails", ex.StackTrace);
 					return false;
@@ -324,8 +329,19 @@ namespace EVEMEEPv2
 			}
 
 			if (amounts[0] == amounts[amounts.Length - 1])
-			{//if the volumes are the same in the first and last indexes of the sorted lists, add the two prices in those indexes and divide by 2. Nice and simple
-				return (prices[0] + prices[amounts.Length - 1]) / 2;
+			{//if the volumes are the same in the first and last indexes of the sorted lists, they cancel out: with only those two left, add their prices and divide by 2, else remove both indexes from the lists and run again.
+				if (prices.Length == 2)
+				{
+					return (prices[0] + prices[amounts.Length - 1]) / 2;
+				}
+
+				long[] newAmounts = new long[amounts.Length - 2];
+				Array.Copy(amounts, 1, newAmounts, 0, newAmounts.Length);
+
+				decimal[] newPrices = new decimal[prices.Length - 2];
+				Array.Copy(prices, 1, newPrices, 0, newPrices.Length);
+
+				return ComputeMedian(newPrices, newAmounts);
 			}
 
 			if (amounts[amounts.Length - 1] > amounts[0])

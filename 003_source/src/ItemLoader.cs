@@ -68,10 +68,16 @@ namespace EVEMEEPv2
             if (File.Exists(path))
             {
                 Stream iFile = File.Open(path, FileMode.Open);
-                BinaryFormatter bin = new BinaryFormatter();
-                filever = (string)bin.Deserialize(iFile);
-                items = (Hashtable)bin.Deserialize(iFile);
-                iFile.Close();
+                try
+                {
+                    BinaryFormatter bin = new BinaryFormatter();
+                    filever = (string)bin.Deserialize(iFile);
+                    items = (Hashtable)bin.Deserialize(iFile);
+                }
+                finally
+                {
+                    iFile.Close();
+                }
             }
             fileVersionTable["Items"] = filever;
             return items;
@@ -86,10 +92,16 @@ namespace EVEMEEPv2
 			if (File.Exists(path))
             {
                 Stream iFile = File.Open(path, FileMode.Open);
-                BinaryFormatter bin = new BinaryFormatter();
-                filever = (string)bin.Deserialize(iFile);
-                bps = bin.Deserialize(iFile) as Hashtable;
-                iFile.Close();
+                try
+                {
+                    BinaryFormatter bin = new BinaryFormatter();
+                    filever = (string)bin.Deserialize(iFile);
+                    bps = bin.Deserialize(iFile) as Hashtable;
+                }
+                finally
+                {
+                    iFile.Close();
+                }
             }
             fileVersionTable["Blueprints"] = filever;
 			return bps;
@@ -108,18 +120,24 @@ namespace EVEMEEPv2
             if (File.Exists(path))
             {
                 Stream iFile = File.Open(path, FileMode.Open);
-                BinaryFormatter bin = new BinaryFormatter();
-                filever = (string)bin.Deserialize(iFile);
-                Tech1BlueprintNames = (SortedList<string, int>)bin.Deserialize(iFile);
-                Tech1BlueprintNames.TrimExcess();
-                Tech2BlueprintNames = (SortedList<string, int>)bin.Deserialize(iFile);
-                Tech2BlueprintNames.TrimExcess();
-                ItemNames = (SortedList<string, int>)bin.Deserialize(iFile);
-                ItemNames.TrimExcess();
-                Locations = (LocationInfo)bin.Deserialize(iFile);
-                MarketGroups = (Hashtable)bin.Deserialize(iFile);
-                AttrList = (Dictionary<int, AttributeData>)bin.Deserialize(iFile);
-                iFile.Close();
+                try
+                {
+                    BinaryFormatter bin = new BinaryFormatter();
+                    filever = (string)bin.Deserialize(iFile);
+                    Tech1BlueprintNames = (SortedList<string, int>)bin.Deserialize(iFile);
+                    Tech1BlueprintNames.TrimExcess();
+                    Tech2BlueprintNames = (SortedList<string, int>)bin.Deserialize(iFile);
+                    Tech2BlueprintNames.TrimExcess();
+                    ItemNames = (SortedList<string, int>)bin.Deserialize(iFile);
+                    ItemNames.TrimExcess();
+                    Locations = (LocationInfo)bin.Deserialize(iFile);
+                    MarketGroups = (Hashtable)bin.Deserialize(iFile);
+                    AttrList = (Dictionary<int, AttributeData>)bin.Deserialize(iFile);
+                }
+                finally
+                {
+                    iFile.Close();
+                }
             }
             else
             {

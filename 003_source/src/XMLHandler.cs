@@ -68,10 +68,16 @@ namespace EVEMEEPv2
             if (SkillFileInfo.Exists)
             {
                 fs = new FileStream(SkillFileInfo.FullName, FileMode.Open);
-                reader = new System.Xml.XmlTextReader(fs);
-                EveSkillInfo skills = (EveSkillInfo)serializer.Deserialize(reader);
-                fs.Close();
-                return skills;
+                try
+                {
+                    reader = new System.Xml.XmlTextReader(fs);
+                    EveSkillInfo skills = (EveSkillInfo)serializer.Deserialize(reader);
+                    return skills;
+                }
+                finally
+                {
+                    fs.Close();
+                }
             }
             else
             {
@@ -126,9 +132,15 @@ namespace EVEMEEPv2
         {
             XmlSerializer serializer = new XmlSerializer(type);
             Stream xmlstream = File.Open(FullPath, FileMode.Open);
-            object result = serializer.Deserialize(xmlstream);
-            xmlstream.Close();
-            return result;
+            try
+            {
+                object result = serializer.Deserialize(xmlstream);
+                return result;
+            }
+            finally
+            {
+                xmlstream.Close();
+            }
         }
 
         public static void WritePrices(PricesDataTable dtable)
@@ -221,8 +233,9 @@ namespace EVEMEEPv2
                     WritePrices(dtable);
                 }
             }
-            catch
+            catch (Exception e)
             {
+                Global.Log(Global.LogTypes.Error, "XMLHandler", "ReadPrices", e.ToString());
             }
         }
        
@@ -368,6 +381,11 @@ namespace EVEMEEPv2
             {
                 Global.Log(Global.LogTypes.Error, "XMLHandler", "LoadOldInventory", e.InnerException + e.StackTrace);
                 return null;
+            }
+            finally
+            {
+                reader.Close();
+                sr.Close();
             }
         }
     }

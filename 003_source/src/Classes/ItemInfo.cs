@@ -281,7 +281,7 @@ namespace EVEMEEPv2
         /// Gets the Root Market Group of this item, so the Asteroid/Ore/Mineral/Etc. groups can be
         /// discerned without counting levels.
         /// </summary>
-        /// <returns>Returns the market group ID of the root level market group this item belongs to</returns>
+        /// <returns>Returns the market group ID of the root level market group this item belongs to, or -1 when the loaded market groups do not lead to one</returns>
         public int GetRootMarketGroupID()
         {
             bool searching = true;
@@ -294,6 +294,10 @@ namespace EVEMEEPv2
                 }
 
                 MarketGroupInfo mgi = (MarketGroupInfo)MainForm.MarketGroups[mgcounter];
+                if (mgi == null)
+                {
+                    return -1;
+                }
                 if (mgi.ParentGroupID != 0)
                 {
                     mgcounter = mgi.ParentGroupID;

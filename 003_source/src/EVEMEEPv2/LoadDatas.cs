@@ -70,11 +70,12 @@ namespace EVEMEEPv2
             char chr = Convert.ToChar(34);
             if (File.Exists(iconFile))
             {
+                StreamReader sr = null;
                 try
                 {
 
                     FileInfo fInfo = new FileInfo(iconFile);
-                    StreamReader sr = fInfo.OpenText();
+                    sr = fInfo.OpenText();
                     string s;
                     string[] str = new string[0];
                     while ((s = sr.ReadLine()) != null)
@@ -98,6 +99,8 @@ namespace EVEMEEPv2
                 }
                 catch
                 {
+                    if (sr != null)
+                        sr.Close();
                 }
             }
         }
@@ -111,11 +114,12 @@ namespace EVEMEEPv2
             char chr = Convert.ToChar(34);
             if (File.Exists(bpFile))
             {
+                StreamReader sr = null;
                 try
                 {
 
                     FileInfo fInfo = new FileInfo(bpFile);
-                    StreamReader sr = fInfo.OpenText();
+                    sr = fInfo.OpenText();
                     string s;
                     string[] str = new string[0];
                     while ((s = sr.ReadLine()) != null)
@@ -138,6 +142,8 @@ namespace EVEMEEPv2
                 }
                 catch
                 {
+                    if (sr != null)
+                        sr.Close();
                 }
             }
         }
@@ -152,11 +158,12 @@ namespace EVEMEEPv2
 
             if (File.Exists(itemFile))
             {
+                StreamReader sr = null;
                 try
                 {
                     ItemsList = new Hashtable();
                     FileInfo fInfo = new FileInfo(itemFile);
-                    StreamReader sr = fInfo.OpenText();
+                    sr = fInfo.OpenText();
                     string s;
                     string[] str = new string[0];
                     while ((s = sr.ReadLine()) != null)
@@ -193,11 +200,11 @@ namespace EVEMEEPv2
                                                 bp.BlueprintCost = item.BasePrice;
                                                 if (bp.TechLevel == 1 && item.Published)
                                                 {
-                                                    Tech1BlueprintNames.Add(bp.BPName, bp.BPTypeID);
+                                                    Tech1BlueprintNames[bp.BPName] = bp.BPTypeID;
                                                 }
                                                 else if (bp.TechLevel == 2 && item.Published)
                                                 {
-                                                    Tech2BlueprintNames.Add(bp.BPName, bp.BPTypeID);
+                                                    Tech2BlueprintNames[bp.BPName] = bp.BPTypeID;
                                                 }
                                                 BPList[item.TypeID] = bp;
                                             }
@@ -224,6 +231,10 @@ namespace EVEMEEPv2
                 }
                 catch (Exception)
                 {
+                    if (sr != null)
+                        sr.Close();
+                    // fail the start rather than save a part of the items as the data file
+                    throw;
                 }
 
             }
@@ -235,11 +246,12 @@ namespace EVEMEEPv2
             char chr = Convert.ToChar(34);
             if (File.Exists(attFile))
             {
+                StreamReader sr = null;
                 try
                 {
 
                     FileInfo fInfo = new FileInfo(attFile);
-                    StreamReader sr = fInfo.OpenText();
+                    sr = fInfo.OpenText();
                     string s;
                     string[] str = new string[0];
                     while ((s = sr.ReadLine()) != null)
@@ -263,6 +275,8 @@ namespace EVEMEEPv2
                 }
                 catch
                 {
+                    if (sr != null)
+                        sr.Close();
                 }
             }
         }
@@ -275,11 +289,12 @@ namespace EVEMEEPv2
             string attFile = Path.Combine(RDirectory, "dbo_dgmTypeAttributes.csv");
             if (File.Exists(attFile))
             {
+                StreamReader sr = null;
                 try
                 {
 
                     FileInfo fInfo = new FileInfo(attFile);
-                    StreamReader sr = fInfo.OpenText();
+                    sr = fInfo.OpenText();
                     string s;
                     string[] str = new string[0];
                     while ((s = sr.ReadLine()) != null)
@@ -294,7 +309,7 @@ namespace EVEMEEPv2
                             if (int.TryParse(str[1], out result2))
                             {
                                 double result3 = 0.0d;
-                                if (double.TryParse(str[2], out result3))
+                                if (double.TryParse(str[2], out result3) || double.TryParse(str[3], out result3))
                                 {
                                     if (result3 != 0.0d || double.TryParse(str[3], out result3))
                                     {
@@ -312,6 +327,8 @@ namespace EVEMEEPv2
                 }
                 catch
                 {
+                    if (sr != null)
+                        sr.Close();
                 }
             }
         }
@@ -321,11 +338,12 @@ namespace EVEMEEPv2
             string meFile = Path.Combine(RDirectory, "dbo_invMetaTypes.csv");
             if (File.Exists(meFile))
             {
+                StreamReader sr = null;
                 try
                 {
 
                     FileInfo fInfo = new FileInfo(meFile);
-                    StreamReader sr = fInfo.OpenText();
+                    sr = fInfo.OpenText();
                     string s;
                     string[] str = new string[0];
                     while ((s = sr.ReadLine()) != null)
@@ -366,6 +384,8 @@ namespace EVEMEEPv2
                 }
                 catch (Exception)
                 {
+                    if (sr != null)
+                        sr.Close();
                 }
             }
         }
@@ -379,10 +399,11 @@ namespace EVEMEEPv2
             char chr = Convert.ToChar(34);
             if (File.Exists(TL2File))
             {
+                StreamReader sr = null;
                 try
                 {
                     FileInfo fInfo = new FileInfo(TL2File);
-                    StreamReader sr = fInfo.OpenText();
+                    sr = fInfo.OpenText();
                     string s;
                     string[] str = new string[0];
                     while ((s = sr.ReadLine()) != null)
@@ -437,6 +458,8 @@ namespace EVEMEEPv2
                 }
                 catch
                 {
+                    if (sr != null)
+                        sr.Close();
                 }
             }
         }
@@ -450,11 +473,12 @@ namespace EVEMEEPv2
             char chr = Convert.ToChar(34);
             if (File.Exists(regFile))
             {
+                StreamReader sr = null;
                 try
                 {
 
                     FileInfo fInfo = new FileInfo(regFile);
-                    StreamReader sr = fInfo.OpenText();
+                    sr = fInfo.OpenText();
                     string s;
                     string[] str = new string[0];
                     while ((s = sr.ReadLine()) != null)
@@ -478,6 +502,8 @@ namespace EVEMEEPv2
                 }
                 catch
                 {
+                    if (sr != null)
+                        sr.Close();
                 }
             }
         }
@@ -491,10 +517,11 @@ namespace EVEMEEPv2
             if (File.Exists(sysFile))
             {
 
+                StreamReader sr = null;
                 try
                 {
                     FileInfo fInfo = new FileInfo(sysFile);
-                    StreamReader sr = fInfo.OpenText();
+                    sr = fInfo.OpenText();
                     string s;
                     string[] str = new string[0];
                     while ((s = sr.ReadLine()) != null)
@@ -518,6 +545,8 @@ namespace EVEMEEPv2
                 }
                 catch
                 {
+                    if (sr != null)
+                        sr.Close();
                 }
             }
         }
@@ -531,10 +560,11 @@ namespace EVEMEEPv2
             char chr = Convert.ToChar(34);
             if (File.Exists(staFile))
             {
+                StreamReader sr = null;
                 try
                 {
                     FileInfo fInfo = new FileInfo(staFile);
-                    StreamReader sr = fInfo.OpenText();
+                    sr = fInfo.OpenText();
                     string s;
                     string[] str = new string[0];
                     while ((s = sr.ReadLine()) != null)
@@ -558,6 +588,8 @@ namespace EVEMEEPv2
                 }
                 catch
                 {
+                    if (sr != null)
+                        sr.Close();
                 }
             }
         }
@@ -568,10 +600,11 @@ namespace EVEMEEPv2
             char chr = Convert.ToChar(34);
             if (File.Exists(jumpFile))
             {
+                StreamReader sr = null;
                 try
                 {
                     FileInfo fInfo = new FileInfo(jumpFile);
-                    StreamReader sr = fInfo.OpenText();
+                    sr = fInfo.OpenText();
                     string s;
                     string[] str = new string[0];
                     while ((s = sr.ReadLine()) != null)
@@ -599,6 +632,8 @@ namespace EVEMEEPv2
                 }
                 catch
                 {
+                    if (sr != null)
+                        sr.Close();
                 }
             }
         }
@@ -610,11 +645,12 @@ namespace EVEMEEPv2
 
             if (File.Exists(mktFile))
             {
+                StreamReader sr = null;
                 try
                 {
                     MarketGroups = new Hashtable();
                     FileInfo fInfo = new FileInfo(mktFile);
-                    StreamReader sr = fInfo.OpenText();
+                    sr = fInfo.OpenText();
                     string s;
                     string[] str = new string[0];
                     while ((s = sr.ReadLine()) != null)
@@ -636,6 +672,8 @@ namespace EVEMEEPv2
                 }
                 catch
                 {
+                    if (sr != null)
+                        sr.Close();
                 }
             }
         }
