@@ -9,7 +9,7 @@ using Xunit;
 namespace EVEMEEPv2.Tests
 {
     /// <summary>
-    /// The main window's own jobs: Edit, File > Save / Save As and what closing keeps.
+    /// The main window's own jobs: Edit, File > Save / Save As, what closing keeps, and the rows of its asset lists.
     /// </summary>
     public class MainWindowTests
     {
@@ -71,6 +71,49 @@ namespace EVEMEEPv2.Tests
             Assert.Equal(9.99, form.GetItemPrice(34, Settings.Default.SellPriceType));
             Assert.True(form.ListViewPersist.ContainsKey("walletTransactionsDataGrid"));
             form.Dispose();
+        }
+
+        [Fact]
+        public void AShipsDroneAndCargoListsEachSortByTheirClickedColumn()
+        {
+            MainForm form = TestEnvironment.StartMainForm();
+            Item rifter = MainForm.Assets.AddItem(new Item(587) { ItemID = 1, Amount = 1 });
+            foreach (Item item in new[] { new Item(2486) { ItemID = 2, Amount = 2, Flag = 87 }, new Item(2486) { ItemID = 3, Amount = 5, Flag = 87 },
+                new Item(185) { ItemID = 4, Amount = 500, Flag = 5 }, new Item(34) { ItemID = 5, Amount = 300, Flag = 5 } })
+            {
+                item.LocationID = rifter.ItemID;
+                item.LocationTypeID = rifter.TypeID;
+                MainForm.Assets.AddItem(item);
+            }
+            form.AddContainerControlToPage(rifter);
+            ListView drones = (ListView)form.Controls.Find("droneTable", true)[0];
+            ListView cargo = (ListView)form.Controls.Find("cargoTable", true)[0];
+
+            // the Amount header twice: descending
+            ClickColumn(drones, 1);
+            ClickColumn(drones, 1);
+            Assert.Equal(new[] { "5", "2" }, new[] { drones.Items[0].SubItems[1].Text, drones.Items[1].SubItems[1].Text });
+            // the cargo's Amount header once: ascending, and the drones stay as they are
+            ClickColumn(cargo, 1);
+            Assert.Equal(new[] { "Tritanium", "EMP S" }, new[] { cargo.Items[0].Text, cargo.Items[1].Text });
+            Assert.Equal(new[] { "5", "2" }, new[] { drones.Items[0].SubItems[1].Text, drones.Items[1].SubItems[1].Text });
+            form.Dispose();
+        }
+
+        [Fact]
+        public void ABlueprintOutsideTheBlueprintTableIsListedUnderItsName()
+        {
+            MainForm form = TestEnvironment.StartMainForm();
+
+            ListViewItem row = (ListViewItem)new BluePrint(99999);
+
+            Assert.Equal("Error Blueprint", row.Text);
+            form.Dispose();
+        }
+
+        private static void ClickColumn(ListView list, int column)
+        {
+            typeof(ListView).GetMethod("OnColumnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { new ColumnClickEventArgs(column) });
         }
     }
 }

@@ -1,6 +1,9 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using EVEMEEPv2;
@@ -120,6 +123,37 @@ namespace EVEMEEPv2.Tests
 
             TreeNode outpost = Find(Find(Tree(form).Nodes, "New Caldari").Nodes, "New Caldari VII - Stub Works Outpost");
             Assert.Contains("Scordite (99,900)", Texts(outpost.Nodes));
+            form.Dispose();
+        }
+
+        [Fact]
+        public void AJournalReplyWithoutItsCacheTimeShowsAnErrorInTheStatus()
+        {
+            MainForm form = StartWithProfile();
+
+            // an EVE API that answers the journal without its cachedUntil
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            string address = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
+            free.Stop();
+            HttpListener api = new HttpListener();
+            api.Prefixes.Add(address);
+            api.Start();
+            api.BeginGetContext(delegate(IAsyncResult request)
+            {
+                HttpListenerResponse response = api.EndGetContext(request).Response;
+                byte[] reply = Encoding.UTF8.GetBytes("<?xml version=\"1.0\" encoding=\"utf-8\"?><eveapi version=\"2\"><result><rowset name=\"entries\" /></result></eveapi>");
+                response.OutputStream.Write(reply, 0, reply.Length);
+                response.Close();
+            }, null);
+            Settings.Default.ApiAddress = address;
+
+            Journal.BeginUpdateJournal(form.CharUserCtrl.GetCharacterInfo());
+            ToolStripItem status = ((StatusStrip)form.Controls.Find("statusStrip1", true)[0]).Items["toolStripStatusLabel1"];
+            TestEnvironment.WaitFor(() => status.Text.StartsWith("Error getting Journal data"));
+
+            Assert.StartsWith("Error getting Journal data for Mira Keltari: ", status.Text);
+            api.Stop();
             form.Dispose();
         }
 

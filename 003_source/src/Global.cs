@@ -95,7 +95,12 @@ namespace EVEMEEPv2
 		public static void displayPicture(ItemInfo info, PictureBox box)
 		{
 			string file = Path.Combine(Path.Combine(Paths.getResourcePath(), "Icons"), (info == null ? "" : info.Icon) + ".png");
-			box.Image = File.Exists(file) ? System.Drawing.Image.FromFile(file) : null;
+			System.Drawing.Image old = box.Image;
+			box.Image = File.Exists(file) ? System.Drawing.Image.FromStream(new MemoryStream(File.ReadAllBytes(file))) : null;
+			if (old != null)
+			{
+				old.Dispose();
+			}
 		}
 
 		#region Events
@@ -863,7 +868,7 @@ namespace EVEMEEPv2
 		public static explicit operator ListViewItem(BluePrint B)
 		{
 			BPInfo Temp = (BPInfo)MainForm.Blueprints[B.TypeID];
-			ListViewItem L = new ListViewItem(Temp.BPName);
+			ListViewItem L = new ListViewItem(Temp == null ? B.TypeName : Temp.BPName);
 			L.SubItems.Add(B.Copy.ToString());
 			L.SubItems.Add(B.Runs.ToString());
 			L.SubItems.Add(B.ME.ToString());
@@ -893,6 +898,10 @@ namespace EVEMEEPv2
 					break;
 				case 8:
 					L.SubItems.Add("Invention");
+					L.SubItems.Add(B.CompletionTime.ToString());
+					break;
+				default:
+					L.SubItems.Add(B.Action.ToString());
 					L.SubItems.Add(B.CompletionTime.ToString());
 					break;
 			}
@@ -975,10 +984,13 @@ namespace EVEMEEPv2
 						}
 					}
 				}
-				listView.EndUpdate();
 			}
 			catch
 			{
+			}
+			finally
+			{
+				listView.EndUpdate();
 			}
 		}
 
@@ -1007,10 +1019,13 @@ namespace EVEMEEPv2
 						}
 					}
 				}
-				dgView.ResumeLayout();
 			}
 			catch
 			{
+			}
+			finally
+			{
+				dgView.ResumeLayout();
 			}
 		}
 	}
@@ -1199,7 +1214,16 @@ namespace EVEMEEPv2
 
 			AsyncResult tResult = (AsyncResult)iar;
 			UpdateJournalDelegate uhdt = (UpdateJournalDelegate)tResult.AsyncDelegate;
-			List<WalletJournalRow> NewEntries = uhdt.EndInvoke(iar);
+			List<WalletJournalRow> NewEntries;
+			try
+			{
+				NewEntries = uhdt.EndInvoke(iar);
+			}
+			catch (Exception e)
+			{
+				MainForm.MainWindow.SetStatus(String.Format("Error getting Journal data for {0}: {1}", Char.CharacterName, e.Message));
+				return;
+			}
 
 			if (NewEntries == null || NewEntries.Count == 0)
 			{

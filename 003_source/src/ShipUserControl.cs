@@ -204,7 +204,7 @@ public class ShipUserControl : UserControl
         }
 
         // Perform the sort with these new sort options.
-        cargoTable.Sort();
+        droneTable.Sort();
     }
 
     private void listView2_ColumnClick(object sender, ColumnClickEventArgs e)
@@ -230,7 +230,7 @@ public class ShipUserControl : UserControl
         }
 
         // Perform the sort with these new sort options.
-        droneTable.Sort();
+        cargoTable.Sort();
     }
 
     private void cargoTable_SelectedIndexChanged(object sender, EventArgs e)
@@ -1598,7 +1598,7 @@ public class ShipUserControl : UserControl
         this.cargoTable.UseCompatibleStateImageBehavior = false;
         this.cargoTable.View = System.Windows.Forms.View.Details;
         this.cargoTable.SelectedIndexChanged += new System.EventHandler(this.cargoTable_SelectedIndexChanged);
-        this.cargoTable.ColumnClick += new System.Windows.Forms.ColumnClickEventHandler(this.listView_ColumnClick);
+        this.cargoTable.ColumnClick += new System.Windows.Forms.ColumnClickEventHandler(this.listView2_ColumnClick);
         // 
         // cargoHeader
         // 

@@ -57,9 +57,10 @@ namespace EVEMEEPv2
             ListViewPersist = new Dictionary<string, ListViewSettings>();
             if (File.Exists(viewSettingsFile))
             {
-                Stream viewSettingsStream = File.OpenRead(viewSettingsFile);
-                ListViewPersist = (Dictionary<string, ListViewSettings>)new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Deserialize(viewSettingsStream);
-                viewSettingsStream.Close();
+                using (Stream viewSettingsStream = File.OpenRead(viewSettingsFile))
+                {
+                    ListViewPersist = (Dictionary<string, ListViewSettings>)new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Deserialize(viewSettingsStream);
+                }
             }
 
             Global.Plugins.FindPlugins(Global.Paths.getPluginPath());
@@ -1196,7 +1197,11 @@ namespace EVEMEEPv2
         /// <param name="s">An informative statement about the program</param>
         public void SetStatus(string s)
         {
-            m_statusHistory.Add(DateTime.Now, s);
+            // two messages within one clock tick keep their order, one tick apart
+            DateTime time = DateTime.Now;
+            while (m_statusHistory.ContainsKey(time))
+                time = time.AddTicks(1);
+            m_statusHistory.Add(time, s);
             toolStripStatusLabel1.Text = s;
             toolStripStatusLabel1.Invalidate();
         }
@@ -1256,15 +1261,16 @@ namespace EVEMEEPv2
                     {
                         //Load the file as a profile object and add to treeview.
                         XmlSerializer xmlser = new XmlSerializer(typeof(Profile));
-                        FileStream fs = fi.OpenRead();
+                        Profile prof;
+                        using (FileStream fs = fi.OpenRead())
+                        {
+                            XmlTextReader xread = new XmlTextReader(fs);
+                            xread.XmlResolver = null;
 
-                        XmlTextReader xread = new XmlTextReader(fs);
-                        xread.XmlResolver = null;
+                            prof = (Profile)xmlser.Deserialize(xread);
 
-                        Profile prof = (Profile)xmlser.Deserialize(xread);
-
-                        fs.Close();
-                        xread.Close();
+                            xread.Close();
+                        }
 
                         //Default profile switch
                         if (Properties.Settings.Default.CharPath == file)
