@@ -37,6 +37,20 @@ namespace EVEMEEPv2.Tests
             MainForm form = TestEnvironment.StartMainForm();
             byte[] oldBlueprints = File.ReadAllBytes(Path.Combine("Resources", "BDataF.dat"));
 
+            // a download that cannot be saved (a folder stands where it goes) ends with an error, and the window closes
+            ((ToolStripButton)form.MainMenuStrip.Items["updateButton"]).PerformClick();
+            Form failing = Application.OpenForms["Changelog"];
+            ((Button)failing.Controls.Find("updateButton", true)[0]).PerformClick();
+            ListView failingVersions = (ListView)failing.Controls.Find("pluginView", true)[0];
+            TestEnvironment.WaitFor(delegate { return failingVersions.Items["Blueprints"].BackColor == Color.Red; });
+            ((Button)failing.Controls.Find("buttonDownload", true)[0]).PerformClick();
+            Directory.CreateDirectory(Path.Combine("Resources", "BDataF.dat"));
+            TestEnvironment.WaitFor(delegate { return failingVersions.Items["Blueprints"].SubItems["Status"].Text == "Error!"; });
+            ((Button)failing.Controls.Find("closeButton", true)[0]).PerformClick();
+            Assert.Null(Application.OpenForms["Changelog"]);
+            Directory.Delete(Path.Combine("Resources", "BDataF.dat"));
+            File.Move(Path.Combine("Backups", "resourceGroup", "BDataF-V1.0.dat"), Path.Combine("Resources", "BDataF.dat"));
+
             ((ToolStripButton)form.MainMenuStrip.Items["updateButton"]).PerformClick();
             Form changelog = Application.OpenForms["Changelog"];
             ((Button)changelog.Controls.Find("updateButton", true)[0]).PerformClick();

@@ -1,6 +1,9 @@
 using System;
 using System.Drawing;
 using System.IO;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
 using System.Threading;
 using System.Windows.Forms;
 using EVEMEEPv2;
@@ -10,7 +13,8 @@ using Xunit;
 namespace EVEMEEPv2.Tests
 {
     /// <summary>
-    /// Wallet, market orders, industry jobs, assets and outposts against the EVE API stand-in.
+    /// Wallet, market orders, industry jobs, assets and outposts against the EVE API stand-in, and against replies
+    /// it does not give (an error page, an empty last page) from a listener of the test's own.
     /// </summary>
     public class WalletTests
     {
@@ -32,6 +36,26 @@ namespace EVEMEEPv2.Tests
             form = TestEnvironment.OpenMainForm();
             Assert.Equal(1003, Grid(form, "walletTransactionsDataGrid").Rows.Count);
             Assert.Equal(40, Grid(form, "walletJournalDataGrid").Rows.Count);
+
+            // a first page of exactly 1000 rows and an empty second page end the download
+            int requests = 0;
+            HttpListener api = AnswerApi(delegate(string request) { requests++; return TransactionsPage(request.EndsWith("beforeTransID=") ? 1000 : 0); });
+            bool transactions = false;
+            EventHandler onTransactions = delegate { transactions = true; };
+            Global.TransactionsChanged += onTransactions;
+            Transactions.BeginUpdateTransactions(form.CharUserCtrl.GetCharacterInfo());
+            TestEnvironment.WaitFor(() => transactions);
+            Global.TransactionsChanged -= onTransactions;
+            api.Stop();
+            Assert.Equal(2, requests);
+            Assert.Equal(2003, Grid(form, "walletTransactionsDataGrid").Rows.Count);
+
+            // an error page in place of the transactions ends the download too
+            api = AnswerApi(delegate { return ErrorPage; });
+            Transactions.BeginUpdateTransactions(form.CharUserCtrl.GetCharacterInfo());
+            TestEnvironment.WaitFor(() => Status(form) == "No new Transaction data for Mira Keltari");
+            api.Stop();
+            Assert.Equal("No new Transaction data for Mira Keltari", Status(form));
             form.Dispose();
         }
 
@@ -63,6 +87,13 @@ namespace EVEMEEPv2.Tests
 
             SelectCharacter(form, 1);
             Assert.Equal(1, sell.Rows.Count);
+
+            HttpListener api = AnswerApi(delegate { return ErrorPage; });
+            MarketOrders.BeginUpdateOrders(form.CharUserCtrl.GetCharacterInfo(), false);
+            TestEnvironment.WaitFor(() => Status(form).StartsWith("Error getting Personal Market Orders for Tavo Sarn"));
+            api.Stop();
+            Assert.StartsWith("Error getting Personal Market Orders for Tavo Sarn", Status(form));
+            Assert.Equal(1, sell.Rows.Count);
             form.Dispose();
         }
 
@@ -82,6 +113,11 @@ namespace EVEMEEPv2.Tests
             Application.DoEvents();
             Assert.Contains(50000001, timeline.GetSelectedJobs());
             Assert.Contains(0, timeline.GetSelectedJobs());
+
+            HttpListener api = AnswerApi(delegate { return ErrorPage; });
+            ScienceIndustry.UpdateIndustry(form.CharUserCtrl.GetCharacterInfo(), false);
+            api.Stop();
+            Assert.StartsWith("Error getting Personal Industry data for Mira Keltari", Status(form));
             form.Dispose();
         }
 
@@ -104,6 +140,31 @@ namespace EVEMEEPv2.Tests
             Assert.Equal(483, ship.Controls.Find("highbox4", true)[0].Tag);
             Assert.Equal("Warrior I", ((ListView)ship.Controls.Find("droneTable", true)[0]).Items[0].Text);
             Assert.Equal("EMP S", ((ListView)ship.Controls.Find("cargoTable", true)[0]).Items[0].Text);
+
+            // the finished load is announced once the assets are in
+            Character mira = form.CharUserCtrl.GetCharacterInfo();
+            mira.Assets.LastUpdated = DateTime.MinValue;
+            DateTime announced = DateTime.MinValue;
+            bool finished = false;
+            Global.InventoryChangeEventHandler onLoad = delegate(object source, Global.InventoryEventArgs e)
+            {
+                if (e.ChangeType == Global.InventoryEventArgs.InventoryChangeType.LoadFinished)
+                {
+                    announced = mira.Assets.LastUpdated;
+                    finished = true;
+                }
+            };
+            Global.InventoryChanged += onLoad;
+            Assets.BeginUpdateAssets(mira, false);
+            TestEnvironment.WaitFor(() => finished);
+            Global.InventoryChanged -= onLoad;
+            Assert.Equal(new DateTime(2026, 12, 10, 12, 0, 0), announced);
+
+            HttpListener api = AnswerApi(delegate { return ErrorPage; });
+            Assets.UpdateAssets(mira, false);
+            api.Stop();
+            Assert.StartsWith("Error getting Assets for Mira Keltari", Status(form));
+            Assert.Equal("Jita", Tree(form).Nodes[0].Text);
             form.Dispose();
         }
 
@@ -120,6 +181,12 @@ namespace EVEMEEPv2.Tests
 
             TreeNode outpost = Find(Find(Tree(form).Nodes, "New Caldari").Nodes, "New Caldari VII - Stub Works Outpost");
             Assert.Contains("Scordite (99,900)", Texts(outpost.Nodes));
+
+            HttpListener api = AnswerApi(delegate { return ErrorPage; });
+            Outposts.UpdateOutposts();
+            api.Stop();
+            Assert.StartsWith("Error getting Outposts", Status(form));
+            Assert.True(MainForm.Locations.Stations.ContainsKey(61000001));
             form.Dispose();
         }
 
@@ -150,6 +217,56 @@ namespace EVEMEEPv2.Tests
             TestEnvironment.WaitFor(() => transactions && journal);
             Global.TransactionsChanged -= onTransactions;
             Global.JournalChanged -= onJournal;
+        }
+
+        private const string ErrorPage = "<html><body>Service Unavailable<br></body></html>";
+
+        /// <summary>
+        /// Answers the EVE API calls, from a port of its own, with the reply to "path?body", until stopped.
+        /// </summary>
+        private static HttpListener AnswerApi(Func<string, string> reply)
+        {
+            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
+            free.Start();
+            int port = ((IPEndPoint)free.LocalEndpoint).Port;
+            free.Stop();
+
+            HttpListener api = new HttpListener();
+            api.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            api.Start();
+            new Thread(delegate()
+            {
+                try
+                {
+                    while (true)
+                    {
+                        HttpListenerContext context = api.GetContext();
+                        byte[] data = Encoding.UTF8.GetBytes(reply(context.Request.Url.AbsolutePath + "?" + new StreamReader(context.Request.InputStream).ReadToEnd()));
+                        context.Response.ContentLength64 = data.Length;
+                        context.Response.OutputStream.Write(data, 0, data.Length);
+                        context.Response.Close();
+                    }
+                }
+                catch (Exception)
+                {
+                    // stopped
+                }
+            }) { IsBackground = true }.Start();
+            Settings.Default.ApiAddress = "http://127.0.0.1:" + port + "/";
+            return api;
+        }
+
+        private static string TransactionsPage(int rows)
+        {
+            StringBuilder page = new StringBuilder("<?xml version=\"1.0\" encoding=\"utf-8\"?><eveapi version=\"2\"><currentTime>2026-12-10 12:00:00</currentTime><result><rowset name=\"transactions\" key=\"transactionID\">");
+            for (int i = 0; i < rows; i++)
+                page.AppendFormat("<row transactionDateTime=\"2026-12-10 10:00:00\" transactionID=\"{0}\" quantity=\"1\" typeName=\"Tritanium\" typeID=\"34\" price=\"5.00\" clientID=\"92000011\" clientName=\"Jorin Vex\" stationID=\"60003760\" stationName=\"Jita IV - Moon 4 - Caldari Navy Assembly Plant\" transactionType=\"buy\" transactionFor=\"personal\" />", 1300001000 - i);
+            return page + "</rowset></result><cachedUntil>2026-12-10 13:00:00</cachedUntil></eveapi>";
+        }
+
+        private static string Status(Form form)
+        {
+            return ((StatusStrip)form.Controls.Find("statusStrip1", true)[0]).Items["toolStripStatusLabel1"].Text;
         }
 
         private static DataGridView Grid(Form form, string name)

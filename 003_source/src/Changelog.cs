@@ -564,15 +564,15 @@ namespace EVEMEEPv2
 		}
 
 		private static void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e) {
-			if (e.Cancelled == true && e.Error != null  && e.UserState != null) {
+			if (e.Cancelled == true || e.Error != null || e.UserState != null) {
 				//Do nothing
 			} else if (e.Result != null) {
-				latestver = new XmlDocument();
-				latestver.XmlResolver = null;
-				latestver.LoadXml((string) e.Result);
 				//Showing the window or alerting the window must be in this function, because
 				//the XmlDoc reference is passed here.
 				try {
+					latestver = new XmlDocument();
+					latestver.XmlResolver = null;
+					latestver.LoadXml((string) e.Result);
 					if (m_clog != null) {
 						m_clog.ShowUpdates();
 					} else {
@@ -783,7 +783,7 @@ namespace EVEMEEPv2
 		    string uname = item.Name;
             string currVers = item.SubItems["CurrentVersion"].Text;
             string latestVers = item.SubItems["LatestVersion"].Text;
-            string currName = (string) item.Tag;
+            string currName = Path.GetFileName((string) item.Tag);
             string currPath = "";
 
 		    if (utype.CompareTo("mainGroup") == 0) {
@@ -904,6 +904,9 @@ namespace EVEMEEPv2
                 if (item != null) {
 				    item.SubItems["Status"].Text = "Error!";
                 }
+				//The download has ended too, so let the dialog close once none is running
+				concurrentDownloads--;
+				m_downloading = concurrentDownloads > 0;
 			    Global.Log(Global.LOG_LEVEL.ERROR, "Changelog", "updatesDownloadCompleted", err.ToString());
 				Global.Log(Global.LOG_LEVEL.ERROR, "Changelog", "updatesDownloadCompleted", err.StackTrace);
 

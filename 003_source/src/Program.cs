@@ -12,6 +12,8 @@ namespace EVEMEEPv2
             foreach (string arg in args)
             {
                 string[] setting = arg.Split(new char[] { '=' }, 2);
+                if (setting.Length < 2 || Properties.Settings.Default.Properties[setting[0]] == null)
+                    continue;
                 Type type = Properties.Settings.Default.Properties[setting[0]].PropertyType;
                 Properties.Settings.Default[setting[0]] = System.ComponentModel.TypeDescriptor.GetConverter(type).ConvertFromInvariantString(setting[1]);
             }

@@ -22,7 +22,19 @@ namespace EVEMEEPv2
             string apiResponse = WebInterface.GetAssets(Char.CharacterID.ToString(), corp);
             if (apiResponse != string.Empty)
             {
-                doc.LoadXml(apiResponse);
+                try
+                {
+                    doc.LoadXml(apiResponse);
+                }
+                catch (XmlException err)
+                {
+                    try
+                    {
+                        MainForm.MainWindow.Invoke(MainForm.MainWindow.SetStatusStrip, string.Format("Error getting Assets for {0}, {1}", Char.CharacterName, err.Message));
+                    }
+                    catch { }
+                    return;
+                }
             }
             else
             {
@@ -50,10 +62,10 @@ namespace EVEMEEPv2
                 return;
             }
 
-            // the window shows the assets: change them on its thread
+            // the window shows the assets: change them on its thread, before the load is announced as finished
             try
             {
-                MainForm.MainWindow.BeginInvoke(new UpdateAssetsFromDelegate(UpdateAssetsFrom), Char, corp, doc);
+                MainForm.MainWindow.Invoke(new UpdateAssetsFromDelegate(UpdateAssetsFrom), Char, corp, doc);
             }
             catch { }
         }

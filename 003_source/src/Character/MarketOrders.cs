@@ -58,7 +58,17 @@ namespace EVEMEEPv2
 
             XmlDocument XMLResult = new XmlDocument();
             if (result != string.Empty)
-                XMLResult.LoadXml(result);
+            {
+                try
+                {
+                    XMLResult.LoadXml(result);
+                }
+                catch (XmlException err)
+                {
+                    MainForm.MainWindow.SetStatusStrip(string.Format("Error getting {0} Market Orders for {1}, {2}", corp ? "Corp" : "Personal", Char.CharacterName, err.Message));
+                    return;
+                }
+            }
             else
             {
                 MainForm.MainWindow.SetStatusStrip(string.Format("Error getting {0} Market Orders for {1}, No response from server. ", corp ? "Corp" : "Personal", Char.CharacterName));

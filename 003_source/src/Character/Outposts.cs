@@ -40,7 +40,19 @@ namespace EVEMEEPv2
             string apiResponse = WebInterface.GetOutposts();
             if (apiResponse != string.Empty)
             {
-                doc.LoadXml(apiResponse);
+                try
+                {
+                    doc.LoadXml(apiResponse);
+                }
+                catch (XmlException err)
+                {
+                    try
+                    {
+                        MainForm.MainWindow.Invoke(MainForm.MainWindow.SetStatusStrip, "Error getting Outposts, " + err.Message);
+                    }
+                    catch { }
+                    return;
+                }
             }
             else
             {

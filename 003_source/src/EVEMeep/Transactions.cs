@@ -60,7 +60,22 @@ namespace EVEMEEPv2
 
                 string result = WebInterface.GetMarketTransactions("1000", Char.CharacterID.ToString(), FromID, false);
                 if (result != String.Empty)
-                    XmlData.LoadXml(result);
+                {
+                    try
+                    {
+                        XmlData.LoadXml(result);
+                    }
+                    catch (XmlException err)
+                    {
+                        try {
+                            MainForm.MainWindow.Invoke(MainForm.MainWindow.SetStatusStrip,
+                                String.Format("Error getting Transaction data for {0}, {1}", Char.CharacterName, err.Message));
+                        }
+                        catch { /* don't care */ }
+
+                        break;
+                    }
+                }
                 else
                 {
                     try {
@@ -116,7 +131,7 @@ namespace EVEMEEPv2
                 XmlNode CachedNode = XmlData.SelectSingleNode("//cachedUntil");
                 Char.TransactionsCache = DateTime.Parse(CachedNode.InnerText);
 
-                if (newrows.Count == 0 || (newrows.Count % 1000) != 0)
+                if (XmlData.SelectNodes("//row").Count == 0 || (newrows.Count % 1000) != 0)
                     Done = true;
                 else
                 {

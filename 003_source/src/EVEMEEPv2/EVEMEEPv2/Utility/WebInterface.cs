@@ -340,8 +340,9 @@ namespace EVEMEEPv2
                     return null;
 
                 // Read it all and close the response, which frees the connection for the next call.
-                string data = new StreamReader(GetResponseStream(resp)).ReadToEnd();
-                resp.Close();
+                string data;
+                using (resp)
+                    data = new StreamReader(GetResponseStream(resp)).ReadToEnd();
                 return new StreamReader(new MemoryStream(Encoding.UTF8.GetBytes(data)));
             }
             catch (Exception e)
@@ -370,22 +371,28 @@ namespace EVEMEEPv2
             //Get response
 
             HttpWebResponse myHttpWebResponse = (HttpWebResponse)req.GetResponse();
-            Stream streamResponse = GetResponseStream(myHttpWebResponse);
-            StreamReader reader = new StreamReader(streamResponse);
-
-            char[] cread = new char[2048000];
-            string data = "";
-            int count = reader.Read(cread, 0, 2048000);
-            while (count > 0)
+            try
             {
-                data += new string(cread, 0, count);
-                count = reader.Read(cread, 0, 2048000);
-            }
+                Stream streamResponse = GetResponseStream(myHttpWebResponse);
+                StreamReader reader = new StreamReader(streamResponse);
 
-            reader.Close();
-            streamResponse.Close();
-            myHttpWebResponse.Close();
-            return data;
+                char[] cread = new char[2048000];
+                string data = "";
+                int count = reader.Read(cread, 0, 2048000);
+                while (count > 0)
+                {
+                    data += new string(cread, 0, count);
+                    count = reader.Read(cread, 0, 2048000);
+                }
+
+                reader.Close();
+                streamResponse.Close();
+                return data;
+            }
+            finally
+            {
+                myHttpWebResponse.Close();
+            }
         }
 
         

@@ -45,7 +45,24 @@ namespace EVEMEEPv2
             XmlDocument XMLResult = new XmlDocument();
             string result = WebInterface.GetIndustry(Char.CharacterID.ToString(), corp);
             if(result != string.Empty)
-                XMLResult.LoadXml(result);
+            {
+                try
+                {
+                    XMLResult.LoadXml(result);
+                }
+                catch(XmlException err)
+                {
+                    try
+                    {
+                        MainForm.MainWindow.Invoke(
+                            MainForm.MainWindow.SetStatusStrip,
+                            string.Format("Error getting {0} Industry data for {1}, {2}", corp ? "Corp" : "Personal", Char.CharacterName, err.Message));
+                    }
+                    catch { }
+
+                    return;
+                }
+            }
             else
             {
                 try
