@@ -56,6 +56,26 @@ namespace EVEMEEPv2.Tests
             TestEnvironment.WaitFor(() => Status(form) == "No new Transaction data for Mira Keltari");
             api.Stop();
             Assert.Equal("No new Transaction data for Mira Keltari", Status(form));
+
+            // the same for the journal: a full first page of recent entries, then an empty one
+            requests = 0;
+            api = AnswerApi(delegate(string request) { requests++; return JournalPage(request.Contains("beforeRefID=") ? 0 : 1000, "<cachedUntil>2026-12-10 13:00:00</cachedUntil>"); });
+            bool journal = false;
+            EventHandler onJournal = delegate { journal = true; };
+            Global.JournalChanged += onJournal;
+            Journal.BeginUpdateJournal(form.CharUserCtrl.GetCharacterInfo());
+            TestEnvironment.WaitFor(() => journal);
+            Global.JournalChanged -= onJournal;
+            api.Stop();
+            Assert.Equal(2, requests);
+            Assert.Equal(1040, Grid(form, "walletJournalDataGrid").Rows.Count);
+
+            // a journal reply without its cachedUntil shows the error
+            api = AnswerApi(delegate { return JournalPage(0, ""); });
+            Journal.BeginUpdateJournal(form.CharUserCtrl.GetCharacterInfo());
+            TestEnvironment.WaitFor(() => Status(form).StartsWith("Error getting Journal data"));
+            api.Stop();
+            Assert.StartsWith("Error getting Journal data for Mira Keltari: ", Status(form));
             form.Dispose();
         }
 
@@ -190,37 +210,6 @@ namespace EVEMEEPv2.Tests
             form.Dispose();
         }
 
-        [Fact]
-        public void AJournalReplyWithoutItsCacheTimeShowsAnErrorInTheStatus()
-        {
-            MainForm form = StartWithProfile();
-
-            // an EVE API that answers the journal without its cachedUntil
-            TcpListener free = new TcpListener(IPAddress.Loopback, 0);
-            free.Start();
-            string address = "http://127.0.0.1:" + ((IPEndPoint)free.LocalEndpoint).Port + "/";
-            free.Stop();
-            HttpListener api = new HttpListener();
-            api.Prefixes.Add(address);
-            api.Start();
-            api.BeginGetContext(delegate(IAsyncResult request)
-            {
-                HttpListenerResponse response = api.EndGetContext(request).Response;
-                byte[] reply = Encoding.UTF8.GetBytes("<?xml version=\"1.0\" encoding=\"utf-8\"?><eveapi version=\"2\"><result><rowset name=\"entries\" /></result></eveapi>");
-                response.OutputStream.Write(reply, 0, reply.Length);
-                response.Close();
-            }, null);
-            Settings.Default.ApiAddress = address;
-
-            Journal.BeginUpdateJournal(form.CharUserCtrl.GetCharacterInfo());
-            ToolStripItem status = ((StatusStrip)form.Controls.Find("statusStrip1", true)[0]).Items["toolStripStatusLabel1"];
-            TestEnvironment.WaitFor(() => status.Text.StartsWith("Error getting Journal data"));
-
-            Assert.StartsWith("Error getting Journal data for Mira Keltari: ", status.Text);
-            api.Stop();
-            form.Dispose();
-        }
-
         private static MainForm StartWithProfile()
         {
             MainForm form = TestEnvironment.StartMainForm();
@@ -293,6 +282,14 @@ namespace EVEMEEPv2.Tests
             for (int i = 0; i < rows; i++)
                 page.AppendFormat("<row transactionDateTime=\"2026-12-10 10:00:00\" transactionID=\"{0}\" quantity=\"1\" typeName=\"Tritanium\" typeID=\"34\" price=\"5.00\" clientID=\"92000011\" clientName=\"Jorin Vex\" stationID=\"60003760\" stationName=\"Jita IV - Moon 4 - Caldari Navy Assembly Plant\" transactionType=\"buy\" transactionFor=\"personal\" />", 1300001000 - i);
             return page + "</rowset></result><cachedUntil>2026-12-10 13:00:00</cachedUntil></eveapi>";
+        }
+
+        private static string JournalPage(int rows, string cachedUntil)
+        {
+            StringBuilder page = new StringBuilder("<?xml version=\"1.0\" encoding=\"utf-8\"?><eveapi version=\"2\"><result><rowset name=\"entries\" key=\"refID\">");
+            for (int i = 0; i < rows; i++)
+                page.AppendFormat("<row date=\"{0:yyyy-MM-dd HH:mm:ss}\" refID=\"{1}\" refTypeID=\"10\" ownerName1=\"Jorin Vex\" ownerID1=\"92000011\" ownerName2=\"Mira Keltari\" ownerID2=\"91000001\" argName1=\"\" argID1=\"0\" amount=\"5.00\" balance=\"100.00\" reason=\"\" />", DateTime.Now.AddHours(-1), 3200001000 - i);
+            return page + "</rowset></result>" + cachedUntil + "</eveapi>";
         }
 
         private static string Status(Form form)

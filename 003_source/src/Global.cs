@@ -1178,7 +1178,7 @@ namespace EVEMEEPv2
 				XmlNode cachedUntil = journalDoc.SelectSingleNode("//cachedUntil");
 				Char.JournalCache = DateTime.Parse(cachedUntil.InnerText);
 
-				if (NewEntries.Count == 0 || NewEntries.Count % 1000 != 0 || DateTime.Now - EarliestEntry > new TimeSpan(7, 0, 0, 0))
+				if (nl.Count == 0 || NewEntries.Count % 1000 != 0 || DateTime.Now - EarliestEntry > new TimeSpan(7, 0, 0, 0))
 				{
 					gotAllMarket = true;
 				}

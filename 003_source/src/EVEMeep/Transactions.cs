@@ -87,7 +87,7 @@ namespace EVEMEEPv2
                     break;
                 }
 
-                DateTime CacheTime = Char.JournalCache;
+                DateTime CacheTime = Char.TransactionsCache;
                 if (XMLHandler.CheckForErrors(XmlData, ref CacheTime))
                 {
                     Char.TransactionsCache = CacheTime;
