@@ -123,6 +123,53 @@ namespace EVEMEEPv2.Tests
             form.Dispose();
         }
 
+        [Fact]
+        public void ALinesEarliestFreeTimeFollowsItsJobsInTimeOrderWhateverOrderTheyCameIn()
+        {
+            EveAPI.IndustryDataTable jobs = new EveAPI.IndustryDataTable();
+            AssemblyLine line = new AssemblyLine(1, 1, new TimelineRow(new Timeline()));
+            DateTime now = DateTime.UtcNow;
+            foreach (int hours in new int[] { 10, 1 })
+            {
+                EveAPI.IndustryRow job = jobs.NewIndustryRow();
+                job.jobID = hours;
+                job.activityID = 1;
+                job.beginProductionTime = now.AddHours(hours);
+                job.endProductionTime = now.AddHours(hours + 2);
+                Assert.True(line.AddJob(job));
+            }
+
+            // 2 hours fit between the job from 1 to 3 hours and the one from 10 to 12, not before them
+            Assert.Equal(now.AddHours(3), line.GetEarliestTime(TimeSpan.FromHours(2)));
+        }
+
+        [Fact]
+        public void TheYearViewNamesItsColumnsFromTheStartMonth()
+        {
+            Timeline timeline = new Timeline();
+            timeline.Size = new Size(1200, 200);
+            timeline.TimeLength = Timeline.TimePeriod.Year;
+
+            // the first column of a year from March reads as the third of a year from January: March
+            timeline.StartDate = new DateTime(2001, 3, 1);
+            Bitmap march = Header(timeline, 0);
+            timeline.StartDate = new DateTime(2001, 1, 1);
+            Bitmap january = Header(timeline, 2);
+            for (int x = 0; x < march.Width; x++)
+                for (int y = 0; y < march.Height; y++)
+                    Assert.Equal(january.GetPixel(x, y), march.GetPixel(x, y));
+        }
+
+        /// <summary>The inside of the timeline's header column, as it paints it.</summary>
+        private static Bitmap Header(Timeline timeline, int column)
+        {
+            Bitmap picture = new Bitmap(timeline.Width, timeline.Height);
+            using (Graphics g = Graphics.FromImage(picture))
+                typeof(Timeline).GetMethod("OnPaint", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(timeline, new object[] { new PaintEventArgs(g, timeline.ClientRectangle) });
+            int width = timeline.Width / 12;
+            return picture.Clone(new Rectangle(width * column + 2, 1, width - 3, 28), picture.PixelFormat);
+        }
+
         private static MainForm StartWithProfile()
         {
             MainForm form = TestEnvironment.StartMainForm();

@@ -409,7 +409,7 @@ namespace EVEMEEPv2
                     if (currentStartTime + currentDuration > beginProductionTime) return false;
                     continue;
                 }
-                else if (currentStartTime > beginProductionTime && currentStartTime < endProductionTime) return false;
+                else if (currentStartTime >= beginProductionTime && currentStartTime < endProductionTime) return false;
             }
 
             return true;
@@ -418,8 +418,10 @@ namespace EVEMEEPv2
         public DateTime GetEarliestTime(TimeSpan jobLength)
         {
             DateTime bestDate = DateTime.Now.ToUniversalTime();
+            List<int> jobs = new List<int>(Jobs);
+            jobs.Sort(delegate(int a, int b) { return m_startTimes[a].CompareTo(m_startTimes[b]); });
 
-            foreach (int j in Jobs)
+            foreach (int j in jobs)
             {
                 DateTime currentStartTime = m_startTimes[j];
                 TimeSpan currentDuration = m_durations[j];
@@ -460,6 +462,8 @@ namespace EVEMEEPv2
         {
             bool res = false;
             if (this.Jobs.Contains(jobID)) res = this.Jobs.Remove(jobID);
+            this.m_startTimes.Remove(jobID);
+            this.m_durations.Remove(jobID);
 
             this.m_owner.Towner.RaiseOnRowChanged(null, new EventArgs());
             return res;

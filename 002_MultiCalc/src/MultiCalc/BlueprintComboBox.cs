@@ -65,6 +65,13 @@ namespace MultiComponentCalc
 				}
 			}
 		}
+		// Closes the popup form with the combobox
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && popup != null)
+				popup.Dispose();
+			base.Dispose(disposing);
+		}
 		#endregion
 		#region custom properties
 		public ItemCollection IColl

@@ -284,6 +284,8 @@ namespace EVEMEEPv2
         {
             for (int i = 0; i < _bmpLCD.Length; i++)
             {
+                if (_lcdGraphics[i] != null) _lcdGraphics[i].Dispose();
+                if (_bmpLCD[i] != null) _bmpLCD[i].Dispose();
                 _bmpLCD[i] = new Bitmap(160, 43);
                 _bmpLCD[i].SetResolution(46, 46);
                 _lcdGraphics[i] = Graphics.FromImage(_bmpLCD[i]);

@@ -14,7 +14,7 @@ namespace EVEMEEPv2
     {
         public event EventHandler OnRowChanged;
 
-        private static bool allowRefresh = true;
+        private bool allowRefresh = true;
 
         private System.ComponentModel.IContainer components;
         private System.Windows.Forms.Timer timer1;
@@ -469,7 +469,7 @@ namespace EVEMEEPv2
                     // Per Year
                     if (timeLength == TimePeriod.Year)
                     {
-                        g.DrawString(((Months)i).ToString(), new Font("Microsoft Sans Serif", (float)8.0), new SolidBrush(Color.Black), r, strFormat);
+                        g.DrawString(((Months)(StartDate.AddMonths(i).Month - 1)).ToString(), new Font("Microsoft Sans Serif", (float)8.0), new SolidBrush(Color.Black), r, strFormat);
                     }
 
                 }
@@ -519,6 +519,9 @@ namespace EVEMEEPv2
                 Global.Log(2, "Timeline", "OnPaint", ex.InnerException + ex.StackTrace);
             }
 
+            gridPen.Dispose();
+            gridBrush.Dispose();
+            headerBrush.Dispose();
             this.SetStyle(ControlStyles.UserPaint, true);
             base.OnPaint(e);
             this.AutoScrollMinSize = new Size(totalWidth, totalHeight);

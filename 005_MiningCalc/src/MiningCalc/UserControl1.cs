@@ -741,10 +741,13 @@ namespace MiningCalc
 			}
 			catch
 			{
+				flag = true;
 			}
 			
 			reader.Close();
 			data.Close();
+			if (flag)
+				MessageBox.Show("Could not read the Quickfit file " + filepath, "Load Quickfit Data");
 		}
 	}
 }

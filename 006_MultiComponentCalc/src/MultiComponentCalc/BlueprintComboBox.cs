@@ -34,6 +34,13 @@ namespace MultiComponentCalc
 			this.InitializeComponent();
 		}
 
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && popup != null)
+				popup.Dispose();
+			base.Dispose(disposing);
+		}
+
 		private void InitializeComponent()
 		{
 			//

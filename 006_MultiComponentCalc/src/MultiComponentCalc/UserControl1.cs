@@ -299,9 +299,9 @@ namespace MultiComponentCalc
             this.priceGroupBox.SuspendLayout();
             this.costGroupBox.SuspendLayout();
 
-            this.matGroupBox.Controls.Clear();
-            this.priceGroupBox.Controls.Clear();
-            this.costGroupBox.Controls.Clear();
+            while (this.matGroupBox.Controls.Count > 0) this.matGroupBox.Controls[0].Dispose();
+            while (this.priceGroupBox.Controls.Count > 0) this.priceGroupBox.Controls[0].Dispose();
+            while (this.costGroupBox.Controls.Count > 0) this.costGroupBox.Controls[0].Dispose();
 
             quantlist = new Label[bp.ProductionResources.Keys.Count];
             tplist = new Label[bp.ProductionResources.Keys.Count];
@@ -609,7 +609,7 @@ namespace MultiComponentCalc
             {
                 procost.Text = String.Format("-{0:N2}", Math.Round(installfee - (installfee * ProCost) + (Convert.ToDouble(prohourcost.Text) - (Convert.ToDouble(prohourcost.Text) * ProCost)) * (TimeLength / 60), 2));
             }
-            catch { }
+            catch { procost.Text = String.Format("-{0:N2}", Math.Round(installfee - (installfee * ProCost), 2)); }
             try
             {
                 if (estsellprice.Text.EndsWith("%"))
@@ -730,13 +730,14 @@ namespace MultiComponentCalc
         {
             try
             {
-                if (this.bpcostprice.Text == "None")
+                if (this.BPCost.Text == "None")
                     this.bpcostprice.Text = "0";
                 else
                     this.bpcostprice.Text = String.Format("-{0:N2}", Convert.ToDouble(this.BPCost.Text));
             }
             catch
             {
+                this.bpcostprice.Text = "0";
             }
             FindTotalCost();
         }
@@ -752,7 +753,7 @@ namespace MultiComponentCalc
                 Graph gp = new Graph(this.m_bp,(int)skillproefflevel.Value);
 
                 gp.Show();
-                gp.Text = "Graph of: " + comboBox1.Text;
+                gp.Text = "Graph of: " + this.m_bp.BPName;
             }
             catch {}
         }
@@ -914,6 +915,7 @@ namespace MultiComponentCalc
             standingUpDown.Enabled = stationRadio.Checked;
             gooddiscountUpDown.Enabled = stationRadio.Checked;
             installfee = stationRadio.Checked ? 1000 : 0;
+            FindTotalCost();
         }
 
         private void sellpriceCheckBox_CheckedChanged(object sender, EventArgs e)

@@ -81,7 +81,8 @@ namespace POSCalc
 		public void LoadDataSet()
 		{
 			m_fuel = new DataSet("POSFuel");
-			m_fuel.ReadXml(GetType().Assembly.GetManifestResourceStream("POSCalc.POSFuel.xml"));
+			using (System.IO.Stream data = GetType().Assembly.GetManifestResourceStream("POSCalc.POSFuel.xml"))
+				m_fuel.ReadXml(data);
 			Calculate();
 		}
 
