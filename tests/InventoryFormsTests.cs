@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using EVEMEEPv2;
@@ -62,6 +63,16 @@ namespace EVEMEEPv2.Tests
             Assert.Null(newItem.NewItem);
             Assert.True(newItem.Visible);
             newItem.Close();
+
+            // the same with a blueprint name that is not in the list, in both add buttons
+            NewInvBPForm newBP = new NewInvBPForm();
+            newBP.Show();
+            newBP.comboBox1.Text = "Rifter Blueprint Copy";
+            Click(newBP, "addbutton");
+            Click(newBP, "addCorpButton");
+            Assert.Equal(DialogResult.None, newBP.DialogResult);
+            Assert.Null(newBP.Blueprint);
+            newBP.Close();
             form.Dispose();
         }
 
@@ -79,6 +90,27 @@ namespace EVEMEEPv2.Tests
                 if ((string)row.Cells[0].Value == "WasteFactor")
                     row.Cells[1].Value = "5";
             }
+
+            // a value that is no number in a later row: the save is refused and keeps none of the values
+            DataGridViewCell last = values.Rows[values.Rows.Count - 1].Cells[1];
+            object lastValue = last.Value;
+            last.Value = "many";
+            Timer closeMessage = new Timer();
+            closeMessage.Interval = 100;
+            closeMessage.Tick += delegate
+            {
+                for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
+                {
+                    if (Application.OpenForms[i].Modal)
+                        Application.OpenForms[i].Close();
+                }
+            };
+            closeMessage.Start();
+            Click(editor, "savebutton");
+            closeMessage.Dispose();
+            Assert.NotEqual(5, ((BPInfo)MainForm.Blueprints[RifterBlueprint]).WasteFactor);
+            last.Value = lastValue;
+
             DataGridView materials = (DataGridView)editor.Controls.Find("materialsGrid", true)[0];
             Assert.Equal("Tritanium", materials.Rows[0].Cells[0].Value);
             materials.Rows[0].Cells[1].Value = "30000";
@@ -173,6 +205,38 @@ namespace EVEMEEPv2.Tests
             Assert.True(action.Width > 0);
             Assert.Equal(4, location.DisplayIndex);
             Assert.Equal(5, copy.DisplayIndex);
+            CloseForms();
+            form.Dispose();
+        }
+
+        [Fact]
+        public void BillSortsEachListApartSavesTheQuantitiesAndKeepsWorkingAfterAFailedAdd()
+        {
+            MainForm form = TestEnvironment.StartMainForm();
+            ListView list = OpenBill();
+            ListView required = (ListView)list.FindForm().Controls.Find("BillRequiredListView", true)[0];
+            MainForm.SendToBill(new BluePrint(RifterBlueprint), new Dictionary<int, long> { { 35, 7500 } }, 2);
+
+            // blueprints sorted by their last column (Corp), which the materials list does not have
+            typeof(ListView).GetMethod("OnColumnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(list, new object[] { new ColumnClickEventArgs(list.Columns.Count - 1) });
+            list.Items[1].Checked = false;
+            Assert.Equal(1, required.Items.Count);
+            list.Items[1].Checked = true;
+            Assert.Equal(2, required.Items.Count);
+
+            Click(list.FindForm(), "saveButton");
+            string saved = File.ReadAllText(Path.Combine("Resources", "Bill.txt"));
+            Assert.Contains("      Tritanium:  " + String.Format("{0:n}", 28000L) + Environment.NewLine, saved);
+            Assert.Contains("      Pyerite:  " + String.Format("{0:n}", 7500L) + Environment.NewLine, saved);
+
+            // a blueprint that is not in the data is not added; the list is still laid out after a removal
+            MainForm.SendToBill(new BluePrint(Tritanium), new Dictionary<int, long> { { Tritanium, 1 } }, 1);
+            Assert.Equal(2, list.Items.Count);
+            Rectangle first = list.Items[0].Bounds;
+            list.Items[0].Selected = true;
+            ClickMenu(list, "removeBlueprintToolStripMenuItem");
+            Assert.Equal(first, list.Items[0].Bounds);
             CloseForms();
             form.Dispose();
         }

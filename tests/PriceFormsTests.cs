@@ -22,6 +22,7 @@ namespace EVEMEEPv2.Tests
             Assert.Equal("Tritanium", minerals.Rows[0].Cells[0].Value);
             minerals.Rows[0].Cells[1].Value = 3.25;
             minerals.Rows[0].Cells[2].Value = 4.5;
+            minerals.Rows[1].Cells[2].Value = DBNull.Value;     // Pyerite's sell price emptied, as the grid keeps it
             Click(minerals.FindForm(), "saveButton");
 
             DataGridView fuels = Grid(Open<PosFuelForm>(form, "pOSFuelsToolStripMenuItem"));
@@ -31,6 +32,7 @@ namespace EVEMEEPv2.Tests
 
             Assert.Equal(3.25, form.GetItemPrice(34, "BuyMean"));
             Assert.Equal(4.5, form.GetItemPrice(34, "SellMean"));
+            Assert.Equal(0, form.GetItemPrice(35, "SellMean"));
             Assert.Equal(9500, form.GetItemPrice(9832, "SellMean"));
             form.Dispose();
         }
@@ -82,6 +84,9 @@ namespace EVEMEEPv2.Tests
             foreach (string key in new[] { "1", "2", "*", "3", "/", "2", "=" })
                 Click(calculator, "button" + key);
             Assert.Equal("18", calculator.Controls.Find("display", true)[0].Text);
+            foreach (string key in new[] { "5", "*", "-", "2", "=" })     // the second operator replaces the first
+                Click(calculator, "button" + key);
+            Assert.Equal("3", calculator.Controls.Find("display", true)[0].Text);
 
             Form2 about = Open<Form2>(form, "aboutToolStripMenuItem");
             Assert.Equal("EVE-MEEP", about.Controls.Find("nameLabel", true)[0].Text);

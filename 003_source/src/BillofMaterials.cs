@@ -29,7 +29,7 @@ namespace EVEMEEPv2
             // Set the ListViewItemSorter property to a new ListViewItemComparer
             // object.
             this.BillRequiredListView.ListViewItemSorter = lvwColumnSorter;
-            this.BillBlueprintListView.ListViewItemSorter = lvwColumnSorter;
+            this.BillBlueprintListView.ListViewItemSorter = new ListViewColumnSorter();
 
             this.RestoreColumnData();
         }
@@ -96,12 +96,12 @@ namespace EVEMEEPv2
                 item.SubItems[2].Text = runs.ToString();
                 this.BillBlueprintListView.Items.Add(item);
                 item.Checked = true;
-                this.BillBlueprintListView.EndUpdate();
             }
             catch (Exception ex)
             {
                 Global.Log(EVELogConstants.Error, "BillofMaterials", "AddToBill", (ex.InnerException ?? ex).ToString());
             }
+            this.BillBlueprintListView.EndUpdate();
         }
         #endregion
 
@@ -263,6 +263,9 @@ namespace EVEMEEPv2
 
         private void ProductListView_ColumnClick(object sender, ColumnClickEventArgs e)
         {
+            // the blueprint list has its own sorter
+            ListViewColumnSorter lvwColumnSorter = (ListViewColumnSorter)this.BillBlueprintListView.ListViewItemSorter;
+
             // Determine whether the column is the same as the last column clicked.
             if (e.Column == lvwColumnSorter.SortColumn)
             {
@@ -329,48 +332,49 @@ namespace EVEMEEPv2
         {
             string saveFile = Path.Combine(Global.Paths.getResourcePath(), "Bill.txt");
             FileInfo fi = new FileInfo(saveFile);
-            StreamWriter sw = fi.AppendText();
-
-            for (int i = 0; i < this.BillBlueprintListView.Items.Count; i++)
+            using (StreamWriter sw = fi.AppendText())
             {
-                if (this.BillBlueprintListView.Items[i].Checked)
+                for (int i = 0; i < this.BillBlueprintListView.Items.Count; i++)
                 {
-                    sw.WriteLine(this.BillBlueprintListView.Items[i].Text + " ME: " + this.BillBlueprintListView.Items[i].SubItems[3].Text + " RUNS: " + this.BillBlueprintListView.Items[i].SubItems[2].Text);
-                    Dictionary<int, long> itemsNeeded = (Dictionary<int, long>)((BluePrint)this.BillBlueprintListView.Items[i].Tag).Tag;
-                    foreach (KeyValuePair<int, long> item in itemsNeeded)
+                    if (this.BillBlueprintListView.Items[i].Checked)
                     {
-                        ItemInfo itemInfo = (ItemInfo)MainForm.Items[item.Key];
-                        sw.WriteLine(String.Format("      " + itemInfo.TypeName + ":  {0:n}", item.Value.ToString()));
+                        sw.WriteLine(this.BillBlueprintListView.Items[i].Text + " ME: " + this.BillBlueprintListView.Items[i].SubItems[3].Text + " RUNS: " + this.BillBlueprintListView.Items[i].SubItems[2].Text);
+                        Dictionary<int, long> itemsNeeded = (Dictionary<int, long>)((BluePrint)this.BillBlueprintListView.Items[i].Tag).Tag;
+                        foreach (KeyValuePair<int, long> item in itemsNeeded)
+                        {
+                            ItemInfo itemInfo = (ItemInfo)MainForm.Items[item.Key];
+                            sw.WriteLine(String.Format("      {0}:  {1:n}", itemInfo.TypeName, item.Value));
+                        }
                     }
                 }
-            }
 
-            sw.WriteLine();
-            sw.WriteLine();
+                sw.WriteLine();
+                sw.WriteLine();
 
-            sw.WriteLine("Totals:");
-            decimal totprice = new decimal(0);
-            for (int i = 0; i < this.BillRequiredListView.Items.Count; i++)
-            {
-                ListViewItem lvi = this.BillRequiredListView.Items[i];
-                if (lvi.SubItems.Count > 3)
+                sw.WriteLine("Totals:");
+                decimal totprice = new decimal(0);
+                for (int i = 0; i < this.BillRequiredListView.Items.Count; i++)
                 {
-                    sw.WriteLine(lvi.Text + ": " + lvi.SubItems[1].Text + " @ " + lvi.SubItems[4].Text + " = " + lvi.SubItems[2].Text);
-                    try
+                    ListViewItem lvi = this.BillRequiredListView.Items[i];
+                    if (lvi.SubItems.Count > 3)
                     {
-                        totprice += Convert.ToDecimal(lvi.SubItems[2].Text);
-                    }
-                    catch
-                    {
+                        sw.WriteLine(lvi.Text + ": " + lvi.SubItems[1].Text + " @ " + lvi.SubItems[4].Text + " = " + lvi.SubItems[2].Text);
+                        try
+                        {
+                            totprice += Convert.ToDecimal(lvi.SubItems[2].Text);
+                        }
+                        catch
+                        {
+                        }
                     }
                 }
+
+                sw.WriteLine();
+                sw.WriteLine("Total Price: " + String.Format("{0:n}", totprice));
+
+                sw.Flush();
+                sw.Close();
             }
-
-            sw.WriteLine();
-            sw.WriteLine("Total Price: " + String.Format("{0:n}", totprice));
-
-            sw.Flush();
-            sw.Close();
             
         }
 

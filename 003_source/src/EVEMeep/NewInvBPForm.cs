@@ -458,6 +458,8 @@ namespace EVEMEEPv2
 		
 		private void addbutton_Click(object sender, System.EventArgs e)
 		{
+			if(Bp == null && !MainForm.ItemNames.ContainsKey(comboBox1.Text))
+				return;	// an unknown name adds nothing: the dialog stays open
 			if(Bp == null)
 				Bp = new BluePrint(((ItemInfo)MainForm.Items[MainForm.ItemNames[comboBox1.Text]]).TypeID);
 
@@ -472,6 +474,8 @@ namespace EVEMEEPv2
 
         private void addCorpButton_Click(object sender, EventArgs e)
         {
+            if (Bp == null && !MainForm.ItemNames.ContainsKey(comboBox1.Text))
+                return;     // an unknown name adds nothing: the dialog stays open
             if (Bp == null)
                 Bp = new BluePrint(((ItemInfo)MainForm.Items[MainForm.ItemNames[comboBox1.Text]]).TypeID);
 

@@ -143,6 +143,7 @@ namespace EVEMEEPv2
         private void savebutton_Click(object sender, EventArgs e)
         {
             SortedList<int, long> materials = new SortedList<int, long>();
+            Dictionary<PropertyInfo, object> values = new Dictionary<PropertyInfo, object>();
             try
             {
                 foreach (DataGridViewRow row in materialsGrid.Rows)
@@ -153,7 +154,7 @@ namespace EVEMEEPv2
                 foreach (DataGridViewRow row in valuesGrid.Rows)
                 {
                     PropertyInfo property = typeof(BPInfo).GetProperty((string)row.Cells[0].Value);
-                    property.SetValue(m_bp, Convert.ChangeType(row.Cells[1].Value, property.PropertyType), null);
+                    values[property] = Convert.ChangeType(row.Cells[1].Value, property.PropertyType);
                 }
             }
             catch (Exception ex)
@@ -162,6 +163,8 @@ namespace EVEMEEPv2
                 MessageBox.Show(ex.Message, "Blueprint Data");
                 return;
             }
+            foreach (KeyValuePair<PropertyInfo, object> value in values)
+                value.Key.SetValue(m_bp, value.Value, null);
             m_bp.ProductionResources = materials;
             LoadDatas.SaveToFiles(true);
         }

@@ -62,7 +62,8 @@ namespace EVEMEEPv2
         #endregion
 
         /// <summary>
-        /// A digit extends the number shown; an operator or = applies the pending operator; C clears.
+        /// A digit extends the number shown; an operator or = applies the pending operator, an operator
+        /// right after another replaces it; C clears.
         /// </summary>
         private void key_Click(object sender, EventArgs e)
         {
@@ -79,6 +80,12 @@ namespace EVEMEEPv2
                 m_operator = "";
                 display.Text = "0";
                 m_newNumber = true;
+                return;
+            }
+
+            if (m_newNumber && key != "=")
+            {
+                m_operator = key;
                 return;
             }
 

@@ -107,7 +107,8 @@ namespace EVEMEEPv2
         #endregion
 
         /// <summary>
-        /// Sets the prices of every row as the default buy and sell price types of the default region.
+        /// Sets the prices of every row as the default buy and sell price types of the default region;
+        /// an emptied cell sets 0.
         /// </summary>
         private void saveButton_Click(object sender, EventArgs e)
         {
@@ -115,8 +116,8 @@ namespace EVEMEEPv2
             DateTime now = DateTime.Now.ToUniversalTime();
             foreach (DataGridViewRow row in pricesGrid.Rows)
             {
-                MainForm.MainWindow.SetItemPrice((int)row.Tag, Settings.Default.BuyPriceType, Convert.ToDouble(row.Cells[1].Value), now);
-                MainForm.MainWindow.SetItemPrice((int)row.Tag, Settings.Default.SellPriceType, Convert.ToDouble(row.Cells[2].Value), now);
+                MainForm.MainWindow.SetItemPrice((int)row.Tag, Settings.Default.BuyPriceType, Convert.IsDBNull(row.Cells[1].Value) ? 0 : Convert.ToDouble(row.Cells[1].Value), now);
+                MainForm.MainWindow.SetItemPrice((int)row.Tag, Settings.Default.SellPriceType, Convert.IsDBNull(row.Cells[2].Value) ? 0 : Convert.ToDouble(row.Cells[2].Value), now);
             }
             Close();
         }
