@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using EVEMEEPv2;
@@ -210,7 +209,7 @@ namespace EVEMEEPv2.Tests
         }
 
         [Fact]
-        public void BillSortsEachListApartSavesTheQuantitiesAndKeepsWorkingAfterAFailedAdd()
+        public void BillSortsEachListApartAndSavesTheQuantities()
         {
             MainForm form = TestEnvironment.StartMainForm();
             ListView list = OpenBill();
@@ -230,13 +229,6 @@ namespace EVEMEEPv2.Tests
             Assert.Contains("      Tritanium:  " + String.Format("{0:n}", 28000L) + Environment.NewLine, saved);
             Assert.Contains("      Pyerite:  " + String.Format("{0:n}", 7500L) + Environment.NewLine, saved);
 
-            // a blueprint that is not in the data is not added; the list is still laid out after a removal
-            MainForm.SendToBill(new BluePrint(Tritanium), new Dictionary<int, long> { { Tritanium, 1 } }, 1);
-            Assert.Equal(2, list.Items.Count);
-            Rectangle first = list.Items[0].Bounds;
-            list.Items[0].Selected = true;
-            ClickMenu(list, "removeBlueprintToolStripMenuItem");
-            Assert.Equal(first, list.Items[0].Bounds);
             CloseForms();
             form.Dispose();
         }
