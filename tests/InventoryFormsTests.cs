@@ -9,7 +9,7 @@ namespace EVEMEEPv2.Tests
 {
     public class InventoryFormsTests
     {
-        private const int RifterBlueprint = 691, Tritanium = 34;
+        private const int RifterBlueprint = 691, Tritanium = 34, Rifter = 587, DamageControl = 2046, MinerBlueprint = 783, Jita = 60003760, Amarr = 60008494;
 
         [Fact]
         public void AddBlueprintAndItemThenExportReadsBack()
@@ -33,6 +33,7 @@ namespace EVEMEEPv2.Tests
             Click(newItem, "addbutton");
             Assert.Equal(DialogResult.OK, newItem.DialogResult);
             MainForm.Assets[newItem.NewItem.TypeID].AddItem(newItem.NewItem);
+            Assert.Equal("Tritanium", MainForm.Assets[Tritanium].TypeName);
 
             string file = Path.Combine(Environment.CurrentDirectory, "Exported.xml");
             Export.WriteInventory(file);
@@ -175,6 +176,50 @@ namespace EVEMEEPv2.Tests
             Assert.Equal(5, copy.DisplayIndex);
             CloseForms();
             form.Dispose();
+        }
+
+        [Fact]
+        public void ASaleOfWhatIsNotHeldAtTheStationAddsANegativeItemThere()
+        {
+            MainForm form = TestEnvironment.StartMainForm();
+            ProfileTests.NewProfile(form, "Trader", StubServer.UserID, StubServer.ApiKey);
+            Character mira = form.CharUserCtrl.GetCharacterInfo();
+
+            // Mira's Tritanium is at Jita and 500 added by hand at no station; her fitted Rifter goes and leaves its Damage Control;
+            // she has no Miner II Blueprint
+            MainForm.Assets[Tritanium].AddItem(new Item(Tritanium) { Amount = 500 });
+            Sell(mira, Tritanium, 200, Amarr);
+            Sell(mira, Rifter, 1, Jita);
+            Sell(mira, DamageControl, 1, Amarr);
+            Sell(mira, MinerBlueprint, 1, Jita);
+
+            Assert.Equal(-200, MainForm.Assets[Tritanium].GetItemsAt(Amarr)[0].Amount);
+            Assert.False(MainForm.Assets.Contains(0));
+            Assert.Equal(-1, MainForm.Assets[DamageControl].GetItemsAt(Amarr)[0].Amount);
+            BluePrint sold = Assert.IsType<BluePrint>(MainForm.Assets[MinerBlueprint].GetItemsAt(Jita)[0]);
+            Assert.Equal(-1, sold.Amount);
+            form.Dispose();
+        }
+
+        [Fact]
+        public void RemovingACollectionLeavesTheOthersFoundByType()
+        {
+            MainForm form = TestEnvironment.StartMainForm();
+            Inventory assets = MainForm.Assets;
+            ItemCollection tritanium = assets[Tritanium], pyerite = assets[35], mexallon = assets[36];
+
+            assets.Remove(tritanium);
+            Assert.Same(mexallon, assets[36]);
+            assets.Remove(35);
+            Assert.Same(mexallon, assets[36]);
+            Assert.NotSame(pyerite, assets[35]);
+            form.Dispose();
+        }
+
+        private static void Sell(Character seller, int typeID, int quantity, int station)
+        {
+            seller.TransactionsTable.AddWalletTransactionsRow(new DateTime(2027, 1, 4), 1300000000 + typeID, quantity, new Item(typeID).TypeName, typeID, 92000013, "Kaim Rusk",
+                station, MainForm.Locations.Stations[station].StationName, "sell", 1000, "personal");
         }
 
         private static ListView OpenBill()

@@ -56,6 +56,14 @@ namespace EVEMEEPv2.Tests
             Assert.Equal(">>>", hide.Text);
             hide.PerformClick();
             Assert.Equal("<<<", hide.Text);
+
+            // a profile whose first place is empty: the character chosen is the one it loads again
+            Profile gap = new Profile("Gap");
+            gap.Characters = new Character[] { null, new Character("Ana Gap", 91000091), new Character("Bo Gap", 91000092) };
+            form.CharUserCtrl.ChangeProfile(gap);
+            ((ListBox)form.Controls.Find("characterList", true)[0]).SelectedIndex = 1;
+            form.CharUserCtrl.ChangeProfile(gap);
+            Assert.Equal("Bo Gap", form.CharUserCtrl.GetCharacterInfo().CharacterName);
             form.Dispose();
         }
 
@@ -69,6 +77,8 @@ namespace EVEMEEPv2.Tests
             Assert.Equal("Authentication failure.", ((StatusStrip)form.Controls.Find("statusStrip1", true)[0]).Items["toolStripStatusLabel1"].Text);
             Assert.Empty(((ListBox)form.Controls.Find("characterList", true)[0]).Items);
             Assert.False(File.Exists(Path.Combine("Resources", "Profiles", "Wrong", "Account.xml")));
+            Assert.False(form.CharUserCtrl.Account.ContainsCharacter(91000001));
+            Assert.Null(form.CharUserCtrl.Account.GetCharacter(91000001));
             form.Dispose();
         }
 

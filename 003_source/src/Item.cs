@@ -71,7 +71,7 @@ namespace EVEMEEPv2
         {
             if (m_cols.Remove(icol))
             {
-                m_positions.Remove(icol.ID);
+                RegeneratePositions();
                 Global.RaiseInventoryChanged(this, icol.ID, null, Global.InventoryEventArgs.InventoryChangeType.Remove);
                 return true;
             }
@@ -83,7 +83,7 @@ namespace EVEMEEPv2
             {
                 ItemCollection icol = m_cols[index];
                 m_cols.RemoveAt(index);
-                m_positions.Remove(icol.ID);
+                RegeneratePositions();
                 Global.RaiseInventoryChanged(this, icol.ID, null, Global.InventoryEventArgs.InventoryChangeType.Remove);
                 return true;
             }
@@ -108,7 +108,7 @@ namespace EVEMEEPv2
             }
             catch (Exception Ex)
             {
-                Global.Log(Global.LogLevels.Error, "Inventory", "ClearItems", Ex.InnerException.ToString() + Ex.StackTrace);
+                Global.Log(Global.LogLevels.Error, "Inventory", "ClearItems", Ex.InnerException + Ex.StackTrace);
             }
         }
         [XmlIgnore()]
@@ -174,7 +174,7 @@ namespace EVEMEEPv2
             }
             catch (Exception Ex)
             {
-                Global.Log(Global.LogLevels.Error, "Inventory", "GetTotalValue", Ex.InnerException.ToString() + Ex.StackTrace);
+                Global.Log(Global.LogLevels.Error, "Inventory", "GetTotalValue", Ex.InnerException + Ex.StackTrace);
                 return 0;
             }
         }
@@ -194,7 +194,7 @@ namespace EVEMEEPv2
             }
             catch (Exception Ex)
             { 
-                Global.Log(Global.LogLevels.Error,"Inventory","GetTotalCount", Ex.InnerException.ToString() + Ex.StackTrace);
+                Global.Log(Global.LogLevels.Error,"Inventory","GetTotalCount", Ex.InnerException + Ex.StackTrace);
                 return 0;
             }
         }
@@ -345,7 +345,7 @@ namespace EVEMEEPv2
                     RemoveItem(i);
                 }
 
-                if (m_typename == string.Empty)
+                if (string.IsNullOrEmpty(m_typename))
                     m_typename = obj.TypeName;
 
                 if (obj.TotalCostToBuy == 0)
@@ -502,7 +502,7 @@ namespace EVEMEEPv2
                 }
             }
 
-            Item Negative = new Item(ID);
+            Item Negative = MainForm.Blueprints.ContainsKey(ID) ? new BluePrint(ID) : new Item(ID);
             Negative.TypeName = TypeName;
             Negative.Amount = -quantity;
             Negative.LocationID = stationID;
@@ -720,10 +720,10 @@ namespace EVEMEEPv2
                     output.Add(i);
                 else if (i.IsCorp == corp)
                 {
-                    if (parents)
+                    if (parents && i.LocationTypeID != 0)
                     {
                         Item Parent = this.Parent[i.LocationTypeID].GetItem(i.LocationID);
-                        for (; Parent.LocationTypeID != 0; Parent = this.Parent[Parent.LocationTypeID].GetItem(Parent.LocationID))
+                        for (; Parent != null && Parent.LocationTypeID != 0; Parent = this.Parent[Parent.LocationTypeID].GetItem(Parent.LocationID))
                             if (Parent.ItemID == locationID)
                             { output.Add(i); break; }
                     }

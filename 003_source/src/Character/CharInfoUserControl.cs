@@ -100,7 +100,7 @@ namespace EVEMEEPv2
 
             Character character = m_characters[index];
             if (m_account != null && m_account.Characters != null && Array.IndexOf(m_account.Characters, character) >= 0)
-                m_account.DefaultCharIndex = Array.IndexOf(m_account.Characters, character);
+                m_account.DefaultCharIndex = index;
 
             PlayerInfo pinfo = character.PInfo;
             if (pinfo != null)

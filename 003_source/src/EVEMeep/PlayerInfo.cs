@@ -149,13 +149,22 @@ namespace EVEMEEPv2
         public void Insert(int index, PlayerSkill obj)
         {
             base.Insert(index, obj);
-            indexlist[(int)obj.typeID] = index;
+            for (int i = index; i < Count; i++)
+                indexlist[(int)this[i].typeID] = i;
         }
 
         public void Remove(PlayerSkill obj)
         {
             base.Remove(obj);
             indexlist.Remove((int)obj.typeID);
+            for (int i = 0; i < Count; i++)
+                indexlist[(int)this[i].typeID] = i;
+        }
+
+        public override void Clear()
+        {
+            base.Clear();
+            indexlist.Clear();
         }
 
         public PlayerSkill GetByID(int id)

@@ -93,7 +93,7 @@ namespace EVEMEEPv2
 
         public bool ContainsCharacter(int id)
         {
-            for (int i = 0; i < this.Characters.Length; ++i)
+            for (int i = 0; this.Characters != null && i < this.Characters.Length; ++i)
             {
                 if (this.Characters[i] != null && this.Characters[i].CharacterID == id)
                 {
@@ -105,7 +105,7 @@ namespace EVEMEEPv2
 
         public Character GetCharacter(int id)
         {
-            for (int i = 0; i < Characters.Length; ++i)
+            for (int i = 0; Characters != null && i < Characters.Length; ++i)
             {
                 if (Characters[i] != null && Characters[i].CharacterID == id)
                 {

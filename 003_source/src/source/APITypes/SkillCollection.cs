@@ -47,7 +47,8 @@ namespace EVEMEEPv2
             /// automatically implemented by the ArrayList Class.
             /// the indexlisting is a private Dictionary<int, int> which allow quick search by ID.
             base.Insert(index, obj);
-            indexlisting[obj.typeID] = index;
+            for (int i = index; i < Count; i++)
+                indexlisting[this[i].typeID] = i;
         }
         /// <summary>
         /// Remove an item from the collection.
@@ -60,6 +61,16 @@ namespace EVEMEEPv2
             /// automatically implemented by the ArrayList Class.
             base.Remove(obj);
             indexlisting.Remove(obj.typeID);
+            for (int i = 0; i < Count; i++)
+                indexlisting[this[i].typeID] = i;
+        }
+        /// <summary>
+        /// Remove all items from the collection.
+        /// </summary>
+        public override void Clear()
+        {
+            base.Clear();
+            indexlisting.Clear();
         }
         /// <summary>
         /// Provides a quick search by TypeID.

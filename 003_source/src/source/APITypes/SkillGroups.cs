@@ -101,7 +101,7 @@ namespace EVEMEEPv2
         /// <param name="obj">The item to be deleted.</param>
         public void Remove(object obj)
         {
-            skillgroupCollection.Remove(obj);
+            skillgroupCollection.Remove((SkillGroup)obj);
         }
 
         /// <summary>

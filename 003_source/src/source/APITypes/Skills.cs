@@ -57,7 +57,7 @@ namespace EVEMEEPv2
 
         public void Remove(object obj)
         {
-            SkillCollection.Remove(obj);
+            SkillCollection.Remove((Skill)obj);
         }
 
         [System.Xml.Serialization.XmlAttributeAttribute(AttributeName = "name", Form = System.Xml.Schema.XmlSchemaForm.Unqualified, DataType = "string")]

@@ -12,7 +12,7 @@ namespace EVEMEEPv2
 
         #region Attributes
 
-        private List<int> m_within;
+        private List<int> m_within = new List<int>();
 
         [XmlElement(typeof(int), Form = System.Xml.Schema.XmlSchemaForm.Qualified, IsNullable = false)]
         public List<int> ContainedItems
