@@ -254,6 +254,7 @@ namespace EVEMEEPv2.Tests
             Assert.Equal(-1, MainForm.Assets[DamageControl].GetItemsAt(Amarr)[0].Amount);
             BluePrint sold = Assert.IsType<BluePrint>(MainForm.Assets[MinerBlueprint].GetItemsAt(Jita)[0]);
             Assert.Equal(-1, sold.Amount);
+            Assert.Equal("Miner II Blueprint", sold.TypeName);
             form.Dispose();
         }
 

@@ -250,7 +250,7 @@ namespace EVEMEEPv2
 			get
 			{
 
-				if (this.m_typename != String.Empty)
+				if (!String.IsNullOrEmpty(this.m_typename))
 				{
 					return m_typename;
 				}
