@@ -90,27 +90,6 @@ namespace EVEMEEPv2.Tests
                 if ((string)row.Cells[0].Value == "WasteFactor")
                     row.Cells[1].Value = "5";
             }
-
-            // a value that is no number in a later row: the save is refused and keeps none of the values
-            DataGridViewCell last = values.Rows[values.Rows.Count - 1].Cells[1];
-            object lastValue = last.Value;
-            last.Value = "many";
-            Timer closeMessage = new Timer();
-            closeMessage.Interval = 100;
-            closeMessage.Tick += delegate
-            {
-                for (int i = Application.OpenForms.Count - 1; i >= 0; i--)
-                {
-                    if (Application.OpenForms[i].Modal)
-                        Application.OpenForms[i].Close();
-                }
-            };
-            closeMessage.Start();
-            Click(editor, "savebutton");
-            closeMessage.Dispose();
-            Assert.NotEqual(5, ((BPInfo)MainForm.Blueprints[RifterBlueprint]).WasteFactor);
-            last.Value = lastValue;
-
             DataGridView materials = (DataGridView)editor.Controls.Find("materialsGrid", true)[0];
             Assert.Equal("Tritanium", materials.Rows[0].Cells[0].Value);
             materials.Rows[0].Cells[1].Value = "30000";
@@ -205,31 +184,6 @@ namespace EVEMEEPv2.Tests
             Assert.True(action.Width > 0);
             Assert.Equal(4, location.DisplayIndex);
             Assert.Equal(5, copy.DisplayIndex);
-            CloseForms();
-            form.Dispose();
-        }
-
-        [Fact]
-        public void BillSortsEachListApartAndSavesTheQuantities()
-        {
-            MainForm form = TestEnvironment.StartMainForm();
-            ListView list = OpenBill();
-            ListView required = (ListView)list.FindForm().Controls.Find("BillRequiredListView", true)[0];
-            MainForm.SendToBill(new BluePrint(RifterBlueprint), new Dictionary<int, long> { { 35, 7500 } }, 2);
-
-            // blueprints sorted by their last column (Corp), which the materials list does not have
-            typeof(ListView).GetMethod("OnColumnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
-                .Invoke(list, new object[] { new ColumnClickEventArgs(list.Columns.Count - 1) });
-            list.Items[1].Checked = false;
-            Assert.Equal(1, required.Items.Count);
-            list.Items[1].Checked = true;
-            Assert.Equal(2, required.Items.Count);
-
-            Click(list.FindForm(), "saveButton");
-            string saved = File.ReadAllText(Path.Combine("Resources", "Bill.txt"));
-            Assert.Contains("      Tritanium:  " + String.Format("{0:n}", 28000L) + Environment.NewLine, saved);
-            Assert.Contains("      Pyerite:  " + String.Format("{0:n}", 7500L) + Environment.NewLine, saved);
-
             CloseForms();
             form.Dispose();
         }

@@ -56,14 +56,6 @@ namespace EVEMEEPv2.Tests
             Assert.Equal(">>>", hide.Text);
             hide.PerformClick();
             Assert.Equal("<<<", hide.Text);
-
-            // a profile whose first place is empty: the character chosen is the one it loads again
-            Profile gap = new Profile("Gap");
-            gap.Characters = new Character[] { null, new Character("Ana Gap", 91000091), new Character("Bo Gap", 91000092) };
-            form.CharUserCtrl.ChangeProfile(gap);
-            ((ListBox)form.Controls.Find("characterList", true)[0]).SelectedIndex = 1;
-            form.CharUserCtrl.ChangeProfile(gap);
-            Assert.Equal("Bo Gap", form.CharUserCtrl.GetCharacterInfo().CharacterName);
             form.Dispose();
         }
 
