@@ -37,18 +37,20 @@ namespace EVEMEEPv2.Tests
             Assert.Equal(1003, Grid(form, "walletTransactionsDataGrid").Rows.Count);
             Assert.Equal(40, Grid(form, "walletJournalDataGrid").Rows.Count);
 
-            // a first page of exactly 1000 rows and an empty second page end the download
+            // a first page of exactly 1000 (recent) rows and an empty second page end each download
             int requests = 0;
-            HttpListener api = AnswerApi(delegate(string request) { requests++; return TransactionsPage(request.EndsWith("beforeTransID=") ? 1000 : 0); });
-            bool transactions = false;
-            EventHandler onTransactions = delegate { transactions = true; };
-            Global.TransactionsChanged += onTransactions;
-            Transactions.BeginUpdateTransactions(form.CharUserCtrl.GetCharacterInfo());
-            TestEnvironment.WaitFor(() => transactions);
-            Global.TransactionsChanged -= onTransactions;
+            HttpListener api = AnswerApi(delegate(string request)
+            {
+                requests++;
+                if (request.Contains("WalletJournal"))
+                    return JournalPage(request.Contains("beforeRefID=") ? 0 : 1000, "<cachedUntil>2026-12-10 13:00:00</cachedUntil>");
+                return TransactionsPage(request.EndsWith("beforeTransID=") ? 1000 : 0);
+            });
+            DownloadWallet(form.CharUserCtrl.GetCharacterInfo());
             api.Stop();
-            Assert.Equal(2, requests);
+            Assert.Equal(4, requests);
             Assert.Equal(2003, Grid(form, "walletTransactionsDataGrid").Rows.Count);
+            Assert.Equal(1040, Grid(form, "walletJournalDataGrid").Rows.Count);
 
             // an error page in place of the transactions ends the download too
             api = AnswerApi(delegate { return ErrorPage; });
@@ -56,19 +58,6 @@ namespace EVEMEEPv2.Tests
             TestEnvironment.WaitFor(() => Status(form) == "No new Transaction data for Mira Keltari");
             api.Stop();
             Assert.Equal("No new Transaction data for Mira Keltari", Status(form));
-
-            // the same for the journal: a full first page of recent entries, then an empty one
-            requests = 0;
-            api = AnswerApi(delegate(string request) { requests++; return JournalPage(request.Contains("beforeRefID=") ? 0 : 1000, "<cachedUntil>2026-12-10 13:00:00</cachedUntil>"); });
-            bool journal = false;
-            EventHandler onJournal = delegate { journal = true; };
-            Global.JournalChanged += onJournal;
-            Journal.BeginUpdateJournal(form.CharUserCtrl.GetCharacterInfo());
-            TestEnvironment.WaitFor(() => journal);
-            Global.JournalChanged -= onJournal;
-            api.Stop();
-            Assert.Equal(2, requests);
-            Assert.Equal(1040, Grid(form, "walletJournalDataGrid").Rows.Count);
 
             // a journal reply without its cachedUntil shows the error
             api = AnswerApi(delegate { return JournalPage(0, ""); });
