@@ -68,7 +68,8 @@ namespace EVEMEEPv2.Tests
             SynchronizationContext.SetSynchronizationContext(window);
             TestEnvironment.WaitFor(delegate { lock (StubServer.Requests) return StubServer.Requests.Contains("GET /updates/resourceGroup/BDataF-V1.1.dat -> 200"); });
 
-            Assert.Contains("GET /updates/resourceGroup/BDataF-V1.1.dat -> 200", StubServer.Requests);
+            lock (StubServer.Requests)
+                Assert.Contains("GET /updates/resourceGroup/BDataF-V1.1.dat -> 200", StubServer.Requests);
             Assert.Equal(oldBlueprints, File.ReadAllBytes(Path.Combine("Backups", "resourceGroup", "BDataF-V1.0.dat")));
         }
 
