@@ -24,11 +24,11 @@ namespace MultiComponentCalc
 		private BlueprintComboPopup popup;
 		#endregion
 		#region delegates and events
-		private AfterSelectEventHandler b;
+		private AfterSelectEventHandler m_afterselect;
 		public event AfterSelectEventHandler AfterSelectEvent
 		{
-			add { b += value; }
-			remove { b -= value; }
+			add { m_afterselect += value; }
+			remove { m_afterselect -= value; }
 		}
 		#endregion
 		#region init and etc
@@ -118,7 +118,7 @@ namespace MultiComponentCalc
 				m_selectedprint = bp;
 				this.Text = bp.ToString();
 
-				if (b != null) b();
+				if (m_afterselect != null) m_afterselect();
 			}
 		}
 		#endregion
