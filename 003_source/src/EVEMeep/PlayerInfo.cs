@@ -103,7 +103,7 @@ namespace EVEMEEPv2
                 return 0;
         }
 
-        public int GetSkillValue( EVEAPI.SkillGroups.ApprovedGroups group, int SkillID )
+        public int GetSkillValue( SkillGroups.ApprovedGroups group, int SkillID )
         {
             return GetSkillValue( SkillID );
         }

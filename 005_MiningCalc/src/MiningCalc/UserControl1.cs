@@ -56,7 +56,7 @@ namespace MiningCalc
 			RoidLabel.Text = selectedItem.Name + ":";
 			JustRefineAmount.Text = selectedItem.Batch.ToString();
 			if (myHost.PlayerInfo != null)
-				skillorelevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(EVEAPI.SkillGroups.ApprovedGroups.Refining, selectedItem.SkillID);
+				skillorelevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Refining, selectedItem.SkillID);
 			InvalidateMiningProperties();
 		}
 		
@@ -70,12 +70,12 @@ namespace MiningCalc
 		{
 			if (myHost.PlayerInfo == null)
 				return;
-			skillreflevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(EVEAPI.SkillGroups.ApprovedGroups.Refining, 3385);
-			skillrefefflevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(EVEAPI.SkillGroups.ApprovedGroups.Refining, 3389);
-			skillminlevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(EVEAPI.SkillGroups.ApprovedGroups.Refining, 3386);
-			skillastlevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(EVEAPI.SkillGroups.ApprovedGroups.PlanetaryInteraction, 3410);
+			skillreflevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Refining, 3385);
+			skillrefefflevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Refining, 3389);
+			skillminlevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Refining, 3386);
+			skillastlevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.PlanetaryInteraction, 3410);
 			skillminforlevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(22536);
-			skillacclevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(EVEAPI.SkillGroups.ApprovedGroups.Trade, 16622);
+			skillacclevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Trade, 16622);
 			comboBox3_SelectedIndexChanged(null, null);
 		}
 		private void PricesDoc_Changed(object sender, EventArgs e)
@@ -101,68 +101,68 @@ namespace MiningCalc
 			switch (comboBox2.Text)
 			{
 				case "Procurer":
-					skillflylevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(EVEAPI.SkillGroups.ApprovedGroups.Planet_Management, 17940);
+					skillflylevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Planet_Management, 17940);
 					skillflytext.Text = "Barge Skill:";
 					specabilitybonus.Text = "" + 3;
 					ComputeFlySkillBonus(false);
 					break;
 				case "Retriever":
-					skillflylevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(EVEAPI.SkillGroups.ApprovedGroups.Planet_Management, 17940);
+					skillflylevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Planet_Management, 17940);
 					skillflytext.Text = "Barge Skill:";
 					specabilitybonus.Text = "" + 3;
 					ComputeFlySkillBonus(false);
 					break;
 				case "Covetor":
-					skillflylevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(EVEAPI.SkillGroups.ApprovedGroups.Planet_Management, 17940);
+					skillflylevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Planet_Management, 17940);
 					skillflytext.Text = "Barge Skill:";
 					specabilitybonus.Text = "" + 3;
 					ComputeFlySkillBonus(false);
 					break;
 				case "Skiff":
-					skillflylevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(EVEAPI.SkillGroups.ApprovedGroups.Planet_Management, 22551);
+					skillflylevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Planet_Management, 22551);
 					skillflytext.Text = "Exhumer Skill:";
 					specabilitybonus.Text = "" + 3;
 					ComputeFlySkillBonus(true);
 					break;
 				case "Mackinaw":
-					skillflylevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(EVEAPI.SkillGroups.ApprovedGroups.Planet_Management, 22551);
+					skillflylevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Planet_Management, 22551);
 					skillflytext.Text = "Exhumer Skill:";
 					specabilitybonus.Text = "" + 3;
 					ComputeFlySkillBonus(true);
 					break;
 				case "Hulk":
-					skillflylevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(EVEAPI.SkillGroups.ApprovedGroups.Planet_Management, 22551);
+					skillflylevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Planet_Management, 22551);
 					skillflytext.Text = "Exhumer Skill:";
 					specabilitybonus.Text = "" + 3;
 					ComputeFlySkillBonus(true);
 					break;
 				case "Tormentor":
-					skillflylevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(EVEAPI.SkillGroups.ApprovedGroups.Planet_Management, 3331);
+					skillflylevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Planet_Management, 3331);
 					skillflytext.Text = "Frigate Skill:";
 					ComputeFlySkillBonus(false);
 					break;
 				case "Bantam":
-					skillflylevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(EVEAPI.SkillGroups.ApprovedGroups.Planet_Management, 3330);
+					skillflylevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Planet_Management, 3330);
 					skillflytext.Text = "Frigate Skill:";
 					ComputeFlySkillBonus(false);
 					break;
 				case "Navitas":
-					skillflylevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(EVEAPI.SkillGroups.ApprovedGroups.Planet_Management, 3328);
+					skillflylevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Planet_Management, 3328);
 					skillflytext.Text = "Frigate Skill:";
 					ComputeFlySkillBonus(false);
 					break;
 				case "Burst":
-					skillflylevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(EVEAPI.SkillGroups.ApprovedGroups.Planet_Management, 3329);
+					skillflylevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Planet_Management, 3329);
 					skillflytext.Text = "Frigate Skill:";
 					ComputeFlySkillBonus(false);
 					break;
 				case "Osprey":
-					skillflylevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(EVEAPI.SkillGroups.ApprovedGroups.Planet_Management, 3334);
+					skillflylevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Planet_Management, 3334);
 					skillflytext.Text = "Cruiser Skill:";
 					ComputeFlySkillBonus(false);
 					break;
 				case "Scythe":
-					skillflylevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(EVEAPI.SkillGroups.ApprovedGroups.Planet_Management, 3333);
+					skillflylevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Planet_Management, 3333);
 					skillflytext.Text = "Cruiser Skill:";
 					ComputeFlySkillBonus(false);
 					break;

@@ -187,6 +187,17 @@ namespace EVEMEEPv2
             return null;
         }
 
+        /// <summary>
+        /// The skill group names the plug-ins pass with a skill ID.
+        /// </summary>
+        public enum ApprovedGroups
+        {
+            Refining,
+            PlanetaryInteraction,
+            Trade,
+            Planet_Management
+        }
+
     }
 
 
