@@ -10,8 +10,8 @@ namespace EVEMEEPv2
         public static void BeginUpdateAssets(Character Char, bool corp)
         {
             if (Char == null) return;
-            UpdateAssetsDelegate foo = new UpdateAssetsDelegate(UpdateAssets);
-            foo.BeginInvoke(Char, corp, new AsyncCallback(EndUpdateAssets), null);
+            UpdateAssetsDelegate update = new UpdateAssetsDelegate(UpdateAssets);
+            update.BeginInvoke(Char, corp, new AsyncCallback(EndUpdateAssets), null);
         }
 
         public static void UpdateAssets(Character Char, bool corp)

@@ -30,8 +30,8 @@ namespace EVEMEEPv2
         {
             if (!EVEMEEPv2.Properties.Settings.Default.UseInternet) return;
 
-            UpdateOutpostsDelegate foo = new UpdateOutpostsDelegate(UpdateOutposts);
-            foo.BeginInvoke(new AsyncCallback(EndUpdateOutposts), null);
+            UpdateOutpostsDelegate update = new UpdateOutpostsDelegate(UpdateOutposts);
+            update.BeginInvoke(new AsyncCallback(EndUpdateOutposts), null);
         }
         public static void UpdateOutposts()
         {
