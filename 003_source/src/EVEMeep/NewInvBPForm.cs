@@ -12,7 +12,7 @@ namespace EVEMEEPv2
 		private System.Windows.Forms.Label label1;
 		private System.Windows.Forms.Label label2;
 		private System.Windows.Forms.Label Tchlvl;
-		private System.Windows.Forms.RadioButton origonal;
+		private System.Windows.Forms.RadioButton original;
 		private System.Windows.Forms.RadioButton copy;
 		private System.Windows.Forms.GroupBox groupBox1;
         public System.Windows.Forms.ComboBox comboBox1;
@@ -59,7 +59,7 @@ namespace EVEMEEPv2
             this.label1 = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             this.Tchlvl = new System.Windows.Forms.Label();
-            this.origonal = new System.Windows.Forms.RadioButton();
+            this.original = new System.Windows.Forms.RadioButton();
             this.copy = new System.Windows.Forms.RadioButton();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.pictureBox2 = new System.Windows.Forms.PictureBox();
@@ -125,18 +125,18 @@ namespace EVEMEEPv2
             this.Tchlvl.TabIndex = 1;
             this.Tchlvl.Text = "3";
             // 
-            // origonal
+            // original
             // 
-            this.origonal.AutoSize = true;
-            this.origonal.Checked = true;
-            this.origonal.Location = new System.Drawing.Point(48, 38);
-            this.origonal.Name = "origonal";
-            this.origonal.Size = new System.Drawing.Size(68, 19);
-            this.origonal.TabIndex = 2;
-            this.origonal.TabStop = true;
-            this.origonal.Text = "Original";
-            this.origonal.UseVisualStyleBackColor = true;
-            this.origonal.CheckedChanged += new System.EventHandler(this.origonal_CheckedChanged);
+            this.original.AutoSize = true;
+            this.original.Checked = true;
+            this.original.Location = new System.Drawing.Point(48, 38);
+            this.original.Name = "original";
+            this.original.Size = new System.Drawing.Size(68, 19);
+            this.original.TabIndex = 2;
+            this.original.TabStop = true;
+            this.original.Text = "Original";
+            this.original.UseVisualStyleBackColor = true;
+            this.original.CheckedChanged += new System.EventHandler(this.original_CheckedChanged);
             // 
             // copy
             // 
@@ -163,7 +163,7 @@ namespace EVEMEEPv2
             this.groupBox1.Controls.Add(this.Price);
             this.groupBox1.Controls.Add(this.copy);
             this.groupBox1.Controls.Add(this.label2);
-            this.groupBox1.Controls.Add(this.origonal);
+            this.groupBox1.Controls.Add(this.original);
             this.groupBox1.Controls.Add(this.Tchlvl);
             this.groupBox1.Location = new System.Drawing.Point(21, 57);
             this.groupBox1.Name = "groupBox1";
@@ -364,9 +364,9 @@ namespace EVEMEEPv2
 			LoadCombo();
 		}
 		
-		public NewInvBPForm(BluePrint m_bp)
+		public NewInvBPForm(BluePrint blueprint)
 		{
-			Bp = m_bp;
+			Bp = blueprint;
 			InitializeComponent();
 			comboBox1.Text = ((BPInfo)MainForm.Blueprints[Bp.TypeID]).BPName;
 			comboBox1.Enabled = false;
@@ -445,9 +445,9 @@ namespace EVEMEEPv2
 			}
 		}
 
-		private void origonal_CheckedChanged(object sender, System.EventArgs e)
+		private void original_CheckedChanged(object sender, System.EventArgs e)
 		{
-			if(origonal.Checked)
+			if(original.Checked)
 			{
 				label6.Enabled = false;
 				Runs.Enabled = false;
