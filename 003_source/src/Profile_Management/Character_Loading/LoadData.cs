@@ -182,13 +182,13 @@ namespace EVEMEEPv2
         /// <summary>
         /// Load old xml files (that were saved by EVEmoneyMonitorv2)
         /// </summary>
-        /// <param name="args">File that is to be loaded</param>
-        public static void LoadOldXmlCharFromFile(string args)
+        /// <param name="fileName">File that is to be loaded</param>
+        public static void LoadOldXmlCharFromFile(string fileName)
         {
             Character charToAdd;
 
             // check if the file exists
-            if (args.Equals(string.Empty) || !File.Exists(args))
+            if (fileName.Equals(string.Empty) || !File.Exists(fileName))
             {
                 charToAdd = new Character();
                 charToAdd.PInfo = new PlayerInfo("Load a Character");
@@ -197,7 +197,7 @@ namespace EVEMEEPv2
             }
 
             // load the file
-            FileStream fs = File.Open(args, FileMode.Open, FileAccess.Read);
+            FileStream fs = File.Open(fileName, FileMode.Open, FileAccess.Read);
 
             // create a dataset
             DataSet ds = new DataSet("info");
@@ -221,11 +221,11 @@ namespace EVEMEEPv2
                 charToAdd.PInfo = LoadOldPlayerInfo(ds);
 
                 // set the data modified date as the cache-expired-date
-                System.DateTime lastWriteTimeLocal = System.IO.File.GetLastWriteTimeUtc(args);
-                charToAdd.PInfo.cachedUntil = lastWriteTimeLocal.ToUniversalTime().ToString();
+                System.DateTime lastWriteTimeUtc = System.IO.File.GetLastWriteTimeUtc(fileName);
+                charToAdd.PInfo.cachedUntil = lastWriteTimeUtc.ToUniversalTime().ToString();
 
                 // store file location
-                charToAdd.PInfo.FileLocation = args;
+                charToAdd.PInfo.FileLocation = fileName;
 
                 // add the character to the userInterface
                 int added = MainForm.MainWindow.CharUserCtrl.AddCharacter(charToAdd);
@@ -246,8 +246,8 @@ namespace EVEMEEPv2
         public static PlayerInfo ReloadOldXmlCharFromFile(PlayerInfo toReload)
         {
             // check timestamp
-            System.DateTime lastWriteTimeLocal = System.IO.File.GetLastWriteTimeUtc(toReload.FileLocation);
-            System.DateTime lastWriteTime = lastWriteTimeLocal.ToUniversalTime();
+            System.DateTime lastWriteTimeUtc = System.IO.File.GetLastWriteTimeUtc(toReload.FileLocation);
+            System.DateTime lastWriteTime = lastWriteTimeUtc.ToUniversalTime();
             System.DateTime cacheExpire = System.DateTime.Parse(toReload.cachedUntil).Add(new System.TimeSpan(0, 0, 1));
 
             if (lastWriteTime <= cacheExpire)
@@ -310,7 +310,7 @@ namespace EVEMEEPv2
                 // balance
                 decimal bal = 0;
 
-                PlayerSkillCollection skillGroup = new PlayerSkillCollection();
+                PlayerSkillCollection skills = new PlayerSkillCollection();
 
                 foreach (DataTable t in ds.Tables)
                 {
@@ -539,7 +539,7 @@ namespace EVEMEEPv2
                             skill.skillpoints = (uint)skillWorth;
                             skill.level = (byte)skillLevel;
                             skill.typeID = (ushort)typeID;
-                            skillGroup.Add(skill);
+                            skills.Add(skill);
                         }
                     }
                 }
@@ -556,7 +556,7 @@ namespace EVEMEEPv2
                 player.Details.Attributes.Perception = (byte)perception;
                 player.Details.Attributes.Charisma = (byte)charisma;
                 player.Details.Attributes.Willpower = (byte)willpower;
-                player.Details.PlayerSkills.rowCollection = skillGroup;
+                player.Details.PlayerSkills.rowCollection = skills;
 
                 global::EVEMEEPv2.Properties.Settings.Default.CharacterID = cid.ToString();
 
