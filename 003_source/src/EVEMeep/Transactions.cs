@@ -45,7 +45,7 @@ namespace EVEMEEPv2
                 return null;
 
             bool Done = false;
-            string FromID = String.Empty;
+            string beforeTransID = String.Empty;
             XmlDocument XmlData;
 
             EveAPI.WalletTransactionsDataTable transactions = Char.TransactionsTable;
@@ -58,7 +58,7 @@ namespace EVEMEEPv2
             {
                 XmlData = new XmlDocument();
 
-                string result = WebInterface.GetMarketTransactions("1000", Char.CharacterID.ToString(), FromID, false);
+                string result = WebInterface.GetMarketTransactions("1000", Char.CharacterID.ToString(), beforeTransID, false);
                 if (result != String.Empty)
                 {
                     try
@@ -136,7 +136,7 @@ namespace EVEMEEPv2
                 else
                 {
                     if (fromID != long.MaxValue && fromID > 0)
-                        FromID = fromID.ToString();
+                        beforeTransID = fromID.ToString();
                 }
             }
             return newrows;
