@@ -158,7 +158,7 @@ namespace MiningCalc
 			{
 				components.Dispose();
 			}
-			EVEMEEPv2.MainForm.PricesChanged -= new EventHandler(PricesDoc_Changed);
+			EVEMEEPv2.Global.PricesChanged -= new EventHandler(PricesDoc_Changed);
 			EVEMEEPv2.Global.CharacterChanged -= new EventHandler(Char_Changed);
 			base.Dispose( disposing );
 		}

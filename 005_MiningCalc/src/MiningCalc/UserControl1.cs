@@ -62,7 +62,7 @@ namespace MiningCalc
 		
 		public void LoadSkills()
 		{
-			MainForm.PricesChanged += new EventHandler(PricesDoc_Changed);
+			Global.PricesChanged += new EventHandler(PricesDoc_Changed);
 			Global.CharacterChanged += new EventHandler(Char_Changed);
 			Char_Changed(null, null);
 		}

@@ -11,15 +11,6 @@ namespace EVEMEEPv2 {
 		private delegate void LoadAssetsTreeViewDelegate();
 		private delegate void InventoryChangedDelegate(object source, Global.InventoryEventArgs e);
 		private delegate void SetItemPriceDelegate(int ItemID, string region, string pricetype, double price, System.DateTime time);
-
-		/// <summary>
-		/// The prices changed; the older name of Global.PricesChanged.
-		/// </summary>
-		public static event System.EventHandler PricesChanged
-		{
-			add { Global.PricesChanged += value; }
-			remove { Global.PricesChanged -= value; }
-		}
 		#endregion
 
 		#region data
