@@ -508,7 +508,6 @@ namespace EVEMEEPv2
                         CultureInfo cultures = new CultureInfo("en-US");
                         double value = Convert.ToDouble(s, cultures);
                         value = Math.Round(value, 2);
-                        string final = Convert.ToString(value);
 
                         SetItemPrice(itemID, regionName, "BuyMean", value, DateTime.Now.ToUniversalTime());
                     }
@@ -520,7 +519,6 @@ namespace EVEMEEPv2
                         CultureInfo cultures2 = new CultureInfo("en-US");
                         double value = Convert.ToDouble(s, cultures2);
                         value = Math.Round(value, 2);
-                        string final = Convert.ToString(value);
 
                         SetItemPrice(itemID, regionName, "SellMean", value, DateTime.Now.ToUniversalTime());
 
@@ -1398,12 +1396,12 @@ namespace EVEMEEPv2
             if (prof == null)
                 return;
             // find the main load menu option item
-            ToolStripItem[] why = fileToolStripMenuItem.DropDownItems.Find("LoadCharToolStripMenuItem", true);
+            ToolStripItem[] found = fileToolStripMenuItem.DropDownItems.Find("LoadCharToolStripMenuItem", true);
 
             //If we can't find it don't try to add recent chars
-            if (why.Length == 0) return;
+            if (found.Length == 0) return;
 
-            ToolStripMenuItem tsMenu = (ToolStripMenuItem)why[0];
+            ToolStripMenuItem tsMenu = (ToolStripMenuItem)found[0];
 
             //Get profile data
             string name = prof.Name;
