@@ -352,7 +352,7 @@ namespace EVEMEEPv2
                 sw.WriteLine();
 
                 sw.WriteLine("Totals:");
-                decimal totprice = new decimal(0);
+                decimal totprice = 0m;
                 for (int i = 0; i < this.BillRequiredListView.Items.Count; i++)
                 {
                     ListViewItem lvi = this.BillRequiredListView.Items[i];

@@ -256,7 +256,7 @@ namespace EVEMEEPv2
                     return ((ItemInfo)Items[ItemID]).BasePrice;
 
                 //Get proper Price :D
-                decimal price = new decimal(0);
+                decimal price = 0m;
 
                 bool isBuy = true;
                 switch (pricetype)
@@ -304,7 +304,7 @@ namespace EVEMEEPv2
                 }
 
                 //return price if it has been set.
-                if (price != new decimal(0))
+                if (price != 0m)
                     return (double)price;
                 //If by chance it hasn't been set then get one of our secondary options
                 else if (isBuy)
@@ -405,39 +405,39 @@ namespace EVEMEEPv2
                 switch (pricetype)
                 {
                     case "BuyMedian":
-                        if (priceRow.BuyMedian == new decimal(0) || overwrite)
+                        if (priceRow.BuyMedian == 0m || overwrite)
                             priceRow.BuyMedian = (decimal)price;
                         break;
                     case "BuyMean":
-                        if (priceRow.BuyMean == new decimal(0) || overwrite)
+                        if (priceRow.BuyMean == 0m || overwrite)
                             priceRow.BuyMean = (decimal)price;
                         break;
                     case "BuyLow":
-                        if (priceRow.BuyLow == new decimal(0) || overwrite)
+                        if (priceRow.BuyLow == 0m || overwrite)
                             priceRow.BuyLow = (decimal)price;
                         break;
                     case "BuyHigh":
-                        if (priceRow.BuyHigh == new decimal(0) || overwrite)
+                        if (priceRow.BuyHigh == 0m || overwrite)
                             priceRow.BuyHigh = (decimal)price;
                         break;
                     case "SellMedian":
-                        if (priceRow.SellMedian == new decimal(0) || overwrite)
+                        if (priceRow.SellMedian == 0m || overwrite)
                             priceRow.SellMedian = (decimal)price;
                         break;
                     case "SellMean":
-                        if (priceRow.SellMean == new decimal(0) || overwrite)
+                        if (priceRow.SellMean == 0m || overwrite)
                             priceRow.SellMean = (decimal)price;
                         break;
                     case "SellLow":
-                        if (priceRow.SellLow == new decimal(0) || overwrite)
+                        if (priceRow.SellLow == 0m || overwrite)
                             priceRow.SellLow = (decimal)price;
                         break;
                     case "SellHigh":
-                        if (priceRow.SellHigh == new decimal(0) || overwrite)
+                        if (priceRow.SellHigh == 0m || overwrite)
                             priceRow.SellHigh = (decimal)price;
                         break;
                     case "SellOptimal":
-                        if (priceRow.SellOptimal == new decimal(0) || overwrite)
+                        if (priceRow.SellOptimal == 0m || overwrite)
                             priceRow.SellOptimal = (decimal)price;
                         break;
                 }
