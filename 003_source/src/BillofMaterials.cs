@@ -8,7 +8,7 @@ namespace EVEMEEPv2
 {
     public partial class BillofMaterials : Form
     {
-        #region Regular Refinining
+        #region Fields
 
         static private Boolean onTop = true;
         static private BillofMaterials bill = null;
@@ -155,12 +155,12 @@ namespace EVEMEEPv2
                                     newItem.Amount = itemtomanage.Value;
                                     double basePrice = MainForm.MainWindow.GetItemPrice(itemtomanage.Key);
                                     newItem.TotalCostToBuy = (Decimal)(newItem.Amount * basePrice);
-                                    ListViewItem newItemTag = (ListViewItem)newItem;
-                                    newItemTag.Name = itemtomanage.Key.ToString();
-                                    this.BillRequiredListView.Items.Add(newItemTag);
-                                    Int64 totalOnHand = CheckInventorySupply(newItemTag);
-                                    newItemTag.SubItems[5].Text = String.Format("{0:n}", totalOnHand - newItem.Amount);
-                                    newItemTag.SubItems[6].Text = String.Format("{0:n}", totalOnHand);
+                                    ListViewItem newListItem = (ListViewItem)newItem;
+                                    newListItem.Name = itemtomanage.Key.ToString();
+                                    this.BillRequiredListView.Items.Add(newListItem);
+                                    Int64 totalOnHand = CheckInventorySupply(newListItem);
+                                    newListItem.SubItems[5].Text = String.Format("{0:n}", totalOnHand - newItem.Amount);
+                                    newListItem.SubItems[6].Text = String.Format("{0:n}", totalOnHand);
                                 }
                             }
                         }
@@ -183,9 +183,7 @@ namespace EVEMEEPv2
             {
                 return 0;
             }
-            Int64 totalAmount = 0;
-
-            totalAmount = MainForm.Assets[it.TypeID].TotalAmount;
+            Int64 totalAmount = MainForm.Assets[it.TypeID].TotalAmount;
 
             if (totalAmount < it.Amount)
             {
