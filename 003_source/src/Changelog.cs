@@ -19,7 +19,7 @@ namespace EVEMEEPv2
 	{
 		public static string MeepVersion = Assembly.GetExecutingAssembly().GetName().Version.ToString();
 		private static int concurrentDownloads = 0;
-		private static int successfullDownloads = 0;
+		private static int successfulDownloads = 0;
         private static bool m_outdated = false;
         private static bool m_downloading = false;
 
@@ -430,11 +430,11 @@ namespace EVEMEEPv2
 
 		private void LoadResourceTable() {
 			//get hashtable of filenames
-			Hashtable m_fileNameTable = ItemLoader.fileNameTable;
-			Hashtable m_fileVersionTable = ItemLoader.fileVersionTable;
-			foreach (string filekey in m_fileNameTable.Keys) {
-				string filename = (string)m_fileNameTable[filekey];
-				string fileVersion = (string)m_fileVersionTable[filekey];
+			Hashtable fileNameTable = ItemLoader.fileNameTable;
+			Hashtable fileVersionTable = ItemLoader.fileVersionTable;
+			foreach (string filekey in fileNameTable.Keys) {
+				string filename = (string)fileNameTable[filekey];
+				string fileVersion = (string)fileVersionTable[filekey];
 
                 ListViewItem litem = new ListViewItem(filekey);
                 litem.Name = filekey;
@@ -726,8 +726,6 @@ namespace EVEMEEPv2
 			updateButton.Enabled = false;
 			buttonDownload.Enabled = false;
 
-			Hashtable fileTable = ItemLoader.fileNameTable;
-
 			//Then loop through them and download items
 			foreach (ListViewItem item in pluginView.Items) {
 				if (item.BackColor == statusColorOutdated && item.Checked) {
@@ -870,8 +868,8 @@ namespace EVEMEEPv2
 					//Change icon
 					item.ImageIndex = 1;
 
-					//Add to our successfull downloads
-					successfullDownloads++;
+					//Add to our successful downloads
+					successfulDownloads++;
 				} else {
 					//Restore the backed up file
 					if (version.Length > 0) {
@@ -894,7 +892,7 @@ namespace EVEMEEPv2
 				}
 
 				//Ask the user to close the app so that we can do the proper install of the items.
-				if (concurrentDownloads == 0 && successfullDownloads > 0) {
+				if (concurrentDownloads == 0 && successfulDownloads > 0) {
 					MessageBox.Show("Download is complete.\nClick ok to close the app. You need to start it again manually then.", "Download finished", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 					MainForm.MainWindow.Close();
 					System.Environment.Exit(0);
