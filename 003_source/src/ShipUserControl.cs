@@ -34,35 +34,35 @@ public class ShipUserControl : UserControl
 
     public bool ChangeItem(Item I)
     {
-        PictureBox tempPB = null;
+        PictureBox slotBox = null;
         // reset the fittings
         for (int i = 1; i < 9; i++)
         {
-            string tempString = "lowbox" + i.ToString();
-            tempPB = (PictureBox)fittingLayoutPanel.Controls[tempString];
-            tempPB.Image = null;
-            tempPB.Tag = null;
-            toolTip1.SetToolTip(tempPB, "Empty Low Slot");
+            string boxName = "lowbox" + i.ToString();
+            slotBox = (PictureBox)fittingLayoutPanel.Controls[boxName];
+            slotBox.Image = null;
+            slotBox.Tag = null;
+            toolTip1.SetToolTip(slotBox, "Empty Low Slot");
 
-            tempString = "midbox" + i.ToString();
-            tempPB = (PictureBox)fittingLayoutPanel.Controls[tempString];
-            tempPB.Image = null;
-            tempPB.Tag = null;
-            toolTip1.SetToolTip(tempPB, "Empty Mid Slot");
+            boxName = "midbox" + i.ToString();
+            slotBox = (PictureBox)fittingLayoutPanel.Controls[boxName];
+            slotBox.Image = null;
+            slotBox.Tag = null;
+            toolTip1.SetToolTip(slotBox, "Empty Mid Slot");
 
-            tempString = "highbox" + i.ToString();
-            tempPB = (PictureBox)fittingLayoutPanel.Controls[tempString];
-            tempPB.Image = null;
-            tempPB.Tag = null;
-            toolTip1.SetToolTip(tempPB, "Empty High Slot");
+            boxName = "highbox" + i.ToString();
+            slotBox = (PictureBox)fittingLayoutPanel.Controls[boxName];
+            slotBox.Image = null;
+            slotBox.Tag = null;
+            toolTip1.SetToolTip(slotBox, "Empty High Slot");
         }
         for (int i = 1; i < 4; i++)
         {
-            string tempString = "rigbox" + i.ToString();
-            tempPB = (PictureBox)fittingLayoutPanel.Controls[tempString];
-            tempPB.Image = null;
-            tempPB.Tag = null;
-            toolTip1.SetToolTip(tempPB, "Empty Rig Slot");
+            string boxName = "rigbox" + i.ToString();
+            slotBox = (PictureBox)fittingLayoutPanel.Controls[boxName];
+            slotBox.Image = null;
+            slotBox.Tag = null;
+            toolTip1.SetToolTip(slotBox, "Empty Rig Slot");
 
         }
 
@@ -119,41 +119,41 @@ public class ShipUserControl : UserControl
                 {
                     // low slots
                     int num = (i.Flag - 10);
-                    string test = "lowbox" + num.ToString();
-                    PictureBox temp = (PictureBox)fittingLayoutPanel.Controls[test];
-                    Global.displayPicture(iteminf, temp);
-                    temp.Tag = iteminf.TypeID;
-                    toolTip1.SetToolTip(temp, iteminf.TypeName);
+                    string boxName = "lowbox" + num.ToString();
+                    PictureBox slotBox = (PictureBox)fittingLayoutPanel.Controls[boxName];
+                    Global.displayPicture(iteminf, slotBox);
+                    slotBox.Tag = iteminf.TypeID;
+                    toolTip1.SetToolTip(slotBox, iteminf.TypeName);
                 }
                 else if (i.Flag > 18 && i.Flag < 27)
                 {
                     // mid slots
                     int num = (i.Flag - 18);
-                    string test = "midbox" + num.ToString();
-                    PictureBox temp = (PictureBox)fittingLayoutPanel.Controls[test];
-                    Global.displayPicture(iteminf, temp);
-                    temp.Tag = iteminf.TypeID;
-                    toolTip1.SetToolTip(temp, iteminf.TypeName);
+                    string boxName = "midbox" + num.ToString();
+                    PictureBox slotBox = (PictureBox)fittingLayoutPanel.Controls[boxName];
+                    Global.displayPicture(iteminf, slotBox);
+                    slotBox.Tag = iteminf.TypeID;
+                    toolTip1.SetToolTip(slotBox, iteminf.TypeName);
                 }
                 else if (i.Flag > 26 && i.Flag < 35)
                 {
                     // high slots
                     int num = (i.Flag - 26);
-                    string test = "highbox" + num.ToString();
-                    PictureBox temp = (PictureBox)fittingLayoutPanel.Controls[test];
-                    Global.displayPicture(iteminf, temp);
-                    temp.Tag = iteminf.TypeID;
-                    toolTip1.SetToolTip(temp, iteminf.TypeName);
+                    string boxName = "highbox" + num.ToString();
+                    PictureBox slotBox = (PictureBox)fittingLayoutPanel.Controls[boxName];
+                    Global.displayPicture(iteminf, slotBox);
+                    slotBox.Tag = iteminf.TypeID;
+                    toolTip1.SetToolTip(slotBox, iteminf.TypeName);
                 }
                 else if (i.Flag > 91 && i.Flag < 95)
                 {
                     // rig slots
                     int num = (i.Flag - 91);
-                    string test = "rigbox" + num.ToString();
-                    PictureBox temp = (PictureBox)fittingLayoutPanel.Controls[test];
-                    Global.displayPicture(iteminf, temp);
-                    temp.Tag = iteminf.TypeID;
-                    toolTip1.SetToolTip(temp, iteminf.TypeName);
+                    string boxName = "rigbox" + num.ToString();
+                    PictureBox slotBox = (PictureBox)fittingLayoutPanel.Controls[boxName];
+                    Global.displayPicture(iteminf, slotBox);
+                    slotBox.Tag = iteminf.TypeID;
+                    toolTip1.SetToolTip(slotBox, iteminf.TypeName);
                 }
                 else if (i.Flag == 87)
                 {
@@ -401,25 +401,25 @@ public class ShipUserControl : UserControl
             Stream stream;
             if ((stream = files.OpenFile()) != null)
             {
-                ItemInfo temp = (ItemInfo)MainForm.Items[m_item.TypeID];
+                ItemInfo shipInfo = (ItemInfo)MainForm.Items[m_item.TypeID];
                 double numhigh;
-                temp.Attributes.TryGetValue(14, out numhigh);
+                shipInfo.Attributes.TryGetValue(14, out numhigh);
                 double nummid;
-                temp.Attributes.TryGetValue(13, out nummid);
+                shipInfo.Attributes.TryGetValue(13, out nummid);
                 double numlow;
-                temp.Attributes.TryGetValue(12, out numlow);
+                shipInfo.Attributes.TryGetValue(12, out numlow);
                 double numrig;
-                temp.Attributes.TryGetValue(1137, out numrig);
+                shipInfo.Attributes.TryGetValue(1137, out numrig);
                 StreamWriter writer = new StreamWriter(stream);
                 writer.WriteLine("[EVE-MEEP Asset Layout]");
                 // low slots
                 for (int i = 1; i <= numlow; i++)
                 {
-                    string tempString = "lowbox" + i.ToString();
-                    PictureBox tempPB = (PictureBox)fittingLayoutPanel.Controls[tempString];
-                    if (tempPB.Tag != null)
+                    string boxName = "lowbox" + i.ToString();
+                    PictureBox slotBox = (PictureBox)fittingLayoutPanel.Controls[boxName];
+                    if (slotBox.Tag != null)
                     {
-                        ItemInfo info = (ItemInfo)MainForm.Items[(int)tempPB.Tag];
+                        ItemInfo info = (ItemInfo)MainForm.Items[(int)slotBox.Tag];
                         writer.WriteLine(info.TypeName);
                     }
                     else
@@ -430,11 +430,11 @@ public class ShipUserControl : UserControl
                 // mid slots
                 for (int i = 1; i <= nummid; i++)
                 {
-                    string tempString = "midbox" + i.ToString();
-                    PictureBox tempPB = (PictureBox)fittingLayoutPanel.Controls[tempString];
-                    if (tempPB.Tag != null)
+                    string boxName = "midbox" + i.ToString();
+                    PictureBox slotBox = (PictureBox)fittingLayoutPanel.Controls[boxName];
+                    if (slotBox.Tag != null)
                     {
-                        ItemInfo info = (ItemInfo)MainForm.Items[(int)tempPB.Tag];
+                        ItemInfo info = (ItemInfo)MainForm.Items[(int)slotBox.Tag];
                         writer.WriteLine(info.TypeName);
                     }
                     else
@@ -445,11 +445,11 @@ public class ShipUserControl : UserControl
                 // high slots
                 for (int i = 1; i <= numhigh; i++)
                 {
-                    string tempString = "highbox" + i.ToString();
-                    PictureBox tempPB = (PictureBox)fittingLayoutPanel.Controls[tempString];
-                    if (tempPB.Tag != null)
+                    string boxName = "highbox" + i.ToString();
+                    PictureBox slotBox = (PictureBox)fittingLayoutPanel.Controls[boxName];
+                    if (slotBox.Tag != null)
                     {
-                        ItemInfo info = (ItemInfo)MainForm.Items[(int)tempPB.Tag];
+                        ItemInfo info = (ItemInfo)MainForm.Items[(int)slotBox.Tag];
                         writer.WriteLine(info.TypeName);
                     }
                     else
@@ -460,11 +460,11 @@ public class ShipUserControl : UserControl
                 // rigs
                 for (int i = 1; i <= numrig; i++)
                 {
-                    string tempString = "rigbox" + i.ToString();
-                    PictureBox tempPB = (PictureBox)fittingLayoutPanel.Controls[tempString];
-                    if (tempPB.Tag != null)
+                    string boxName = "rigbox" + i.ToString();
+                    PictureBox slotBox = (PictureBox)fittingLayoutPanel.Controls[boxName];
+                    if (slotBox.Tag != null)
                     {
-                        ItemInfo info = (ItemInfo)MainForm.Items[(int)tempPB.Tag];
+                        ItemInfo info = (ItemInfo)MainForm.Items[(int)slotBox.Tag];
                         writer.WriteLine(info.TypeName);
                     }
                     else
