@@ -11,7 +11,7 @@ namespace EVEMEEPv2
         private int m_systemID;
         private int m_typeID;
         private string m_name;
-        public Timeline Towner;
+        public Timeline Owner;
         private Dictionary<int, AssemblyLine> m_assemblyLines;
         private Dictionary<int, DateTime> m_startTimes;
         private Dictionary<int, TimeSpan> m_durations;
@@ -44,7 +44,7 @@ namespace EVEMEEPv2
                 {
                     foreach (var j in a.Jobs)
                     {
-                        if (Towner.FilteredJobs.Contains(j))
+                        if (Owner.FilteredJobs.Contains(j))
                         {
                             count += 1;
                             break;
@@ -166,7 +166,7 @@ namespace EVEMEEPv2
 
         public TimelineRow(Timeline Owner)
         {
-            this.Towner = Owner;
+            this.Owner = Owner;
             this.m_assemblyLines = new Dictionary<int, AssemblyLine>();
             this.m_startTimes = new Dictionary<int, DateTime>();
             this.m_durations = new Dictionary<int, TimeSpan>();
@@ -223,8 +223,8 @@ namespace EVEMEEPv2
             this.m_startTimes[job.jobID] = job.beginProductionTime;
             this.m_durations[job.jobID] = job.endProductionTime - job.beginProductionTime;
 
-            this.Towner.Refresh();
-            this.Towner.RaiseOnRowChanged(null, new EventArgs());
+            this.Owner.Refresh();
+            this.Owner.RaiseOnRowChanged(null, new EventArgs());
             return true;
         }
 
@@ -256,7 +256,7 @@ namespace EVEMEEPv2
                 this.RemoveLine(key);
             }
 
-            this.Towner.RaiseOnRowChanged(null, new EventArgs());
+            this.Owner.RaiseOnRowChanged(null, new EventArgs());
             return removed;
         }
 
@@ -265,7 +265,7 @@ namespace EVEMEEPv2
             if (this.m_assemblyLines.ContainsKey(assemblyLineID))
             {
                 this.m_assemblyLines.Remove(assemblyLineID);
-                this.Towner.RaiseOnRowChanged(null, new EventArgs());
+                this.Owner.RaiseOnRowChanged(null, new EventArgs());
             }
         }
     }
@@ -360,15 +360,15 @@ namespace EVEMEEPv2
 
         public void Clean()
         {
-            int[] Jobs = new int[this.m_jobs.Count];
-            this.m_jobs.CopyTo(Jobs);
+            int[] jobIDs = new int[this.m_jobs.Count];
+            this.m_jobs.CopyTo(jobIDs);
 
             List<int> jobsToRemove = new List<int>();
 
-            for (int i = 0; i < Jobs.Length; i++)
+            for (int i = 0; i < jobIDs.Length; i++)
             {
-                EveAPI.IndustryRow job = MainForm.MainWindow.Industry.FindByjobID(Jobs[i]);
-                if (job == null) jobsToRemove.Add(Jobs[i]);
+                EveAPI.IndustryRow job = MainForm.MainWindow.Industry.FindByjobID(jobIDs[i]);
+                if (job == null) jobsToRemove.Add(jobIDs[i]);
             }
 
             foreach (int j in jobsToRemove) this.RemoveJob(j);
@@ -448,7 +448,7 @@ namespace EVEMEEPv2
             this.m_startTimes[job.jobID] = job.beginProductionTime;
             this.m_durations[job.jobID] = job.endProductionTime - job.beginProductionTime;
 
-            this.m_owner.Towner.RaiseOnRowChanged(null, new EventArgs());
+            this.m_owner.Owner.RaiseOnRowChanged(null, new EventArgs());
 
             return true;
         }
@@ -465,7 +465,7 @@ namespace EVEMEEPv2
             this.m_startTimes.Remove(jobID);
             this.m_durations.Remove(jobID);
 
-            this.m_owner.Towner.RaiseOnRowChanged(null, new EventArgs());
+            this.m_owner.Owner.RaiseOnRowChanged(null, new EventArgs());
             return res;
         }
     }
