@@ -176,8 +176,8 @@ namespace EVEMEEPv2
             if (allowRefresh == false) { return; }
             if (this.InvokeRequired)
             {
-                RefreshDelegate filterEvent = new RefreshDelegate(Refresh);
-                this.BeginInvoke(filterEvent);
+                RefreshDelegate refresh = new RefreshDelegate(Refresh);
+                this.BeginInvoke(refresh);
                 return;
             }
             else
@@ -373,7 +373,7 @@ namespace EVEMEEPv2
             }
         }
 
-        private decimal PixlesPerSecond(int length, TimeSpan span)
+        private decimal PixelsPerSecond(int length, TimeSpan span)
         {
             double seconds = span.TotalSeconds;
             return (decimal)((double)length / seconds);
@@ -399,7 +399,7 @@ namespace EVEMEEPv2
 
             CalcEndTime();
             totalWidth = ((int)(this.Size.Width / (int)timeLength) * (int)timeLength);
-            decimal PxPerSec = PixlesPerSecond(totalWidth, endDate - StartDate);
+            decimal PxPerSec = PixelsPerSecond(totalWidth, endDate - StartDate);
 
             Graphics g = e.Graphics;
             this.SetStyle(ControlStyles.UserPaint, false);
