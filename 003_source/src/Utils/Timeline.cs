@@ -398,7 +398,7 @@ namespace EVEMEEPv2
             Headers = new Dictionary<Rectangle, int>();
 
             CalcEndTime();
-            totalWidth = ((int)(this.Size.Width / (int)timeLength) * (int)timeLength);
+            totalWidth = ((this.Size.Width / (int)timeLength) * (int)timeLength);
             decimal PxPerSec = PixelsPerSecond(totalWidth, endDate - StartDate);
 
             Graphics g = e.Graphics;
@@ -454,22 +454,22 @@ namespace EVEMEEPv2
                     // Per Day
                     if (timeLength == TimePeriod.Day)
                     {
-                        g.DrawString(i.ToString(), new Font("Microsoft Sans Serif", (float)8.0), new SolidBrush(Color.Black), r, strFormat);
+                        g.DrawString(i.ToString(), new Font("Microsoft Sans Serif", 8F), new SolidBrush(Color.Black), r, strFormat);
                     }
                     // Per Week
                     if (timeLength == TimePeriod.Week)
                     {
-                        g.DrawString(string.Format("{0}, {1}", StartDate.AddDays(i).DayOfWeek.ToString(), StartDate.AddDays(i).Day), new Font("Microsoft Sans Serif", (float)8.0), new SolidBrush(Color.Black), r, strFormat);
+                        g.DrawString(string.Format("{0}, {1}", StartDate.AddDays(i).DayOfWeek.ToString(), StartDate.AddDays(i).Day), new Font("Microsoft Sans Serif", 8F), new SolidBrush(Color.Black), r, strFormat);
                     }
                     // Per Month
                     if (timeLength == TimePeriod.Month)
                     {
-                        g.DrawString(StartDate.AddDays(i).Day.ToString(), new Font("Microsoft Sans Serif", (float)8.0), new SolidBrush(Color.Black), r, strFormat);
+                        g.DrawString(StartDate.AddDays(i).Day.ToString(), new Font("Microsoft Sans Serif", 8F), new SolidBrush(Color.Black), r, strFormat);
                     }
                     // Per Year
                     if (timeLength == TimePeriod.Year)
                     {
-                        g.DrawString(((Months)(StartDate.AddMonths(i).Month - 1)).ToString(), new Font("Microsoft Sans Serif", (float)8.0), new SolidBrush(Color.Black), r, strFormat);
+                        g.DrawString(((Months)(StartDate.AddMonths(i).Month - 1)).ToString(), new Font("Microsoft Sans Serif", 8F), new SolidBrush(Color.Black), r, strFormat);
                     }
 
                 }
@@ -582,7 +582,7 @@ namespace EVEMEEPv2
                                 else if (jobStart < this.startDate && (jobStart + jobSpan) > this.endDate)
                                 {
                                     // Job Spans entire timeline.
-                                    Rectangle r = new Rectangle(0, (rowHeight * (k.Key + locOffset)) + headerHeight, (((int)(this.Size.Width / (int)timeLength))* (int)timeLength), rowHeight);
+                                    Rectangle r = new Rectangle(0, (rowHeight * (k.Key + locOffset)) + headerHeight, ((this.Size.Width / (int)timeLength)* (int)timeLength), rowHeight);
                                     DrawRectangle(g, r, jobID);
                                     DisplayedJobs[r] = jobID;
                                 }
@@ -683,7 +683,7 @@ namespace EVEMEEPv2
             
             g.DrawRectangle(pen, rec);
             g.FillRectangle(brush, rec);
-            g.DrawString(displayString, new Font("Courier New", (float)8.0), new SolidBrush(Color.Black), rec, strFormat);
+            g.DrawString(displayString, new Font("Courier New", 8F), new SolidBrush(Color.Black), rec, strFormat);
             pen.Dispose();
             brush.Dispose();
         }
