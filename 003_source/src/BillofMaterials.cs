@@ -99,7 +99,7 @@ namespace EVEMEEPv2
             }
             catch (Exception ex)
             {
-                Global.Log(EVELogConstants.Error, "BillofMaterials", "AddToBill", (ex.InnerException ?? ex).ToString());
+                Global.Log(Global.LogLevels.Error, "BillofMaterials", "AddToBill", (ex.InnerException ?? ex).ToString());
             }
             this.BillBlueprintListView.EndUpdate();
         }

@@ -79,7 +79,7 @@ namespace EVEMEEPv2
                     m_clog.ShowUpdates();
 				}
 			} catch (Exception err) {
-				Global.Log(Global.LOG_LEVEL.NORMAL, "ChangeLog", "ShowForm", err.InnerException + err.StackTrace);
+				Global.Log(Global.LogLevels.Info, "ChangeLog", "ShowForm", err.InnerException + err.StackTrace);
 			}
 		}
 
@@ -579,7 +579,7 @@ namespace EVEMEEPv2
 						AlertUpdate();
 					}
 				} catch (Exception err) {
-					Global.Log(Global.LOG_LEVEL.NORMAL, "ChangeLog", "bw_RunWorkerCompleted", err.InnerException + err.StackTrace);
+					Global.Log(Global.LogLevels.Info, "ChangeLog", "bw_RunWorkerCompleted", err.InnerException + err.StackTrace);
 				}
 			}
 		}
@@ -590,8 +590,8 @@ namespace EVEMEEPv2
 			try {
 				e.Result = client.DownloadString(uri);
 			} catch (WebException err) {
-				Global.Log(Global.LOG_LEVEL.ERROR, "Changelog", "bw_DoWork", err.ToString());
-				Global.Log(Global.LOG_LEVEL.ERROR, "Changelog", "bw_DoWork", err.StackTrace);
+				Global.Log(Global.LogLevels.Error, "Changelog", "bw_DoWork", err.ToString());
+				Global.Log(Global.LogLevels.Error, "Changelog", "bw_DoWork", err.StackTrace);
 			}
 		}
 
@@ -877,7 +877,7 @@ namespace EVEMEEPv2
 						string uname = item.Name;
 						unBackup(utype, uname, newdir, newname, version);
 					}
-					Global.Log(Global.LOG_LEVEL.NORMAL, "ChangeLog", "updatesDownloadCompleted", e.Error.ToString() + e.Error.InnerException + e.Error.StackTrace);
+					Global.Log(Global.LogLevels.Info, "ChangeLog", "updatesDownloadCompleted", e.Error.ToString() + e.Error.InnerException + e.Error.StackTrace);
 					//Set status text
 					item.SubItems["Status"].Text = "Error!";
 				}
@@ -905,8 +905,8 @@ namespace EVEMEEPv2
 				//The download has ended too, so let the dialog close once none is running
 				concurrentDownloads--;
 				m_downloading = concurrentDownloads > 0;
-			    Global.Log(Global.LOG_LEVEL.ERROR, "Changelog", "updatesDownloadCompleted", err.ToString());
-				Global.Log(Global.LOG_LEVEL.ERROR, "Changelog", "updatesDownloadCompleted", err.StackTrace);
+			    Global.Log(Global.LogLevels.Error, "Changelog", "updatesDownloadCompleted", err.ToString());
+				Global.Log(Global.LogLevels.Error, "Changelog", "updatesDownloadCompleted", err.StackTrace);
 
 				if (Debugger.IsAttached) {
 					Debugger.Break();

@@ -18,50 +18,19 @@ using PluginInterface;
 namespace EVEMEEPv2
 {
 	/// <summary>
-	/// Log levels of the older parts of the program. Global.Log takes them as ints: 0 is an error.
-	/// </summary>
-	public static class LOGLEVEL
-	{
-		public const int ERROR = 0;
-		public const int DEBUG = 7;
-	}
-
-	public static class EVELogConstants
-	{
-		public const int Error = 0;
-	}
-
-	/// <summary>
 	/// What every part of the program shares: the paths, the log, the plug-ins and the change events.
 	/// </summary>
 	public static class Global
 	{
 		#region Log levels
-		public static class LOG_LEVEL
-		{
-			public const int ERROR = 0;
-			public const int NORMAL = 5;
-		}
-
-		public static class LogType
-		{
-			public const int Error = 0;
-			public const int Info = 5;
-		}
-
-		public static class LogTypes
-		{
-			public const int Error = 0;
-		}
-
+		/// <summary>
+		/// The levels Log takes: 0 is an error, higher numbers are less important messages.
+		/// </summary>
 		public static class LogLevels
 		{
 			public const int Error = 0;
-		}
-
-		public static class LogSeverityNumbers
-		{
-			public const int Error = 0;
+			public const int Info = 5;
+			public const int Debug = 7;
 		}
 		#endregion
 

@@ -235,7 +235,7 @@ namespace EVEMEEPv2
             }
             catch (Exception e)
             {
-                Global.Log(Global.LogTypes.Error, "XMLHandler", "ReadPrices", e.ToString());
+                Global.Log(Global.LogLevels.Error, "XMLHandler", "ReadPrices", e.ToString());
             }
         }
        
@@ -379,7 +379,7 @@ namespace EVEMEEPv2
             }
             catch (Exception e)
             {
-                Global.Log(Global.LogTypes.Error, "XMLHandler", "LoadOldInventory", e.InnerException + e.StackTrace);
+                Global.Log(Global.LogLevels.Error, "XMLHandler", "LoadOldInventory", e.InnerException + e.StackTrace);
                 return null;
             }
             finally

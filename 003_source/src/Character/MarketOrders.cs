@@ -23,7 +23,7 @@ namespace EVEMEEPv2
             }
             catch (Exception ex)
             {
-                Global.Log(LOGLEVEL.ERROR, "MarketOrders", "InitialOrderLoad", ex.Message + ex.StackTrace);
+                Global.Log(Global.LogLevels.Error, "MarketOrders", "InitialOrderLoad", ex.Message + ex.StackTrace);
             }
         }
 

@@ -376,7 +376,7 @@ namespace EVEMEEPv2
                             }
                             catch (Exception ex)
                             {
-                                Global.Log(Global.LogType.Info, "TEST", "TEST", ex.Message);
+                                Global.Log(Global.LogLevels.Info, "TEST", "TEST", ex.Message);
                             }
                         }
                     }

@@ -65,13 +65,13 @@ namespace EVEMEEPv2
                 else
                 {
                     enabled = false;
-                    Global.Log(Global.LogType.Error, "G15Handler", "init", "Could not open LCD");
+                    Global.Log(Global.LogLevels.Error, "G15Handler", "init", "Could not open LCD");
                 }
             }
             catch (Exception ex)
             {
                 enabled = false;
-                Global.Log(Global.LogType.Error, "G15Handler", "init", "Error: " + ex.ToString());
+                Global.Log(Global.LogLevels.Error, "G15Handler", "init", "Error: " + ex.ToString());
             }
             return enabled;
         }
@@ -115,7 +115,7 @@ namespace EVEMEEPv2
                 }
                 catch (Exception ex)
                 {
-                    Global.Log(Global.LogType.Error, "G15Handler", "repaintSDK", "Error: " + ex.ToString());
+                    Global.Log(Global.LogLevels.Error, "G15Handler", "repaintSDK", "Error: " + ex.ToString());
                 }
                 finally
                 {

@@ -305,7 +305,7 @@ namespace EVEMEEPv2
                 }
                 catch (Exception e)
                 {
-                    Global.Log(Global.LogSeverityNumbers.Error, "WebInterface", "HttpPost", e.InnerException + e.StackTrace);
+                    Global.Log(Global.LogLevels.Error, "WebInterface", "HttpPost", e.InnerException + e.StackTrace);
                 }
             }
             #endregion
@@ -347,7 +347,7 @@ namespace EVEMEEPv2
             }
             catch (Exception e)
             {
-                Global.Log(Global.LogSeverityNumbers.Error, "WebInterface", "HttpPost", "Getting Request from [" + URI + "] failed:" + e.ToString());
+                Global.Log(Global.LogLevels.Error, "WebInterface", "HttpPost", "Getting Request from [" + URI + "] failed:" + e.ToString());
                 return null;
             }
 

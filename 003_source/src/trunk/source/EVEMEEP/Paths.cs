@@ -47,7 +47,7 @@ namespace EVEMEEPv2
             catch(Exception ex)
             {
                 isWriteable = false;
-                Global.Log(LOGLEVEL.DEBUG, "Paths", "isAppPathWriteable", "AppDir is readonly!" + ex.InnerException + ex.StackTrace);
+                Global.Log(Global.LogLevels.Debug, "Paths", "isAppPathWriteable", "AppDir is readonly!" + ex.InnerException + ex.StackTrace);
             }
 
             return isWriteable.Value;

@@ -22,7 +22,7 @@ namespace EVEMEEPv2
             }
             catch(Exception ex)
             {
-                Global.Log(LOGLEVEL.ERROR, "Industry", "InitialIndustrylLoad", ex.Message + ex.StackTrace);
+                Global.Log(Global.LogLevels.Error, "Industry", "InitialIndustrylLoad", ex.Message + ex.StackTrace);
             }
         }
 
