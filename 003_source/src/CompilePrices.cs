@@ -50,7 +50,7 @@ namespace EVEMEEPv2
 						}
 						catch (Exception ex)
 						{
-							Global.Log(7, "CompilePrices", "LoadMarketDetails", ex.InnerException + ex.StackTrace);
+							Global.Log(Global.LogLevels.Debug, "CompilePrices", "LoadMarketDetails", ex.InnerException + ex.StackTrace);
 						}
 					}
 				}
@@ -193,8 +193,8 @@ namespace EVEMEEPv2
 					{
 						file.Close();
 					}
-					Global.Log(7, "CompilePrices", "LoadFileDetails", ex.ToString());
-					Global.Log(7, "CompilePrices", "LoadFileDetails", ex.StackTrace);
+					Global.Log(Global.LogLevels.Debug, "CompilePrices", "LoadFileDetails", ex.ToString());
+					Global.Log(Global.LogLevels.Debug, "CompilePrices", "LoadFileDetails", ex.StackTrace);
 					return false;
 				}
 
@@ -259,7 +259,7 @@ namespace EVEMEEPv2
 			}
 			catch (Exception ex)
 			{
-				Global.Log(7, "CompilePrices", "FilterNumbers", ex.InnerException + ex.StackTrace);
+				Global.Log(Global.LogLevels.Debug, "CompilePrices", "FilterNumbers", ex.InnerException + ex.StackTrace);
 			}
 		}
 

@@ -1040,7 +1040,7 @@ namespace EVEMEEPv2
 			}
 			catch (Exception e)
 			{
-				Global.Log(5, "Journal", "InitialJournalLoad", e.Message + e.StackTrace);
+				Global.Log(Global.LogLevels.Info, "Journal", "InitialJournalLoad", e.Message + e.StackTrace);
 			}
 		}
 

@@ -27,8 +27,8 @@ namespace EVEMEEPv2
             catch (Exception e)
             {
                 MessageBox.Show("Meep unexpectedly died because of:\n" + e.ToString() + "\n\nWe apologise for any inconvenience this may cause!\nPlease refer to the log and report this to the programmers.", "EVE-Meep", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                Global.Log(0, "Program", "Main", e.ToString());
-                Global.Log(0, "Program", "Main", e.StackTrace);
+                Global.Log(Global.LogLevels.Error, "Program", "Main", e.ToString());
+                Global.Log(Global.LogLevels.Error, "Program", "Main", e.StackTrace);
 
             }
         }

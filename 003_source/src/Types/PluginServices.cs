@@ -42,7 +42,7 @@ namespace EVEMEEPv2.Types
                 }
                 catch (Exception e)
                 {
-                    Global.Log(0, "PluginServices", "FindPlugins", file + ": " + e.ToString());
+                    Global.Log(Global.LogLevels.Error, "PluginServices", "FindPlugins", file + ": " + e.ToString());
                 }
             }
         }
