@@ -1,4 +1,4 @@
 namespace EVEMEEPv2
 {
-    public delegate object DataTranformDelegate(string data);
+    public delegate object DataTransformDelegate(string data);
 }

@@ -14,15 +14,15 @@ namespace EVEMEEPv2
         /// </summary>
         /// <typeparam name="T">Object Class. Constructor must support no parameters.</typeparam>
         /// <param name="fields">Array of CSV values.</param>
-        /// <param name="supressErrors">Ignore exceptions from transformation methods.</param>
+        /// <param name="suppressErrors">Ignore exceptions from transformation methods.</param>
         /// <returns>Populated object.</returns>
-        public static T LoadNew<T>(string[] fields, bool supressErrors)
+        public static T LoadNew<T>(string[] fields, bool suppressErrors)
         {
             Type t = typeof(T);
 
             // Create a non-parameter constructor
             T retVal = (T)Activator.CreateInstance(t);
-            ClassLoader.Load(retVal, fields, supressErrors);
+            ClassLoader.Load(retVal, fields, suppressErrors);
             return retVal;
         }
 
@@ -31,8 +31,8 @@ namespace EVEMEEPv2
         /// </summary>
         /// <param name="target">Instantiated Object to load values into.</param>
         /// <param name="fields">Array of CSV values.</param>
-        /// <param name="supressErrors">Ignore exceptions from transformation methods.</param>
-        public static void Load(object target, string[] fields, bool supressErrors)
+        /// <param name="suppressErrors">Ignore exceptions from transformation methods.</param>
+        public static void Load(object target, string[] fields, bool suppressErrors)
         {
             Type t = target.GetType();
             PropertyInfo[] propArray = t.GetProperties();
@@ -58,7 +58,7 @@ namespace EVEMEEPv2
                         }
                         catch
                         {
-                            if (supressErrors == false)
+                            if (suppressErrors == false)
                             {
                                 throw;
                             }
