@@ -95,8 +95,8 @@ namespace EVEMEEPv2
             string savepath = getSavePath();
 
             // savepath + Logs directory (Log Files)
-            string resourcepath = buildPath(savepath, LogDirectory);
-            return resourcepath;
+            string logpath = buildPath(savepath, LogDirectory);
+            return logpath;
         }
 
         public string getResourcePath()
