@@ -25,9 +25,9 @@ namespace EVEMEEPv2
         private static Hashtable ItemToBP;
 
         private static string m_version;
-        public static void MainLoader(string m_ver)
+        public static void MainLoader(string version)
         {
-            m_version = m_ver;
+            m_version = version;
             ItemToBP = new Hashtable();
             BPList = new Hashtable();
             Locations = new LocationInfo();
@@ -300,23 +300,22 @@ namespace EVEMEEPv2
                     while ((s = sr.ReadLine()) != null)
                     {
                         str = s.Split(';');
-                        int result = -1;
-                        bool b = int.TryParse(str[0], out result);
-                        if (b && result >= 0 && ItemsList.ContainsKey(result))
+                        int typeID = -1;
+                        if (int.TryParse(str[0], out typeID) && typeID >= 0 && ItemsList.ContainsKey(typeID))
                         {
                             ItemInfo itemInfo = (ItemInfo)ItemsList[Convert.ToInt32(str[0])];
-                            int result2 = 0;
-                            if (int.TryParse(str[1], out result2))
+                            int attributeID = 0;
+                            if (int.TryParse(str[1], out attributeID))
                             {
-                                double result3 = 0.0d;
-                                if (double.TryParse(str[2], out result3) || double.TryParse(str[3], out result3))
+                                double value = 0.0d;
+                                if (double.TryParse(str[2], out value) || double.TryParse(str[3], out value))
                                 {
-                                    if (result3 != 0.0d || double.TryParse(str[3], out result3))
+                                    if (value != 0.0d || double.TryParse(str[3], out value))
                                     {
-                                        itemInfo.Attributes[result2] = result3;
-                                        if (result2 == 633)
+                                        itemInfo.Attributes[attributeID] = value;
+                                        if (attributeID == 633)
                                         {
-                                            itemInfo.MetaLevel = (int)result3;
+                                            itemInfo.MetaLevel = (int)value;
                                         }
                                     }
                                 }
