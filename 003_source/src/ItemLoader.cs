@@ -154,29 +154,29 @@ namespace EVEMEEPv2
         {
             Hashtable MineralTable = new Hashtable();
 
-            string comp1 = "Veldspar";
-            string comp2 = "Concentrated";
-            string comp3 = "Dense";
+            string name = "Veldspar";
+            string fivePercentName = "Concentrated";
+            string tenPercentName = "Dense";
             int[] qty = new int[] { 1000 };
             int[] Refine = new int[] {34}; // tritanium
             double volume = 0.1;
             int portionSize = 333;
-            int type = 12195;
+            int skillID = 12195;
 
-            AsteroidInfo ai = new AsteroidInfo(comp1, comp2, comp3, qty, Refine, volume, portionSize, type);
+            AsteroidInfo ai = new AsteroidInfo(name, fivePercentName, tenPercentName, qty, Refine, volume, portionSize, skillID);
 
             MineralTable[ai.Name] = ai;
             
-            comp1 = "Scordite";
-            comp2 = "Condensed";
-            comp3 = "Massive";
+            name = "Scordite";
+            fivePercentName = "Condensed";
+            tenPercentName = "Massive";
             qty = new int[] {875, 437}; // Tritanium and Pyerite
             Refine = new int[] { 34, 35 }; // tritanium and pyerite
             volume = 0.15;
             portionSize = 333;
-            type = 12193;
+            skillID = 12193;
 
-            ai = new AsteroidInfo(comp1, comp2, comp3, qty, Refine, volume, portionSize, type);
+            ai = new AsteroidInfo(name, fivePercentName, tenPercentName, qty, Refine, volume, portionSize, skillID);
             MineralTable[ai.Name] = ai;
             
             ai = new AsteroidInfo("Pyroxeres", "Solid", "Viscous",

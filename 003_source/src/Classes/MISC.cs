@@ -83,16 +83,16 @@ namespace EVEMEEPv2
         {
         }
 
-        public AsteroidInfo(string n, string f, string t, int[] y, int[] yid, double v, int b, int s)
+        public AsteroidInfo(string name, string fivePercent, string tenPercent, int[] yield, int[] yieldTypeID, double volume, int batch, int skillID)
         {
-            this.Name = n;
-            this.FivePercent = f;
-            this.TenPercent = t;
-            this.Yield = y;
-            this.YieldTypeID = yid;
-            this.Volume = v;
-            this.Batch = b;
-            this.SkillID = s;
+            this.Name = name;
+            this.FivePercent = fivePercent;
+            this.TenPercent = tenPercent;
+            this.Yield = yield;
+            this.YieldTypeID = yieldTypeID;
+            this.Volume = volume;
+            this.Batch = batch;
+            this.SkillID = skillID;
         }
     }
 
