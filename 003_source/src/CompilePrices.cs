@@ -155,7 +155,7 @@ namespace EVEMEEPv2
 						}
 						if (progress.Mean)
 						{
-							MainForm.MainWindow.SetItemPrice(typeid, regionid, "BuyMean", (double)Math.Round(ComputeAverage(buy), 2), time);
+							MainForm.MainWindow.SetItemPrice(typeid, regionid, "BuyMean", Math.Round(ComputeAverage(buy), 2), time);
 						}
 						if (progress.Median)
 						{
@@ -177,7 +177,7 @@ namespace EVEMEEPv2
 						}
 						if (progress.Mean)
 						{
-							MainForm.MainWindow.SetItemPrice(typeid, regionid, "SellMean", (double)Math.Round(ComputeAverage(sell), 2), time);
+							MainForm.MainWindow.SetItemPrice(typeid, regionid, "SellMean", Math.Round(ComputeAverage(sell), 2), time);
 						}
 						if (progress.Median)
 						{
@@ -294,15 +294,14 @@ namespace EVEMEEPv2
 				return 0;
 			}
 
-			double Add = 0;
+			double sum = 0;
 
 			foreach (decimal dec in info.Keys)
 			{
-				double d = (double)dec;
-				Add += d;
+				sum += (double)dec;
 			}
 
-			return (Add / info.Count);
+			return (sum / info.Count);
 		}
 
 		private static decimal ComputeMedian(SortedList<decimal, long> info)
