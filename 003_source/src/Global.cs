@@ -1051,8 +1051,8 @@ namespace EVEMEEPv2
 				return;
 			}
 
-			UpdateJournalDelegate uMDT = new UpdateJournalDelegate(UpdateJournal);
-			uMDT.BeginInvoke(Char, new AsyncCallback(EndUpdateJournal), Char);
+			UpdateJournalDelegate update = new UpdateJournalDelegate(UpdateJournal);
+			update.BeginInvoke(Char, new AsyncCallback(EndUpdateJournal), Char);
 		}
 
 		private static List<WalletJournalRow> UpdateJournal(Character Char)
@@ -1062,7 +1062,7 @@ namespace EVEMEEPv2
 				return null;
 			}
 			
-			bool gotAllMarket = false;
+			bool gotAllEntries = false;
 			string FromRefID = String.Empty;
 
 			WalletJournalDataTable WalletJournalTable = Char.JournalTable;
@@ -1071,7 +1071,7 @@ namespace EVEMEEPv2
 			long lastRefID = long.MaxValue;
 			DateTime EarliestEntry = DateTime.MaxValue;
 
-			while (!gotAllMarket)
+			while (!gotAllEntries)
 			{
 				XmlDocument journalDoc = new XmlDocument();
 
@@ -1149,7 +1149,7 @@ namespace EVEMEEPv2
 
 				if (nl.Count == 0 || NewEntries.Count % 1000 != 0 || DateTime.Now - EarliestEntry > new TimeSpan(7, 0, 0, 0))
 				{
-					gotAllMarket = true;
+					gotAllEntries = true;
 				}
 				else if (lastRefID != long.MaxValue)
 				{
@@ -1181,12 +1181,12 @@ namespace EVEMEEPv2
 			}
 			WalletJournalDataTable WalletJournalTable = Char.JournalTable;
 
-			AsyncResult tResult = (AsyncResult)iar;
-			UpdateJournalDelegate uhdt = (UpdateJournalDelegate)tResult.AsyncDelegate;
+			AsyncResult result = (AsyncResult)iar;
+			UpdateJournalDelegate update = (UpdateJournalDelegate)result.AsyncDelegate;
 			List<WalletJournalRow> NewEntries;
 			try
 			{
-				NewEntries = uhdt.EndInvoke(iar);
+				NewEntries = update.EndInvoke(iar);
 			}
 			catch (Exception e)
 			{
