@@ -382,7 +382,7 @@ namespace EVEMEEPv2
 				if (MainForm.Items.ContainsKey(this.TypeID))
 				{
 					ItemInfo temp = (ItemInfo)MainForm.Items[this.TypeID];
-					return (decimal)(this.Amount * (double)temp.Volume);
+					return (decimal)(this.Amount * temp.Volume);
 				}
 				else
 				{
