@@ -54,7 +54,7 @@ namespace EVEMEEPv2
             }
             catch (Exception e)
             {
-                Global.Log(0, e.Source, e.TargetSite.ToString(), e.Message + e.StackTrace);
+                Global.Log(Global.LogLevels.Error, e.Source, e.TargetSite.ToString(), e.Message + e.StackTrace);
             }
             return refTypes;
         }

@@ -24,7 +24,7 @@ namespace EVEMEEPv2
             }
             catch (Exception err)
             {
-                Global.Log(5, "Transactions",
+                Global.Log(Global.LogLevels.Info, "Transactions",
                     "InitialTransactionLoad",
                     err.Message + err.StackTrace);
             }
