@@ -56,7 +56,7 @@ namespace MiningCalc
 			RoidLabel.Text = selectedItem.Name + ":";
 			JustRefineAmount.Text = selectedItem.Batch.ToString();
 			if (myHost.PlayerInfo != null)
-				skillorelevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Refining, selectedItem.SkillID);
+				skillorelevel.Value = ((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Refining, selectedItem.SkillID);
 			InvalidateMiningProperties();
 		}
 		
@@ -70,12 +70,12 @@ namespace MiningCalc
 		{
 			if (myHost.PlayerInfo == null)
 				return;
-			skillreflevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Refining, 3385);
-			skillrefefflevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Refining, 3389);
-			skillminlevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Refining, 3386);
-			skillastlevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.PlanetaryInteraction, 3410);
-			skillminforlevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(22536);
-			skillacclevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Trade, 16622);
+			skillreflevel.Value = ((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Refining, 3385);
+			skillrefefflevel.Value = ((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Refining, 3389);
+			skillminlevel.Value = ((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Refining, 3386);
+			skillastlevel.Value = ((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.PlanetaryInteraction, 3410);
+			skillminforlevel.Value = ((PlayerInfo)myHost.PlayerInfo).GetSkillValue(22536);
+			skillacclevel.Value = ((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Trade, 16622);
 			comboBox3_SelectedIndexChanged(null, null);
 		}
 		private void PricesDoc_Changed(object sender, EventArgs e)
@@ -101,68 +101,68 @@ namespace MiningCalc
 			switch (comboBox2.Text)
 			{
 				case "Procurer":
-					skillflylevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Planet_Management, 17940);
+					skillflylevel.Value = ((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Planet_Management, 17940);
 					skillflytext.Text = "Barge Skill:";
 					specabilitybonus.Text = "" + 3;
 					ComputeFlySkillBonus(false);
 					break;
 				case "Retriever":
-					skillflylevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Planet_Management, 17940);
+					skillflylevel.Value = ((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Planet_Management, 17940);
 					skillflytext.Text = "Barge Skill:";
 					specabilitybonus.Text = "" + 3;
 					ComputeFlySkillBonus(false);
 					break;
 				case "Covetor":
-					skillflylevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Planet_Management, 17940);
+					skillflylevel.Value = ((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Planet_Management, 17940);
 					skillflytext.Text = "Barge Skill:";
 					specabilitybonus.Text = "" + 3;
 					ComputeFlySkillBonus(false);
 					break;
 				case "Skiff":
-					skillflylevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Planet_Management, 22551);
+					skillflylevel.Value = ((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Planet_Management, 22551);
 					skillflytext.Text = "Exhumer Skill:";
 					specabilitybonus.Text = "" + 3;
 					ComputeFlySkillBonus(true);
 					break;
 				case "Mackinaw":
-					skillflylevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Planet_Management, 22551);
+					skillflylevel.Value = ((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Planet_Management, 22551);
 					skillflytext.Text = "Exhumer Skill:";
 					specabilitybonus.Text = "" + 3;
 					ComputeFlySkillBonus(true);
 					break;
 				case "Hulk":
-					skillflylevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Planet_Management, 22551);
+					skillflylevel.Value = ((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Planet_Management, 22551);
 					skillflytext.Text = "Exhumer Skill:";
 					specabilitybonus.Text = "" + 3;
 					ComputeFlySkillBonus(true);
 					break;
 				case "Tormentor":
-					skillflylevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Planet_Management, 3331);
+					skillflylevel.Value = ((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Planet_Management, 3331);
 					skillflytext.Text = "Frigate Skill:";
 					ComputeFlySkillBonus(false);
 					break;
 				case "Bantam":
-					skillflylevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Planet_Management, 3330);
+					skillflylevel.Value = ((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Planet_Management, 3330);
 					skillflytext.Text = "Frigate Skill:";
 					ComputeFlySkillBonus(false);
 					break;
 				case "Navitas":
-					skillflylevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Planet_Management, 3328);
+					skillflylevel.Value = ((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Planet_Management, 3328);
 					skillflytext.Text = "Frigate Skill:";
 					ComputeFlySkillBonus(false);
 					break;
 				case "Burst":
-					skillflylevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Planet_Management, 3329);
+					skillflylevel.Value = ((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Planet_Management, 3329);
 					skillflytext.Text = "Frigate Skill:";
 					ComputeFlySkillBonus(false);
 					break;
 				case "Osprey":
-					skillflylevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Planet_Management, 3334);
+					skillflylevel.Value = ((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Planet_Management, 3334);
 					skillflytext.Text = "Cruiser Skill:";
 					ComputeFlySkillBonus(false);
 					break;
 				case "Scythe":
-					skillflylevel.Value = (decimal)((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Planet_Management, 3333);
+					skillflylevel.Value = ((PlayerInfo)myHost.PlayerInfo).GetSkillValue(SkillGroups.ApprovedGroups.Planet_Management, 3333);
 					skillflytext.Text = "Cruiser Skill:";
 					ComputeFlySkillBonus(false);
 					break;
@@ -376,7 +376,7 @@ namespace MiningCalc
 				{
 				}
 				
-				converted = (double)(ComputedAmount / ainfo.Volume);
+				converted = ComputedAmount / ainfo.Volume;
 				batchMult = converted / ainfo.Batch;
 				RoidAmount.Text = String.Format("{0:n}",converted);
 				
@@ -392,7 +392,7 @@ namespace MiningCalc
 			{
 				try
 				{
-					converted = (double)(Convert.ToDouble(AdjustedMin.Text) * 60 / ainfo.Volume);
+					converted = Convert.ToDouble(AdjustedMin.Text) * 60 / ainfo.Volume;
 					batchMult = converted / ainfo.Batch;
 					RoidAmount.Text = String.Format("{0:n}",batchMult * ainfo.Batch);
 					if (converted < ainfo.Batch)
@@ -410,7 +410,7 @@ namespace MiningCalc
 			{
 				try
 				{
-					converted = (double)(Convert.ToDouble(AdjCargoRoom.Text) / ainfo.Volume);
+					converted = Convert.ToDouble(AdjCargoRoom.Text) / ainfo.Volume;
 					batchMult = converted / ainfo.Batch;
 					RoidAmount.Text = String.Format("{0:n}",batchMult * ainfo.Batch);
 					if (converted < ainfo.Batch)
@@ -678,7 +678,7 @@ namespace MiningCalc
 				if (!flag)
 				{
 					XmlNode node = doc.SelectSingleNode("ship");
-					comboBox2.Text = node.Attributes[1].Value.ToString();
+					comboBox2.Text = node.Attributes[1].Value;
 					XmlNodeList nodelist = doc.SelectNodes("ship/fit/highSlots/module");
 					listBox1.Items.Clear();
 					
