@@ -763,7 +763,7 @@ namespace MiningCalc
 			this.PerHour.TabIndex = 32;
 			this.PerHour.Text = "Per Hour";
 			this.PerHour.UseVisualStyleBackColor = true;
-			this.PerHour.CheckedChanged += new System.EventHandler(this.PerMinute_CheckedChanged);
+			this.PerHour.CheckedChanged += new System.EventHandler(this.PerHour_CheckedChanged);
 			// 
 			// PerBatch
 			// 
@@ -837,7 +837,7 @@ namespace MiningCalc
 			this.morsellprice2.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
 			this.morsellprice2.Size = new System.Drawing.Size(64, 23);
 			this.morsellprice2.TabIndex = 47;
-			this.morsellprice2.TextChanged += new System.EventHandler(this.roidsellprice_TextChanged);
+			this.morsellprice2.TextChanged += new System.EventHandler(this.sellprice_TextChanged);
 			// 
 			// megsellprice2
 			// 
@@ -847,7 +847,7 @@ namespace MiningCalc
 			this.megsellprice2.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
 			this.megsellprice2.Size = new System.Drawing.Size(64, 23);
 			this.megsellprice2.TabIndex = 46;
-			this.megsellprice2.TextChanged += new System.EventHandler(this.roidsellprice_TextChanged);
+			this.megsellprice2.TextChanged += new System.EventHandler(this.sellprice_TextChanged);
 			// 
 			// zydsellprice2
 			// 
@@ -857,7 +857,7 @@ namespace MiningCalc
 			this.zydsellprice2.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
 			this.zydsellprice2.Size = new System.Drawing.Size(64, 23);
 			this.zydsellprice2.TabIndex = 45;
-			this.zydsellprice2.TextChanged += new System.EventHandler(this.roidsellprice_TextChanged);
+			this.zydsellprice2.TextChanged += new System.EventHandler(this.sellprice_TextChanged);
 			// 
 			// nocsellprice2
 			// 
@@ -867,7 +867,7 @@ namespace MiningCalc
 			this.nocsellprice2.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
 			this.nocsellprice2.Size = new System.Drawing.Size(64, 23);
 			this.nocsellprice2.TabIndex = 44;
-			this.nocsellprice2.TextChanged += new System.EventHandler(this.roidsellprice_TextChanged);
+			this.nocsellprice2.TextChanged += new System.EventHandler(this.sellprice_TextChanged);
 			// 
 			// isosellprice2
 			// 
@@ -877,7 +877,7 @@ namespace MiningCalc
 			this.isosellprice2.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
 			this.isosellprice2.Size = new System.Drawing.Size(64, 23);
 			this.isosellprice2.TabIndex = 43;
-			this.isosellprice2.TextChanged += new System.EventHandler(this.roidsellprice_TextChanged);
+			this.isosellprice2.TextChanged += new System.EventHandler(this.sellprice_TextChanged);
 			// 
 			// mexsellprice2
 			// 
@@ -887,7 +887,7 @@ namespace MiningCalc
 			this.mexsellprice2.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
 			this.mexsellprice2.Size = new System.Drawing.Size(64, 23);
 			this.mexsellprice2.TabIndex = 42;
-			this.mexsellprice2.TextChanged += new System.EventHandler(this.roidsellprice_TextChanged);
+			this.mexsellprice2.TextChanged += new System.EventHandler(this.sellprice_TextChanged);
 			// 
 			// pyesellprice2
 			// 
@@ -897,7 +897,7 @@ namespace MiningCalc
 			this.pyesellprice2.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
 			this.pyesellprice2.Size = new System.Drawing.Size(64, 23);
 			this.pyesellprice2.TabIndex = 41;
-			this.pyesellprice2.TextChanged += new System.EventHandler(this.roidsellprice_TextChanged);
+			this.pyesellprice2.TextChanged += new System.EventHandler(this.sellprice_TextChanged);
 			// 
 			// trisellprice2
 			// 
@@ -907,7 +907,7 @@ namespace MiningCalc
 			this.trisellprice2.RightToLeft = System.Windows.Forms.RightToLeft.Yes;
 			this.trisellprice2.Size = new System.Drawing.Size(64, 23);
 			this.trisellprice2.TabIndex = 40;
-			this.trisellprice2.TextChanged += new System.EventHandler(this.roidsellprice_TextChanged);
+			this.trisellprice2.TextChanged += new System.EventHandler(this.sellprice_TextChanged);
 			// 
 			// pictureBox75
 			// 

@@ -569,7 +569,7 @@ namespace MiningCalc
 			RefineMod = 1.10;
 			InvalidateMiningProperties();
 		}
-		private void PerMinute_CheckedChanged(object sender, EventArgs e)
+		private void PerHour_CheckedChanged(object sender, EventArgs e)
 		{
 			Batch = 2;
 			InvalidateMiningProperties();
@@ -606,7 +606,7 @@ namespace MiningCalc
 		{
 			InvalidateMiningProperties();
 		}
-		private void roidsellprice_TextChanged(object sender, EventArgs e)
+		private void sellprice_TextChanged(object sender, EventArgs e)
 		{
 			InvalidateMiningProperties();
 		}
