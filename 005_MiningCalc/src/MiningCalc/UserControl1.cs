@@ -269,32 +269,32 @@ namespace MiningCalc
 				{
 					try
 					{
-						int integerValue = selectedItem.Yield[i] * (int)ComputeBatchMultiplier(selectedItem);
+						int mineralAmount = selectedItem.Yield[i] * (int)ComputeBatchMultiplier(selectedItem);
 						switch (selectedItem.YieldTypeID[i])
 						{
 							case 34:
-								Triminamount.Text = String.Format("{0:n}",((Math.Round((integerValue * factor) - (integerValue * factor * tax), 0, MidpointRounding.AwayFromZero)) * RefineMod));
+								Triminamount.Text = String.Format("{0:n}",((Math.Round((mineralAmount * factor) - (mineralAmount * factor * tax), 0, MidpointRounding.AwayFromZero)) * RefineMod));
 								break;
 							case 35:
-								Pyeminamount.Text = String.Format("{0:n}",((Math.Round((integerValue * factor) - (integerValue * factor * tax), 0, MidpointRounding.AwayFromZero)) * RefineMod));
+								Pyeminamount.Text = String.Format("{0:n}",((Math.Round((mineralAmount * factor) - (mineralAmount * factor * tax), 0, MidpointRounding.AwayFromZero)) * RefineMod));
 								break;
 							case 36:
-								Mexminamount.Text = String.Format("{0:n}",((Math.Round((integerValue * factor) - (integerValue * factor * tax), 0, MidpointRounding.AwayFromZero)) * RefineMod));
+								Mexminamount.Text = String.Format("{0:n}",((Math.Round((mineralAmount * factor) - (mineralAmount * factor * tax), 0, MidpointRounding.AwayFromZero)) * RefineMod));
 								break;
 							case 37:
-								Isominamount.Text = String.Format("{0:n}",((Math.Round((integerValue * factor) - (integerValue * factor * tax), 0, MidpointRounding.AwayFromZero)) * RefineMod));
+								Isominamount.Text = String.Format("{0:n}",((Math.Round((mineralAmount * factor) - (mineralAmount * factor * tax), 0, MidpointRounding.AwayFromZero)) * RefineMod));
 								break;
 							case 38:
-								Nocminamount.Text = String.Format("{0:n}",((Math.Round((integerValue * factor) - (integerValue * factor * tax), 0, MidpointRounding.AwayFromZero)) * RefineMod));
+								Nocminamount.Text = String.Format("{0:n}",((Math.Round((mineralAmount * factor) - (mineralAmount * factor * tax), 0, MidpointRounding.AwayFromZero)) * RefineMod));
 								break;
 							case 39:
-								Zydminamount.Text = String.Format("{0:n}",((Math.Round((integerValue * factor) - (integerValue * factor * tax), 0, MidpointRounding.AwayFromZero)) * RefineMod));
+								Zydminamount.Text = String.Format("{0:n}",((Math.Round((mineralAmount * factor) - (mineralAmount * factor * tax), 0, MidpointRounding.AwayFromZero)) * RefineMod));
 								break;
 							case 40:
-								Megminamount.Text = String.Format("{0:n}",((Math.Round((integerValue * factor) - (integerValue * factor * tax), 0, MidpointRounding.AwayFromZero)) * RefineMod));
+								Megminamount.Text = String.Format("{0:n}",((Math.Round((mineralAmount * factor) - (mineralAmount * factor * tax), 0, MidpointRounding.AwayFromZero)) * RefineMod));
 								break;
 							case 11399:
-								Morminamount.Text = String.Format("{0:n}",((Math.Round((integerValue * factor) - (integerValue * factor * tax), 0, MidpointRounding.AwayFromZero)) * RefineMod));
+								Morminamount.Text = String.Format("{0:n}",((Math.Round((mineralAmount * factor) - (mineralAmount * factor * tax), 0, MidpointRounding.AwayFromZero)) * RefineMod));
 								break;
 						}
 					}
@@ -428,10 +428,10 @@ namespace MiningCalc
 			{
 				try
 				{
-					int integerAmt = Convert.ToInt32(JustRefineAmount.Text) / ainfo.Batch;
-					RoidAmount.Text = String.Format("{0:n}",integerAmt * ainfo.Batch);
+					int batches = Convert.ToInt32(JustRefineAmount.Text) / ainfo.Batch;
+					RoidAmount.Text = String.Format("{0:n}",batches * ainfo.Batch);
 					RoidAmount.ForeColor = Color.Black;
-					return integerAmt;
+					return batches;
 				}
 				catch
 				{
@@ -663,7 +663,7 @@ namespace MiningCalc
 			reader.XmlResolver = null;
 			XmlDocument doc = new XmlDocument();
 			
-			bool flag = false;
+			bool failed = false;
 			//load the xml file
 			try
 			{
@@ -671,11 +671,11 @@ namespace MiningCalc
 			}
 			catch
 			{
-				flag = true;
+				failed = true;
 			}
 			try
 			{
-				if (!flag)
+				if (!failed)
 				{
 					XmlNode node = doc.SelectSingleNode("ship");
 					comboBox2.Text = node.Attributes[1].Value;
@@ -741,12 +741,12 @@ namespace MiningCalc
 			}
 			catch
 			{
-				flag = true;
+				failed = true;
 			}
 			
 			reader.Close();
 			data.Close();
-			if (flag)
+			if (failed)
 				MessageBox.Show("Could not read the Quickfit file " + filepath, "Load Quickfit Data");
 		}
 	}
