@@ -12,7 +12,7 @@ namespace MiningCalc
 	{
 		private IPluginHost myHost = null;
 		private IPlugin myPlugin = null;
-		private int Batch = 1;
+		private int BatchMode = 1;
 		private double StationEquip = 0.5;
 		private double RefineMod = 1;
 		private double cycleAmount = 0;
@@ -352,7 +352,7 @@ namespace MiningCalc
 			int multiplier = 1;
 			double ComputedAmount, converted, batchMult;
 			
-			if (Batch == 1)
+			if (BatchMode == 1)
 			{
 				ComputedAmount = cycleAmount;
 				try
@@ -388,7 +388,7 @@ namespace MiningCalc
 				return batchMult;
 				
 			}
-			else if (Batch == 2)
+			else if (BatchMode == 2)
 			{
 				try
 				{
@@ -406,7 +406,7 @@ namespace MiningCalc
 					return multiplier;
 				}
 			}
-			else if (Batch == 3)
+			else if (BatchMode == 3)
 			{
 				try
 				{
@@ -424,7 +424,7 @@ namespace MiningCalc
 					return multiplier;
 				}
 			}
-			else if (Batch == 4)
+			else if (BatchMode == 4)
 			{
 				try
 				{
@@ -519,7 +519,7 @@ namespace MiningCalc
 			}
 			try
 			{
-				if (Batch == 2)
+				if (BatchMode == 2)
 				{
 					TPricePerHour.Text = TMinSellPrice.Text;
 					TPricePerMinute.Text = String.Format("{0:n}",(Math.Round(Convert.ToDouble(TPricePerHour.Text) / 60, 2)));
@@ -571,17 +571,17 @@ namespace MiningCalc
 		}
 		private void PerHour_CheckedChanged(object sender, EventArgs e)
 		{
-			Batch = 2;
+			BatchMode = 2;
 			InvalidateMiningProperties();
 		}
 		private void PerBatch_CheckedChanged(object sender, EventArgs e)
 		{
-			Batch = 1;
+			BatchMode = 1;
 			InvalidateMiningProperties();
 		}
 		private void PerCargo_CheckedChanged(object sender, EventArgs e)
 		{
-			Batch = 3;
+			BatchMode = 3;
 			InvalidateMiningProperties();
 		}
 		
@@ -626,12 +626,12 @@ namespace MiningCalc
 		}
 		private void PerAmount_CheckedChanged(object sender, EventArgs e)
 		{
-			Batch = 4;
+			BatchMode = 4;
 			InvalidateMiningProperties();
 		}
 		private void JustRefineAmount_TextChanged(object sender, EventArgs e)
 		{
-			if (Batch == 4)
+			if (BatchMode == 4)
 				InvalidateMiningProperties();
 		}
 		private void MinUpAmount_ValueChanged(object sender, EventArgs e)
