@@ -170,7 +170,7 @@ namespace MiningCalc
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			global::EVEMEEPv2.Properties.Settings s = global::EVEMEEPv2.Properties.Settings.Default;
+			global::EVEMEEPv2.Properties.Settings settings = global::EVEMEEPv2.Properties.Settings.Default;
 			System.Windows.Forms.TreeNode treeNode1 = new System.Windows.Forms.TreeNode("Basic Miner");
 			System.Windows.Forms.TreeNode treeNode2 = new System.Windows.Forms.TreeNode("Mining Laser I");
 			System.Windows.Forms.TreeNode treeNode3 = new System.Windows.Forms.TreeNode("Mining Laser II");
@@ -573,7 +573,7 @@ namespace MiningCalc
 			// 
 			this.MorMinTP.AutoSize = true;
 			this.MorMinTP.BackColor = System.Drawing.Color.Red;
-			this.MorMinTP.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "MorphiteBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.MorMinTP.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "MorphiteBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.MorMinTP.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
 			this.MorMinTP.Location = new System.Drawing.Point(12, 232);
 			this.MorMinTP.Name = "MorMinTP";
@@ -585,7 +585,7 @@ namespace MiningCalc
 			// 
 			this.MegMinTP.AutoSize = true;
 			this.MegMinTP.BackColor = System.Drawing.Color.Gold;
-			this.MegMinTP.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "MegacyteBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.MegMinTP.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "MegacyteBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.MegMinTP.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
 			this.MegMinTP.Location = new System.Drawing.Point(12, 206);
 			this.MegMinTP.Name = "MegMinTP";
@@ -597,7 +597,7 @@ namespace MiningCalc
 			// 
 			this.ZydMinTP.AutoSize = true;
 			this.ZydMinTP.BackColor = System.Drawing.Color.Green;
-			this.ZydMinTP.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "ZydrineBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.ZydMinTP.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "ZydrineBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.ZydMinTP.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
 			this.ZydMinTP.Location = new System.Drawing.Point(12, 181);
 			this.ZydMinTP.Name = "ZydMinTP";
@@ -609,7 +609,7 @@ namespace MiningCalc
 			// 
 			this.NocMinTP.AutoSize = true;
 			this.NocMinTP.BackColor = System.Drawing.Color.Silver;
-			this.NocMinTP.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "NocxiumBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.NocMinTP.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "NocxiumBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.NocMinTP.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
 			this.NocMinTP.Location = new System.Drawing.Point(12, 155);
 			this.NocMinTP.Name = "NocMinTP";
@@ -621,7 +621,7 @@ namespace MiningCalc
 			// 
 			this.IsoMinTP.AutoSize = true;
 			this.IsoMinTP.BackColor = System.Drawing.Color.Cyan;
-			this.IsoMinTP.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "IsogenBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.IsoMinTP.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "IsogenBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.IsoMinTP.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
 			this.IsoMinTP.Location = new System.Drawing.Point(12, 129);
 			this.IsoMinTP.Name = "IsoMinTP";
@@ -633,7 +633,7 @@ namespace MiningCalc
 			// 
 			this.MexMinTP.AutoSize = true;
 			this.MexMinTP.BackColor = System.Drawing.Color.LawnGreen;
-			this.MexMinTP.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "MexallonBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.MexMinTP.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "MexallonBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.MexMinTP.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
 			this.MexMinTP.Location = new System.Drawing.Point(12, 103);
 			this.MexMinTP.Name = "MexMinTP";
@@ -645,7 +645,7 @@ namespace MiningCalc
 			// 
 			this.PyeMinTP.AutoSize = true;
 			this.PyeMinTP.BackColor = System.Drawing.Color.Orange;
-			this.PyeMinTP.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "PyeriteBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.PyeMinTP.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "PyeriteBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.PyeMinTP.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
 			this.PyeMinTP.Location = new System.Drawing.Point(12, 77);
 			this.PyeMinTP.Name = "PyeMinTP";
@@ -657,7 +657,7 @@ namespace MiningCalc
 			// 
 			this.TriMinTP.AutoSize = true;
 			this.TriMinTP.BackColor = System.Drawing.Color.Khaki;
-			this.TriMinTP.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "TritaniumBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.TriMinTP.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "TritaniumBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.TriMinTP.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
 			this.TriMinTP.Location = new System.Drawing.Point(12, 50);
 			this.TriMinTP.Name = "TriMinTP";
@@ -669,7 +669,7 @@ namespace MiningCalc
 			// 
 			this.pictureBox83.BackColor = System.Drawing.Color.Silver;
 			this.pictureBox83.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.pictureBox83.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "NocxiumBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.pictureBox83.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "NocxiumBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.pictureBox83.Location = new System.Drawing.Point(6, 147);
 			this.pictureBox83.Name = "pictureBox83";
 			this.pictureBox83.Size = new System.Drawing.Size(81, 27);
@@ -680,7 +680,7 @@ namespace MiningCalc
 			// 
 			this.pictureBox84.BackColor = System.Drawing.Color.Green;
 			this.pictureBox84.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.pictureBox84.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "ZydrineBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.pictureBox84.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "ZydrineBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.pictureBox84.Location = new System.Drawing.Point(6, 173);
 			this.pictureBox84.Name = "pictureBox84";
 			this.pictureBox84.Size = new System.Drawing.Size(81, 27);
@@ -691,7 +691,7 @@ namespace MiningCalc
 			// 
 			this.pictureBox85.BackColor = System.Drawing.Color.Cyan;
 			this.pictureBox85.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.pictureBox85.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "IsogenBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.pictureBox85.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "IsogenBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.pictureBox85.Location = new System.Drawing.Point(6, 121);
 			this.pictureBox85.Name = "pictureBox85";
 			this.pictureBox85.Size = new System.Drawing.Size(81, 27);
@@ -702,7 +702,7 @@ namespace MiningCalc
 			// 
 			this.pictureBox86.BackColor = System.Drawing.Color.Gold;
 			this.pictureBox86.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.pictureBox86.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "MegacyteBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.pictureBox86.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "MegacyteBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.pictureBox86.Location = new System.Drawing.Point(6, 199);
 			this.pictureBox86.Name = "pictureBox86";
 			this.pictureBox86.Size = new System.Drawing.Size(81, 27);
@@ -713,7 +713,7 @@ namespace MiningCalc
 			// 
 			this.pictureBox87.BackColor = System.Drawing.Color.LawnGreen;
 			this.pictureBox87.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.pictureBox87.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "MexallonBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.pictureBox87.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "MexallonBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.pictureBox87.Location = new System.Drawing.Point(6, 95);
 			this.pictureBox87.Name = "pictureBox87";
 			this.pictureBox87.Size = new System.Drawing.Size(81, 27);
@@ -724,7 +724,7 @@ namespace MiningCalc
 			// 
 			this.pictureBox88.BackColor = System.Drawing.Color.Red;
 			this.pictureBox88.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.pictureBox88.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "MorphiteBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.pictureBox88.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "MorphiteBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.pictureBox88.Location = new System.Drawing.Point(6, 223);
 			this.pictureBox88.Name = "pictureBox88";
 			this.pictureBox88.Size = new System.Drawing.Size(81, 27);
@@ -735,7 +735,7 @@ namespace MiningCalc
 			// 
 			this.pictureBox89.BackColor = System.Drawing.Color.Orange;
 			this.pictureBox89.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.pictureBox89.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "PyeriteBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.pictureBox89.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "PyeriteBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.pictureBox89.Location = new System.Drawing.Point(6, 69);
 			this.pictureBox89.Name = "pictureBox89";
 			this.pictureBox89.Size = new System.Drawing.Size(81, 27);
@@ -746,7 +746,7 @@ namespace MiningCalc
 			// 
 			this.pictureBox90.BackColor = System.Drawing.Color.Khaki;
 			this.pictureBox90.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.pictureBox90.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "TritaniumBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.pictureBox90.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "TritaniumBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.pictureBox90.Location = new System.Drawing.Point(6, 43);
 			this.pictureBox90.Name = "pictureBox90";
 			this.pictureBox90.Size = new System.Drawing.Size(81, 27);
@@ -913,7 +913,7 @@ namespace MiningCalc
 			// 
 			this.pictureBox75.BackColor = System.Drawing.Color.Silver;
 			this.pictureBox75.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.pictureBox75.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "NocxiumBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.pictureBox75.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "NocxiumBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.pictureBox75.Location = new System.Drawing.Point(7, 147);
 			this.pictureBox75.Name = "pictureBox75";
 			this.pictureBox75.Size = new System.Drawing.Size(72, 27);
@@ -924,7 +924,7 @@ namespace MiningCalc
 			// 
 			this.pictureBox76.BackColor = System.Drawing.Color.Green;
 			this.pictureBox76.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.pictureBox76.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "ZydrineBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.pictureBox76.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "ZydrineBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.pictureBox76.Location = new System.Drawing.Point(7, 173);
 			this.pictureBox76.Name = "pictureBox76";
 			this.pictureBox76.Size = new System.Drawing.Size(72, 27);
@@ -935,7 +935,7 @@ namespace MiningCalc
 			// 
 			this.pictureBox77.BackColor = System.Drawing.Color.Cyan;
 			this.pictureBox77.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.pictureBox77.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "IsogenBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.pictureBox77.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "IsogenBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.pictureBox77.Location = new System.Drawing.Point(7, 121);
 			this.pictureBox77.Name = "pictureBox77";
 			this.pictureBox77.Size = new System.Drawing.Size(72, 27);
@@ -946,7 +946,7 @@ namespace MiningCalc
 			// 
 			this.pictureBox78.BackColor = System.Drawing.Color.Gold;
 			this.pictureBox78.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.pictureBox78.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "MegacyteBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.pictureBox78.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "MegacyteBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.pictureBox78.Location = new System.Drawing.Point(7, 199);
 			this.pictureBox78.Name = "pictureBox78";
 			this.pictureBox78.Size = new System.Drawing.Size(72, 27);
@@ -957,7 +957,7 @@ namespace MiningCalc
 			// 
 			this.pictureBox79.BackColor = System.Drawing.Color.LawnGreen;
 			this.pictureBox79.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.pictureBox79.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "MexallonBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.pictureBox79.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "MexallonBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.pictureBox79.Location = new System.Drawing.Point(7, 95);
 			this.pictureBox79.Name = "pictureBox79";
 			this.pictureBox79.Size = new System.Drawing.Size(72, 27);
@@ -968,7 +968,7 @@ namespace MiningCalc
 			// 
 			this.pictureBox80.BackColor = System.Drawing.Color.Red;
 			this.pictureBox80.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.pictureBox80.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "MorphiteBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.pictureBox80.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "MorphiteBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.pictureBox80.Location = new System.Drawing.Point(7, 223);
 			this.pictureBox80.Name = "pictureBox80";
 			this.pictureBox80.Size = new System.Drawing.Size(72, 27);
@@ -979,7 +979,7 @@ namespace MiningCalc
 			// 
 			this.pictureBox81.BackColor = System.Drawing.Color.Orange;
 			this.pictureBox81.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.pictureBox81.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "PyeriteBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.pictureBox81.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "PyeriteBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.pictureBox81.Location = new System.Drawing.Point(7, 69);
 			this.pictureBox81.Name = "pictureBox81";
 			this.pictureBox81.Size = new System.Drawing.Size(72, 27);
@@ -990,7 +990,7 @@ namespace MiningCalc
 			// 
 			this.pictureBox82.BackColor = System.Drawing.Color.Khaki;
 			this.pictureBox82.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.pictureBox82.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "TritaniumBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.pictureBox82.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "TritaniumBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.pictureBox82.Location = new System.Drawing.Point(7, 43);
 			this.pictureBox82.Name = "pictureBox82";
 			this.pictureBox82.Size = new System.Drawing.Size(72, 27);
@@ -1072,7 +1072,7 @@ namespace MiningCalc
 			// 
 			this.Morminamount.AutoSize = true;
 			this.Morminamount.BackColor = System.Drawing.Color.Red;
-			this.Morminamount.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "MorphiteBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.Morminamount.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "MorphiteBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.Morminamount.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
 			this.Morminamount.Location = new System.Drawing.Point(96, 231);
 			this.Morminamount.Name = "Morminamount";
@@ -1084,7 +1084,7 @@ namespace MiningCalc
 			// 
 			this.Megminamount.AutoSize = true;
 			this.Megminamount.BackColor = System.Drawing.Color.Gold;
-			this.Megminamount.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "MegacyteBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.Megminamount.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "MegacyteBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.Megminamount.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
 			this.Megminamount.Location = new System.Drawing.Point(97, 206);
 			this.Megminamount.Name = "Megminamount";
@@ -1096,7 +1096,7 @@ namespace MiningCalc
 			// 
 			this.Zydminamount.AutoSize = true;
 			this.Zydminamount.BackColor = System.Drawing.Color.Green;
-			this.Zydminamount.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "ZydrineBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.Zydminamount.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "ZydrineBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.Zydminamount.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
 			this.Zydminamount.Location = new System.Drawing.Point(97, 180);
 			this.Zydminamount.Name = "Zydminamount";
@@ -1108,7 +1108,7 @@ namespace MiningCalc
 			// 
 			this.Nocminamount.AutoSize = true;
 			this.Nocminamount.BackColor = System.Drawing.Color.Silver;
-			this.Nocminamount.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "NocxiumBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.Nocminamount.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "NocxiumBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.Nocminamount.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
 			this.Nocminamount.Location = new System.Drawing.Point(97, 154);
 			this.Nocminamount.Name = "Nocminamount";
@@ -1120,7 +1120,7 @@ namespace MiningCalc
 			// 
 			this.Isominamount.AutoSize = true;
 			this.Isominamount.BackColor = System.Drawing.Color.Cyan;
-			this.Isominamount.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "IsogenBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.Isominamount.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "IsogenBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.Isominamount.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
 			this.Isominamount.Location = new System.Drawing.Point(97, 129);
 			this.Isominamount.Name = "Isominamount";
@@ -1132,7 +1132,7 @@ namespace MiningCalc
 			// 
 			this.Mexminamount.AutoSize = true;
 			this.Mexminamount.BackColor = System.Drawing.Color.LawnGreen;
-			this.Mexminamount.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "MexallonBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.Mexminamount.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "MexallonBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.Mexminamount.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
 			this.Mexminamount.Location = new System.Drawing.Point(97, 102);
 			this.Mexminamount.Name = "Mexminamount";
@@ -1144,7 +1144,7 @@ namespace MiningCalc
 			// 
 			this.Pyeminamount.AutoSize = true;
 			this.Pyeminamount.BackColor = System.Drawing.Color.Orange;
-			this.Pyeminamount.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "PyeriteBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.Pyeminamount.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "PyeriteBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.Pyeminamount.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
 			this.Pyeminamount.Location = new System.Drawing.Point(97, 77);
 			this.Pyeminamount.Name = "Pyeminamount";
@@ -1156,7 +1156,7 @@ namespace MiningCalc
 			// 
 			this.Triminamount.AutoSize = true;
 			this.Triminamount.BackColor = System.Drawing.Color.Khaki;
-			this.Triminamount.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "TritaniumBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.Triminamount.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "TritaniumBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.Triminamount.Font = new System.Drawing.Font("Microsoft Sans Serif", 8.25F);
 			this.Triminamount.Location = new System.Drawing.Point(97, 50);
 			this.Triminamount.Name = "Triminamount";
@@ -1168,7 +1168,7 @@ namespace MiningCalc
 			// 
 			this.label39.AutoSize = true;
 			this.label39.BackColor = System.Drawing.Color.Red;
-			this.label39.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "MorphiteBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.label39.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "MorphiteBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.label39.Font = new System.Drawing.Font("Eurostile", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.label39.Location = new System.Drawing.Point(14, 228);
 			this.label39.Name = "label39";
@@ -1180,7 +1180,7 @@ namespace MiningCalc
 			// 
 			this.label47.AutoSize = true;
 			this.label47.BackColor = System.Drawing.Color.Gold;
-			this.label47.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "MegacyteBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.label47.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "MegacyteBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.label47.Font = new System.Drawing.Font("Eurostile", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.label47.Location = new System.Drawing.Point(14, 203);
 			this.label47.Name = "label47";
@@ -1192,7 +1192,7 @@ namespace MiningCalc
 			// 
 			this.label48.AutoSize = true;
 			this.label48.BackColor = System.Drawing.Color.Green;
-			this.label48.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "ZydrineBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.label48.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "ZydrineBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.label48.Font = new System.Drawing.Font("Eurostile", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.label48.Location = new System.Drawing.Point(14, 177);
 			this.label48.Name = "label48";
@@ -1204,7 +1204,7 @@ namespace MiningCalc
 			// 
 			this.label49.AutoSize = true;
 			this.label49.BackColor = System.Drawing.Color.Silver;
-			this.label49.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "NocxiumBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.label49.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "NocxiumBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.label49.Font = new System.Drawing.Font("Eurostile", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.label49.Location = new System.Drawing.Point(14, 151);
 			this.label49.Name = "label49";
@@ -1216,7 +1216,7 @@ namespace MiningCalc
 			// 
 			this.label50.AutoSize = true;
 			this.label50.BackColor = System.Drawing.Color.Cyan;
-			this.label50.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "IsogenBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.label50.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "IsogenBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.label50.Font = new System.Drawing.Font("Eurostile", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.label50.Location = new System.Drawing.Point(14, 126);
 			this.label50.Name = "label50";
@@ -1228,7 +1228,7 @@ namespace MiningCalc
 			// 
 			this.label51.AutoSize = true;
 			this.label51.BackColor = System.Drawing.Color.LawnGreen;
-			this.label51.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "MexallonBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.label51.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "MexallonBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.label51.Font = new System.Drawing.Font("Eurostile", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.label51.Location = new System.Drawing.Point(14, 99);
 			this.label51.Name = "label51";
@@ -1240,7 +1240,7 @@ namespace MiningCalc
 			// 
 			this.label52.AutoSize = true;
 			this.label52.BackColor = System.Drawing.Color.Orange;
-			this.label52.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "PyeriteBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.label52.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "PyeriteBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.label52.Font = new System.Drawing.Font("Eurostile", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.label52.Location = new System.Drawing.Point(14, 73);
 			this.label52.Name = "label52";
@@ -1252,7 +1252,7 @@ namespace MiningCalc
 			// 
 			this.label53.AutoSize = true;
 			this.label53.BackColor = System.Drawing.Color.Khaki;
-			this.label53.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "TritaniumBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.label53.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "TritaniumBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.label53.Font = new System.Drawing.Font("Eurostile", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
 			this.label53.Location = new System.Drawing.Point(14, 47);
 			this.label53.Name = "label53";
@@ -1264,7 +1264,7 @@ namespace MiningCalc
 			// 
 			this.pictureBox67.BackColor = System.Drawing.Color.Silver;
 			this.pictureBox67.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.pictureBox67.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "NocxiumBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.pictureBox67.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "NocxiumBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.pictureBox67.Location = new System.Drawing.Point(6, 147);
 			this.pictureBox67.Name = "pictureBox67";
 			this.pictureBox67.Size = new System.Drawing.Size(153, 27);
@@ -1275,7 +1275,7 @@ namespace MiningCalc
 			// 
 			this.pictureBox68.BackColor = System.Drawing.Color.Green;
 			this.pictureBox68.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.pictureBox68.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "ZydrineBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.pictureBox68.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "ZydrineBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.pictureBox68.Location = new System.Drawing.Point(6, 173);
 			this.pictureBox68.Name = "pictureBox68";
 			this.pictureBox68.Size = new System.Drawing.Size(153, 27);
@@ -1286,7 +1286,7 @@ namespace MiningCalc
 			// 
 			this.pictureBox69.BackColor = System.Drawing.Color.Cyan;
 			this.pictureBox69.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.pictureBox69.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "IsogenBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.pictureBox69.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "IsogenBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.pictureBox69.Location = new System.Drawing.Point(6, 121);
 			this.pictureBox69.Name = "pictureBox69";
 			this.pictureBox69.Size = new System.Drawing.Size(153, 27);
@@ -1297,7 +1297,7 @@ namespace MiningCalc
 			// 
 			this.pictureBox70.BackColor = System.Drawing.Color.Gold;
 			this.pictureBox70.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.pictureBox70.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "MegacyteBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.pictureBox70.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "MegacyteBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.pictureBox70.Location = new System.Drawing.Point(6, 199);
 			this.pictureBox70.Name = "pictureBox70";
 			this.pictureBox70.Size = new System.Drawing.Size(153, 27);
@@ -1308,7 +1308,7 @@ namespace MiningCalc
 			// 
 			this.pictureBox71.BackColor = System.Drawing.Color.LawnGreen;
 			this.pictureBox71.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.pictureBox71.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "MexallonBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.pictureBox71.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "MexallonBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.pictureBox71.Location = new System.Drawing.Point(6, 95);
 			this.pictureBox71.Name = "pictureBox71";
 			this.pictureBox71.Size = new System.Drawing.Size(153, 27);
@@ -1319,7 +1319,7 @@ namespace MiningCalc
 			// 
 			this.pictureBox72.BackColor = System.Drawing.Color.Red;
 			this.pictureBox72.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.pictureBox72.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "MorphiteBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.pictureBox72.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "MorphiteBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.pictureBox72.Location = new System.Drawing.Point(6, 223);
 			this.pictureBox72.Name = "pictureBox72";
 			this.pictureBox72.Size = new System.Drawing.Size(153, 27);
@@ -1330,7 +1330,7 @@ namespace MiningCalc
 			// 
 			this.pictureBox73.BackColor = System.Drawing.Color.Orange;
 			this.pictureBox73.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.pictureBox73.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "PyeriteBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.pictureBox73.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "PyeriteBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.pictureBox73.Location = new System.Drawing.Point(6, 69);
 			this.pictureBox73.Name = "pictureBox73";
 			this.pictureBox73.Size = new System.Drawing.Size(153, 27);
@@ -1341,7 +1341,7 @@ namespace MiningCalc
 			// 
 			this.pictureBox74.BackColor = System.Drawing.Color.Khaki;
 			this.pictureBox74.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-			this.pictureBox74.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", s, "TritaniumBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
+			this.pictureBox74.DataBindings.Add(new System.Windows.Forms.Binding("BackColor", settings, "TritaniumBGC", true, System.Windows.Forms.DataSourceUpdateMode.OnPropertyChanged));
 			this.pictureBox74.Location = new System.Drawing.Point(6, 43);
 			this.pictureBox74.Name = "pictureBox74";
 			this.pictureBox74.Size = new System.Drawing.Size(153, 27);
