@@ -504,7 +504,7 @@ namespace MultiComponentCalc
             this.GraphButton.Text = "Graph";
             this.toolTip1.SetToolTip(this.GraphButton, "Graph the results of ME research over cost");
             this.GraphButton.UseVisualStyleBackColor = true;
-            this.GraphButton.Click += new System.EventHandler(this.button2_Click);
+            this.GraphButton.Click += new System.EventHandler(this.GraphButton_Click);
             // 
             // label16
             // 

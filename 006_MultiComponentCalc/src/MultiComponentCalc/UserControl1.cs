@@ -746,7 +746,7 @@ namespace MultiComponentCalc
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void button2_Click(object sender, EventArgs e)
+        private void GraphButton_Click(object sender, EventArgs e)
         {
             try
             {
