@@ -76,13 +76,13 @@ namespace MultiComponentCalc
                 return amount;
             }
 
-            double production;
+            double mewaste;
             if (matlvl < 0)
-                production = Math.Round(amount * (bp.WasteFactor / 100 * (1 + Math.Abs(matlvl))), 2);
+                mewaste = Math.Round(amount * (bp.WasteFactor / 100 * (1 + Math.Abs(matlvl))), 2);
             else
-                production = Math.Round(amount * (bp.WasteFactor / 100 / (matlvl + 1)), 2);
+                mewaste = Math.Round(amount * (bp.WasteFactor / 100 / (matlvl + 1)), 2);
 
-            double total = production + amount * (0.25 - (0.05 * proskill));
+            double total = mewaste + amount * (0.25 - (0.05 * proskill));
             if (total < 0.5)
                 total = 0;
             return (long)Math.Ceiling(amount + total);

@@ -477,15 +477,15 @@ namespace MultiComponentCalc
                 matlvl = (int)resmatlevel.Value;
                 proskill = (int)skillproefflevel.Value;
 
-                double production;
+                double mewaste;
 
                 if (matlvl < 0)
-                    production = Math.Round(amount * (wastefactor / 100 * (1 + Math.Abs(matlvl))), 2);
+                    mewaste = Math.Round(amount * (wastefactor / 100 * (1 + Math.Abs(matlvl))), 2);
                 else
-                    production = Math.Round(amount * (wastefactor / 100 / (matlvl + 1)), 2);
+                    mewaste = Math.Round(amount * (wastefactor / 100 / (matlvl + 1)), 2);
 
                 double pskillef = amount * (0.25 - (0.05 * proskill));
-                double total = production + pskillef;
+                double total = mewaste + pskillef;
                 if (total < 0.5)
                     total = 0;
                 return (long)(Amount*Math.Ceiling(amount + total));
@@ -625,11 +625,11 @@ namespace MultiComponentCalc
             catch { }
             try
             {
-                double production = Math.Round((double)((decimal)TotalCost + Convert.ToDecimal(EstTotalSales.Text) + Convert.ToDecimal(procost.Text)), 2);
+                double profitvalue = Math.Round((double)((decimal)TotalCost + Convert.ToDecimal(EstTotalSales.Text) + Convert.ToDecimal(procost.Text)), 2);
 
-                this.profit.Text = String.Format("{0:N2}", production);
+                this.profit.Text = String.Format("{0:N2}", profitvalue);
 
-                if (production < 0)
+                if (profitvalue < 0)
                 {
                     this.profit.ForeColor = Color.Red;
                 }
@@ -665,16 +665,16 @@ namespace MultiComponentCalc
 
             try
             {
-                double totalcost = Convert.ToDouble(this.profit.Text) + Convert.ToDouble(this.bpcostprice.Text) + Convert.ToDouble(this.Taxes.Text);
-                this.totalprofit.Text = String.Format("{0:n}", Math.Round(totalcost, 2));
-                this.totalprofit.ForeColor = totalcost < 0 ? Color.Red : Color.Black;
+                double totalprofitvalue = Convert.ToDouble(this.profit.Text) + Convert.ToDouble(this.bpcostprice.Text) + Convert.ToDouble(this.Taxes.Text);
+                this.totalprofit.Text = String.Format("{0:n}", Math.Round(totalprofitvalue, 2));
+                this.totalprofit.ForeColor = totalprofitvalue < 0 ? Color.Red : Color.Black;
 
-                double production = Math.Round((double)((decimal)TotalCost + Convert.ToDecimal(EstTotalSales.Text) + Convert.ToDecimal(procost.Text)), 2);
+                double profitvalue = Math.Round((double)((decimal)TotalCost + Convert.ToDecimal(EstTotalSales.Text) + Convert.ToDecimal(procost.Text)), 2);
 
                 decimal percentage = (Convert.ToDecimal(EstTotalSales.Text) / -(Convert.ToDecimal(this.TotalMatCost.Text) + Convert.ToDecimal(this.procost.Text) + Convert.ToDecimal(this.Taxes.Text)) * 100 - 100);
                 this.totalProfPercLabel.Text = String.Format("{0:N2}", percentage);
 
-                this.profit.Text = String.Format("{0:n}", production);
+                this.profit.Text = String.Format("{0:n}", profitvalue);
             }
             catch { }
         }
@@ -685,10 +685,10 @@ namespace MultiComponentCalc
                 double sellpriceperrun = Convert.ToDouble(EstTotalSales.Text) / Amount + Convert.ToDouble(TotalMatCost.Text) / Convert.ToInt32(AmountBox.Text);
                 if (sellpriceperrun > 0)
                 {
-                    double test = (Convert.ToDouble(BPCost.Text) - Convert.ToDouble(procost.Text)) / sellpriceperrun;
-                    if (test % 1 > 0)
-                        test += (1 - (test % 1));
-                    return (int)test;
+                    double runs = (Convert.ToDouble(BPCost.Text) - Convert.ToDouble(procost.Text)) / sellpriceperrun;
+                    if (runs % 1 > 0)
+                        runs += (1 - (runs % 1));
+                    return (int)runs;
                 }
                 else
                 {
