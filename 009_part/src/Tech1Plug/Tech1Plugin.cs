@@ -51,9 +51,9 @@ namespace Tech1Plug
             set
             {
                 m_Host = value;
-                MainPlugForm ddd = (MainPlugForm)m_MainInterface;
-                ddd.Plugin = this;
-                ddd.PluginHost = Host;
+                MainPlugForm calculator = (MainPlugForm)m_MainInterface;
+                calculator.Plugin = this;
+                calculator.PluginHost = Host;
                 
             }
             
